@@ -1,6 +1,4 @@
-using Awesomium.Core;
 using HTTiePressure;
-using IrisSkin2.Controls;
 using System;
 using System.Data;
 using System.Linq;

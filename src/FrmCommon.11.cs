@@ -4,16 +4,8 @@ using System.Data;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using IMap;
 
-using GPSLog.Common;
-using GPSLog.MessageBox;
 using GPSLog.SerialPort;
-using GPSLog.Model;
-using GPSLog.Util;
-using GPSLog.Image;
-using GPSLog.Log;
-using GPSLog.Tool;
 using GPSLog.Resources;
 
 namespace GPSLog

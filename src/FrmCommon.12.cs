@@ -11,7 +11,6 @@ using GPSLog.Resources;
 using GPSLog.SerialPort;
 using System.Data;
 using System.Diagnostics;
-using Newtonsoft.Json;
 using System.Linq;
 using System.Security.Cryptography;
 namespace GPSLog

@@ -1,13 +1,10 @@
 using GPSLog.SerialPort;
-using GPSLog.Common;
 using System;
 using System.Collections;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Message = GPSLog.Resources.Message;
 using AlarmResource = GPSLog.Resources.AlarmResource;
-using GPSLog.ServerMessage.SMS;
-using GPSLog.Mail;
 using Common = GPSLog.Resources.Common;
 using System.Net.Mime;
 

@@ -2,12 +2,7 @@ using System;
 using System.Web;
 using System.Windows.Forms;
 using GPSLog;
-using GPSLog.SMS;
-using GPSLog.COM;
-using GPSLog.Handler;
-using GPSLog.GForm;
 using System.Net.Mail;
-using GPSLog.Pool;
 
 namespace GPSLog
 {

@@ -6,8 +6,6 @@ namespace GPSLog
     using System.Linq;
     using System.Web;
     using System.Windows.Forms;
-    using GPSLog.CircleGPSService;
-    using GPSLog.GPSCommon;
     using GPSLog.Resources;
 
     #endregion

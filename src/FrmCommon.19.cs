@@ -2,15 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using GPSLog.DataStructure;
+using DataStructure;
 using GPSLog.Map;
 using GPSLog.SerialPort;
 using System.Web;
-using Newtonsoft.Json;
 
 using System.Collections.Generic;
-using GPSLog.Report;
-using Galvovo.WebServer;
 namespace GPSLog
 {
     public partial class FrmCommon : Form

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DataBase.Utility;
 
 using System.Resources;
-using Newtonsoft.Json.Linq;
 
 using System.Diagnostics;
 using DataStructure;
@@ -15,7 +13,6 @@ using GPSLog.Resources;
 using System.IO;
 
 using System.Xml;
-using GPSLog.JMapManager;
 
 namespace GPSLog
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using GPSLog.Resources;
 using System.Text;
-using GPSLog.LogicDLL;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

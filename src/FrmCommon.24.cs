@@ -2,16 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using GPSLog.Resources;
-using QWeiboSDK;
-using Facebook;
-using Facebook.Web;
-using GPSLog.Resources.MapWrapper;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System.Web;
 using System.Web.Services;
 using System.Configuration.MyConfig;
-using Awesomium.Core;
 namespace GPSLog
 {
     public partial class FrmCommon : Form

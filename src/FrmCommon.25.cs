@@ -9,14 +9,10 @@ using System.IO.Ports;
 using Galvovo;
 using GPSLog;
 using GPSLog.SerialPort;
-using IrisSkin2;
-using QWeiboSDK;
-using Facebook.Rest;
 using System.IO;
 using GPSLog.Resources;
-using Newtonsoft.Json.Linq;
 using System.Media;
-using GPSLog.DataStructure;
+using DataStructure;
 using Message = GPSLog.Resources.Message;
 
 

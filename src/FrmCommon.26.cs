@@ -10,16 +10,11 @@ using System.Text.RegularExpressions;
 
 using GPSLog;
 
-using IrisSkin2;
-using Awesomium.Core;
-using Awesomium.Windows.Forms;
 
 using GPSLog.SerialPort;
-using GPSLog.COMMON;
 using GPSLog.Resources;
 
 using MyCryptography;
-using Newtonsoft.Json.Linq;
 
 using Message = GPSLog.Resources.Message;
 

@@ -1,15 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json;
 using System.Web;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using GPSLog.Resources;
-using Awesomium.Core;
 
 namespace GPSLog
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GPSLog.Resources;
-using GPSLog.Custom;
 using GPSLog;
 
 namespace GPSLog

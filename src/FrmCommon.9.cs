@@ -5,8 +5,6 @@ using GPSLog.Resources;
 using GPSLog.SerialPort;
 using DataStructure;
 using Microsoft.Win32;
-using Facebook.Schema;
-using Facebook.Utility;
 using System.Security.Cryptography;
 
 namespace GPSLog

@@ -8,8 +8,6 @@ using System.Web.Services.Description;
 using Microsoft.Win32;
 using DataStructure;
 using GPSLog.SerialPort;
-using DS_Core.PhotoTracChart;
-using DBUtil;
 using System.IO.Ports;
 using System.Net.Sockets;
 

@@ -8,13 +8,8 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml;
-using DataManager;
 using DataStructure;
-using Final.Windows.Forms.AlertForm.Paint;
-using General;
 using GPSLog.Resources;
-using LbsWeb;
-using MapApi;
 using System.IO.Ports;
 using System.Xml.Serialization;
 

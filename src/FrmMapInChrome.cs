@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GPSLog.DataStructure;
+using DataStructure;
 using GPSLog.Map;
 using System.Drawing;
 using System.Runtime.InteropServices;

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GPSLog.DataStructure;
+using DataStructure;
 using System.Diagnostics;
 
 #endregion

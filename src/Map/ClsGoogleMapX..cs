@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Awesomium.Core;
-using Awesomium.Windows.Forms;
 
 namespace GPSLog.Map
 {
