@@ -93,10 +93,10 @@ namespace GPSLog
                             }
                             // The form appears in the taskbar only after the first successful
                             // version reply.
-                            if (this.isFirstSys == false)
+                            if (isFirstSys == false)
                             {
                                 this.ShowInTaskbar = true;
-                                this.isFirstSys = true;
+                                isFirstSys = true;
                             }
                             break;
                         case EnumCommandType.READ_ALL_GEOFENCE_SETTINGS:
@@ -1023,35 +1023,35 @@ namespace GPSLog
                                 // Lengths other than 0, 4 or 8 leave the previous size unchanged.
                                 if (data.Length == 0)
                                 {
-                                    this.maxBufferSize = 512;
+                                    maxBufferSize = 512;
                                 }
                                 else if (data.Length == 4)
                                 {
                                     if (data[0] == 0x30)//VT1默认参数，直接下规格协议发下来的数据为0x30
                                     {
-                                        this.maxBufferSize = 512;
+                                        maxBufferSize = 512;
                                     }
                                     else
                                     {
-                                        this.maxBufferSize = BitConverter.ToUInt16(data, 0);
-                                        if (this.maxBufferSize > 512)
+                                        maxBufferSize = BitConverter.ToUInt16(data, 0);
+                                        if (maxBufferSize > 512)
                                         {
-                                            this.maxBufferSize = 512;
+                                            maxBufferSize = 512;
                                         }
                                     }
                                 }
                                 else if (data.Length == 8)
                                 {
-                                    this.maxBufferSize = BitConverter.ToUInt16(data, 4);
-                                    if (this.maxBufferSize > 512)
+                                    maxBufferSize = BitConverter.ToUInt16(data, 4);
+                                    if (maxBufferSize > 512)
                                     {
-                                        this.maxBufferSize = 512;
+                                        maxBufferSize = 512;
                                     }
                                 }
 
-                                if (this.isFirstSys == false)
+                                if (isFirstSys == false)
                                 {
-                                    this.isFirstSys = true;
+                                    isFirstSys = true;
                                 }
                             }
                             break;
@@ -1059,9 +1059,9 @@ namespace GPSLog
                             {
                                 Program.g_deviceEEPtype = EnumEEPType.EEP2ID;
 
-                                if (this.isFirstSys == false)
+                                if (isFirstSys == false)
                                 {
-                                    this.isFirstSys = true;
+                                    isFirstSys = true;
                                 }
                                 break;
                             }

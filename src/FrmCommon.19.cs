@@ -12,14 +12,6 @@ namespace GPSLog
 {
     public partial class FrmCommon : Form
     {
-        static int _fixSMSTableRowCount = 0;
-        public TableLayoutPanel tabpanAuth;
-        // 設定GEO Fence的index
-        int _settingGeoFenceIndex = -1;
-        ToolStripComboBox cmbSearchIMEI;
-        DateTimePicker dtpBefore;
-        DateTimePicker dtpAfter;
-        ToolStripComboBox cmbSearchType;
 
         /// <summary>
         /// Builds one row of the alarm event table: the event name, an optional SMS header box and
@@ -392,7 +384,6 @@ namespace GPSLog
             tabpanAuth.ResumeLayout();
         }
 
-        TableLayoutPanel tabPnlGeoFence;
         /// <summary>
         /// Adds one circular geofence editor row. index is zero based, but the visible number and
         /// every control name use index + 1. For example, index 0 gives "lblIndex1", "txtLatitude1"
@@ -740,10 +731,5 @@ namespace GPSLog
                 Program.g_ClsGPSLogCOM.startCheck();
             }
         }
-        CheckBox chkAllOutput3;
-        CheckBox chkAllOutput2;
-        CheckBox chkAllOutput1;
-        int tabindex = 0;
-        static int currentTalRowCount = 0;
     }
 }

@@ -3,18 +3,6 @@ namespace GPSLog
 {
     public partial class FrmCommon : Form
     {
-        private System.Windows.Forms.TabPage pagLog;
-        private System.Windows.Forms.CheckBox chkBuzzerOff;
-        private System.Windows.Forms.CheckBox chkLEDOff;
-        private System.Windows.Forms.RadioButton radDeepSleep;
-        private System.Windows.Forms.RadioButton radNormalSleep;
-        private System.Windows.Forms.RadioButton radNoSleep;
-        private System.Windows.Forms.Label lblSleepMode;
-
-        private System.Windows.Forms.Button btnClearFlash;
-        private System.Windows.Forms.Label lblFlashCap;
-        private System.Windows.Forms.ProgressBar proFlash;
-        private System.Windows.Forms.Label lblFlash;
         public void hideControlByDeviceType()
         {
             btnOpenDescribe.Visible = true;
@@ -775,84 +763,5 @@ namespace GPSLog
             }
 
         }
-
-        private System.Windows.Forms.Label lblFault;
-        private System.Windows.Forms.ProgressBar proOBDFault;
-        private System.Windows.Forms.TabPage pagOBD;
-        private System.Windows.Forms.Label lblFaultCount;
-        private System.Windows.Forms.TabPage pagFault;
-        private System.Windows.Forms.Button btnClearFault;
-        private System.Windows.Forms.CheckBox chkEngineCheck;
-
-        private System.Windows.Forms.CheckBox chkRFIDControlOut1;
-        private System.Windows.Forms.CheckBox chkGPSLogButton;
-        private System.Windows.Forms.CheckBox chk3DWakeUp;
-        private System.Windows.Forms.CheckBox chkGPRSButton;
-
-        private System.Windows.Forms.Label lblInput3TriggerMode;
-        private System.Windows.Forms.Label lblInput2TriggerMode;
-        private System.Windows.Forms.NumericUpDown numVehicleTransferCoefficient;
-        private ComboBox cmbInput3TriggerMode;
-        private ComboBox cmbInput2TriggerMode;
-        private System.Windows.Forms.ComboBox cmbSpeedometer;
-        private System.Windows.Forms.Label lblVehicleTransferCoefficient;
-        private System.Windows.Forms.Label lblSpeedometer;
-        private System.Windows.Forms.NumericUpDown numGPRSTimezone;
-        private System.Windows.Forms.NumericUpDown numEngineOffInterval;
-        public System.Windows.Forms.CheckBox chkEngineOffIntervalDisable;
-        private System.Windows.Forms.Label lblTimezone;
-        private System.Windows.Forms.Label lblEngineOffInterval;
-        private System.Windows.Forms.Label lblMinutes3;
-        private System.Windows.Forms.Label lbl10Seconds2;
-         private System.Windows.Forms.TextBox numPort2;
-         private System.Windows.Forms.TextBox txtIPDomain2;
-        private System.Windows.Forms.Label lblIPDomain2;
-        private System.Windows.Forms.Label lblPort2;
-        private System.Windows.Forms.RadioButton radUDP;
-        private System.Windows.Forms.TextBox txtMonitorNO2;
-        private System.Windows.Forms.Label lblMonitorNumber;
-
-        private System.Windows.Forms.TextBox txtMonitorNO1;
-        private System.Windows.Forms.Button btnSwitchProtocol;
-        private System.Windows.Forms.Label lblTrackerName;
-        private System.Windows.Forms.ComboBox cmbVehicleType;
-
-        private System.Windows.Forms.TextBox txtTrackerName;
-        private System.Windows.Forms.Label lblVehicleType;
-        private System.Windows.Forms.GroupBox gboxQuickSetting;
-        private System.Windows.Forms.GroupBox gboxOtherSetting;
-        private System.Windows.Forms.GroupBox gboxFlashData;
-        private System.Windows.Forms.CheckBox chkAllCheckBuzzer;
-        private System.Windows.Forms.Label lblBuzzer;
-
-        #region pic object
-        /// <summary>
-        /// 故障信息
-        /// </summary>
-        private System.Windows.Forms.PictureBox pctFault;
-        /// <summary>
-        /// GPS日志信息
-        /// </summary>
-        private System.Windows.Forms.PictureBox pctGPSLog;
-        /// <summary>
-        /// OBD
-        /// </summary>
-        private System.Windows.Forms.PictureBox pctOBD;
-        /// <summary>
-        /// 授权码
-        /// </summary>
-        private System.Windows.Forms.PictureBox pctAuthorize;
-        /// <summary>
-        /// 电子围栏(PND版)
-        /// </summary>
-        private System.Windows.Forms.PictureBox pctGeoFence;
-        #endregion pic object
-        private System.Windows.Forms.GroupBox gbxMainTian;
-        private MyComboBox cmbProtocol;
-        private System.Windows.Forms.Label lblProtocol;
-        private System.Windows.Forms.Panel pnlOBDMaintian;
-        private System.Windows.Forms.CheckBox chkAGPSOff;
-        private System.Windows.Forms.Button btnOpenDescribe;
-        private System.Windows.Forms.Label lblGeofenceTips;
     }
 }

@@ -10,6 +10,8 @@ using System.Diagnostics;
 using DataStructure;
 using Galvovo;
 using GPSLog.Resources;
+using Message = GPSLog.Resources.Message;
+using Winston;
 using System.IO;
 
 using System.Xml;

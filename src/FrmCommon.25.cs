@@ -14,6 +14,7 @@ using GPSLog.Resources;
 using System.Media;
 using DataStructure;
 using Message = GPSLog.Resources.Message;
+using Winston;
 
 
 namespace GPSLog
@@ -387,6 +388,12 @@ namespace GPSLog
                 Program.MessageBoxShow(WinFormResource.ReadingDBError, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
+
+        /// <summary>
+        /// The fault-grid cell last clicked.
+        /// </summary>
+        private int CellColumnIndex;
+        private int CellRowIndex;
 
         private void grvFault_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {

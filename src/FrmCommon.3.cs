@@ -884,7 +884,7 @@ namespace GPSLog
                     // released before a caption click is sent, so that Windows can take over the
                     // drag and move the window itself.
                     ReleaseCapture();
-                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
+                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
                 }
             }
         }

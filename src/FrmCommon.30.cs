@@ -31,7 +31,7 @@ namespace GPSLog
                 type = t;
             }
         }
-        private class ComboBoxItem
+        internal class ComboBoxItem
         {
             private string _text = null;
             private object _value = null;
@@ -310,6 +310,7 @@ namespace GPSLog
         private delegate void DeleReadDataResponsed(EnumCommandType cmdtype, ushort offset, byte[] data);
         private delegate void DeleShowInfoInStatus(string txt);
         private delegate void DeleTestDeviceConnectCallback(bool success, bool isIntervalTest);
+        private delegate void DeleCirclGeoFence(double latitude, double longitude, int radius);
 
     }
 

@@ -11,8 +11,6 @@ namespace GPSLog
 {
     public partial class FrmCommon : Form
     {
-        private delegate void DeleNothing();
-
         /// <summary>
         /// The port list is refreshed first so both branches work on the current ordering.
         /// </summary>
@@ -97,7 +95,6 @@ namespace GPSLog
                 this.Invoke(new DeleNothing(iniCOMlist));
         }
 
-        private delegate void DeleShowInfoInStatus(string info);
         public void showInfoInStatus(string info)
         {
             if (!this.InvokeRequired)

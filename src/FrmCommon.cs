@@ -150,10 +150,10 @@ namespace GPSLog
         /// </summary>
         private static int _fixSMSTableRowCount;
         /// <summary>
-        /// The index starts at 0 by default, so before any geofence is chosen it points at the
-        /// first entry, not at "none".
+        /// The number (from 1) of the geofence row whose map button was pressed; -1 until one is
+        /// chosen, so a map callback before that fills no row.
         /// </summary>
-        private int _settingGeoFenceIndex;
+        private int _settingGeoFenceIndex = -1;
 
         #region SMS/GPRS Detail：
         /// <summary>

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Net;
 using GPSLog.Resources;
+using Message = GPSLog.Resources.Message;
 using GPSLog.Map;
 
 namespace GPSLog.CustControl

@@ -445,6 +445,10 @@ namespace GPSLog.Map
         {
             return false;
         }
+        public void showAddEditGeoFence(EnumToolType geofencetype, string geofencevertex)
+        {
+            m_webBrowser.Document.InvokeScript("showGeoFence", new object[] { geofencevertex });
+        }
         #region 添加最新数据点
         /// <summary>
         /// 添加最新数据点
