@@ -21,7 +21,7 @@ namespace GPSLog
     public partial class FrmCommon : Form
     {
         #region System
-        private void OnlineUpgrade(bool inOldTellUs)
+        internal static void OnlineUpgrade(bool inOldTellUs)
         {
             // The upgrade check runs on its own thread, so the UI culture is set here. Otherwise
             // resource strings would come out in the default language.
@@ -198,7 +198,7 @@ namespace GPSLog
         private void checkAndSendGeofence(DataStructure.ClsGeoFence geofence, int index, ref ArrayList comList)
         {
             // The record layout depends on the fence length the device reports. Any value other
-            // than 16 or 28 adds nothing to the list.
+            // than 16 or 40 adds nothing to the list.
             if (Program.g_deviceEEP2GeoFenceLen == 16)
             {
                 byte[] b = new byte[16];
@@ -213,12 +213,12 @@ namespace GPSLog
                 ClsEEP2WriteStruct eep2id = new ClsEEP2WriteStruct((ushort)(0x3100 + (index)), (ushort)b.Length, b);
                 comList.Add(eep2id);
             }
-            else if (Program.g_deviceEEP2GeoFenceLen == 28)
+            else if (Program.g_deviceEEP2GeoFenceLen == 40)
             {
-                // This 28-byte layout puts the flags in byte 3, sets byte 16 to 0x01, and writes
-                // longitude, latitude and radius at offsets 17, 21 and 25. All other bytes stay
-                // zero.
-                byte[] b = new byte[16 + 12];
+                // This 40-byte layout (the one SetGeoFence reads) puts the flags in byte 3, sets
+                // byte 16 to 0x01, and writes longitude, latitude and radius at offsets 17, 21 and
+                // 25. All other bytes stay zero.
+                byte[] b = new byte[40];
                 int a = (int)((geofence.Longitude > 0 ? geofence.Longitude + 0.0000005d : geofence.Longitude - 0.0000005d) * 1000000);
                 int c = (int)((geofence.Latitude > 0 ? geofence.Latitude + 0.0000005d : geofence.Latitude - 0.0000005d) * 1000000);
                 b[16] = 0x01;
@@ -231,6 +231,58 @@ namespace GPSLog
                 ClsEEP2WriteStruct eep2id = new ClsEEP2WriteStruct((ushort)(0x3100 + (index)), (ushort)b.Length, b);
                 comList.Add(eep2id);
             }
+        }
+
+        private void btnWriteGeoFence_Click(object sender, EventArgs e)
+        {
+            if (!_readingdata)
+            {
+                SendWreteGeoFence(true);
+            }
+        }
+
+        /// <summary>
+        /// Copies every circular fence row shown into Program.g_GeoFence and queues it: at its EEP
+        /// slot, or as its EEP2 id (0x3100 + index) when the device listed that id. A coordinate
+        /// that is not a number is taken as 0.
+        /// </summary>
+        private void SendWreteGeoFence(bool sendnow)
+        {
+            ArrayList comList = new ArrayList();
+            for (int i = 0; i < Program.g_GeoFence.Length; i++)
+            {
+                string labIndex = (i + 1).ToString();
+                Control[] txtLatitudes = tabPnlGeoFence.Controls.Find("txtLatitude" + labIndex, true);
+                if (txtLatitudes.Length == 0)
+                {
+                    continue;
+                }
+                Control[] txtLongitudes = tabPnlGeoFence.Controls.Find("txtLongitude" + labIndex, true);
+                Control[] numRadiuss = tabPnlGeoFence.Controls.Find("numRadius" + labIndex, true);
+                Control[] chkEnters = tabPnlGeoFence.Controls.Find("chkEnter" + labIndex, true);
+                Control[] chkExits = tabPnlGeoFence.Controls.Find("chkExit" + labIndex, true);
+                double latitude, longitude;
+                double.TryParse(txtLatitudes[0].Text, out latitude);
+                double.TryParse(txtLongitudes[0].Text, out longitude);
+                Program.g_GeoFence[i].Latitude = latitude;
+                Program.g_GeoFence[i].Longitude = longitude;
+                Program.g_GeoFence[i].Radius = (uint)(numRadiuss[0] as NumericUpDown).Value;
+                Program.g_GeoFence[i].InAlarm = (chkEnters[0] as CheckBox).Checked;
+                Program.g_GeoFence[i].OutAlarm = (chkExits[0] as CheckBox).Checked;
+                if (Program.g_deviceEEPtype == EnumEEPType.EEP)
+                {
+                    checkAndSendGeofence(Program.g_GeoFence[i], i);
+                }
+                else if (IdDictionary.ContainsKey((ushort)(0x3100 + i)))
+                {
+                    checkAndSendGeofence(Program.g_GeoFence[i], i, ref comList);
+                }
+            }
+            if (comList.Count > 0)
+            {
+                Program.g_ClsGPSLogCOM.addCommandListToBuffer(comList, EnumReadWrite.Write, maxBufferSize);
+            }
+            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
 

@@ -641,5 +641,37 @@ namespace GPSLog
 
         #endregion
 
+
+        /// <summary>
+        /// The server list of cmbIPDomain, "label:server" as Program.isMLGServer reads it. The
+        /// reads select index 0 before they show the device's server, so the list is never empty.
+        /// </summary>
+        private void LoadServerCombox()
+        {
+            cmbIPDomain.Items.Clear();
+            cmbIPDomain.Items.Add("MLG:203.0.113.7");
+        }
+
+        /// <summary>
+        /// The GPRS time zone is locked for the vendor's own server, as the reads lock it.
+        /// </summary>
+        private void cmbIPDomain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            numGPRSTimezone.Enabled = !cmbIPDomain.Text.Contains("203.0.113.7");
+        }
+
+        private void cmbIPDomain_TextChanged(object sender, EventArgs e)
+        {
+            numGPRSTimezone.Enabled = !cmbIPDomain.Text.Contains("203.0.113.7");
+        }
+
+        private void cmbGprsMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkEngineOffIntervalDisable_CheckedChanged(object sender, EventArgs e)
+        {
+            numEngineOffInterval.Enabled = !chkEngineOffIntervalDisable.Checked;
+        }
     }
 }

@@ -103,6 +103,82 @@ namespace GPSLog
             
         }
         /// <summary>
+        /// Shows Program.g_GPRSAuth in the GPRS checkboxes, the reverse of doGPRSAuth; a null
+        /// checkbox is skipped. The output boxes belong to the EEP2 rows, which
+        /// EventCFGToControls fills.
+        /// </summary>
+        private void loadGPRSAuth()
+        {
+            if (this._chkGPRSSOSAlarm != null) this._chkGPRSSOSAlarm.Checked = Program.g_GPRSAuth.SOS_Enable;
+            if (this._chkGPRSInput2Active != null) this._chkGPRSInput2Active.Checked = Program.g_GPRSAuth.In2_Enable;
+            if (this._chkGPRSInput3Active != null) this._chkGPRSInput3Active.Checked = Program.g_GPRSAuth.In3_Enable;
+            if (this._chkGPRSInput4Active != null) this._chkGPRSInput4Active.Checked = Program.g_GPRSAuth.In4_Enable;
+            if (this._chkGPRSInput5Active != null) this._chkGPRSInput5Active.Checked = Program.g_GPRSAuth.In5_Enable;
+            if (this._chkGPRSInput1Inactive != null) this._chkGPRSInput1Inactive.Checked = Program.g_GPRSAuth.In1_Inac_Enable;
+            if (this._chkGPRSInput2Inactive != null) this._chkGPRSInput2Inactive.Checked = Program.g_GPRSAuth.In2_Inac_Enable;
+            if (this._chkGPRSInput3Inactive != null) this._chkGPRSInput3Inactive.Checked = Program.g_GPRSAuth.In3_Inac_Enable;
+            if (this._chkGPRSInput4Inactive != null) this._chkGPRSInput4Inactive.Checked = Program.g_GPRSAuth.In4_Inac_Enable;
+            if (this._chkGPRSInput5Inactive != null) this._chkGPRSInput5Inactive.Checked = Program.g_GPRSAuth.In5_Inac_Enable;
+            if (this._chkGPRSLowBattery != null) this._chkGPRSLowBattery.Checked = Program.g_GPRSAuth.Low_Battery_Enable;
+            if (this._chkGPRSLowExtPower != null) this._chkGPRSLowExtPower.Checked = Program.g_GPRSAuth.Low_External_Power_Enable;
+            if (this._chkGPRSSpeeding != null) this._chkGPRSSpeeding.Checked = Program.g_GPRSAuth.Speeding_Enable;
+            if (this._chkGPRSEnterGeoFence != null) this._chkGPRSEnterGeoFence.Checked = Program.g_GPRSAuth.Enter_Geo_Fence_Enable;
+            if (this._chkGPRSExitGeoFence != null) this._chkGPRSExitGeoFence.Checked = Program.g_GPRSAuth.Exit_Geo_Fence_Enable;
+            if (this._chkGPRSExtPowerOn != null) this._chkGPRSExtPowerOn.Checked = Program.g_GPRSAuth.External_Power_On_Enable;
+            if (this._chkGPRSExtPowerOff != null) this._chkGPRSExtPowerOff.Checked = Program.g_GPRSAuth.External_Power_Off_Enable;
+            if (this._chkGPRSEnterGPSBlind != null) this._chkGPRSEnterGPSBlind.Checked = Program.g_GPRSAuth.No_GPS_Signal_Enable;
+            if (this._chkGPRSExitGPSBlind != null) this._chkGPRSExitGPSBlind.Checked = Program.g_GPRSAuth.Get_GPS_Signal_Enable;
+            if (this._chkGPRSEnterSleep != null) this._chkGPRSEnterSleep.Checked = Program.g_GPRSAuth.Enter_Sleep_Enable;
+            if (this._chkGPRSExitSleep != null) this._chkGPRSExitSleep.Checked = Program.g_GPRSAuth.Exit_Sleep_Enable;
+            if (this._chkGPRSGPSAntennaCut != null) this._chkGPRSGPSAntennaCut.Checked = Program.g_GPRSAuth.GPS_Antenna_Cut_Enable;
+            if (this._chkGPRSReboot != null) this._chkGPRSReboot.Checked = Program.g_GPRSAuth.Device_Reboot_Enable;
+            if (this._chkGPRSHeartbeat != null) this._chkGPRSHeartbeat.Checked = Program.g_GPRSAuth.Heartbeat_Report_Enable;
+            if (this._chkGPRSHeadingChange != null) this._chkGPRSHeadingChange.Checked = Program.g_GPRSAuth.Heading_Change_Report_Enable;
+            if (this._chkGPRSDistance != null) this._chkGPRSDistance.Checked = Program.g_GPRSAuth.Distance_Interval_Report_Enable;
+            if (this._chkGPRSTowAlarm != null) this._chkGPRSTowAlarm.Checked = Program.g_GPRSAuth.Tow_Alarm_Enable;
+            if (this._chkGPRSRFID != null) this._chkGPRSRFID.Checked = Program.g_GPRSAuth.RFID_Enable;
+            if (this._chkGPRSHighTemperature != null) this._chkGPRSHighTemperature.Checked = Program.g_GPRSAuth.HighTemperature;
+            if (this._chkGPRSLowTemperature != null) this._chkGPRSLowTemperature.Checked = Program.g_GPRSAuth.LowTemperature;
+            if (this._chkGPRSHighFuel != null) this._chkGPRSHighFuel.Checked = Program.g_GPRSAuth.HighFuel;
+            if (this._chkGPRSLowFuel != null) this._chkGPRSLowFuel.Checked = Program.g_GPRSAuth.LowFuel;
+            if (this._chkGPRSUnRfid != null) this._chkGPRSUnRfid.Checked = Program.g_GPRSAuth.UnRfid;
+            if (this._chkGPRSOilSteal != null) this._chkGPRSOilSteal.Checked = Program.g_GPRSAuth.OilSteal;
+            if (this._chkGPRSOilAdd != null) this._chkGPRSOilAdd.Checked = Program.g_GPRSAuth.OilAdd;
+            if (this._chkGPRSTimeInterval != null) this._chkGPRSTimeInterval.Checked = Program.g_GPRSAuth.Time_Interval_Report_Enable;
+            if (this._chkGPRSArm != null) this._chkGPRSArm.Checked = Program.g_GPRSAuth.Arm;
+            if (this._chkGPRSDisarm != null) this._chkGPRSDisarm.Checked = Program.g_GPRSAuth.Disarm;
+            if (this._chkGPRSSteal != null) this._chkGPRSSteal.Checked = Program.g_GPRSAuth.Stealing;
+            if (this._chkGPRSSlowDownAcc != null) this._chkGPRSSlowDownAcc.Checked = Program.g_GPRSAuth.Slow_Down_Acceleration_Alarm;
+            if (this._chkGPRSHardAcc != null) this._chkGPRSHardAcc.Checked = Program.g_GPRSAuth.Hard_Acceleration_Alarm;
+            if (this._chkGPRSEngineOverRPM != null) this._chkGPRSEngineOverRPM.Checked = Program.g_GPRSAuth.Engine_Over_Max_RPM;
+            if (this._chkGPRSEngineOverRPMBack != null) this._chkGPRSEngineOverRPMBack.Checked = Program.g_GPRSAuth.Engine_Over_Max_RPM_Back;
+            if (this._chkGPRSParkingNotTurnOff != null) this._chkGPRSParkingNotTurnOff.Checked = Program.g_GPRSAuth.Parking_Not_Turn_Off_Alarm;
+            if (this._chkGPRSParkingNotTurnOffBack != null) this._chkGPRSParkingNotTurnOffBack.Checked = Program.g_GPRSAuth.Parking_Not_Turn_Off_Alarm_Back;
+            if (this._chkGPRSFatigueDriving != null) this._chkGPRSFatigueDriving.Checked = Program.g_GPRSAuth.Fatigue_Driving_Alarm;
+            if (this._chkGPRSFatigueDrivingBack != null) this._chkGPRSFatigueDrivingBack.Checked = Program.g_GPRSAuth.Fatigue_Driving_Alarm_Back;
+            if (this._chkGPRSCoolantTemperature != null) this._chkGPRSCoolantTemperature.Checked = Program.g_GPRSAuth.Coolant_Temperature_Alarm;
+            if (this._chkGPRSSpeedingBack != null) this._chkGPRSSpeedingBack.Checked = Program.g_GPRSAuth.Speeding_Alarm_Back;
+            if (this._chkGPRSMaintenanceReminder != null) this._chkGPRSMaintenanceReminder.Checked = Program.g_GPRSAuth.Maintenance_Reminder;
+            if (this._chkGPRSGSMJamming != null) this._chkGPRSGSMJamming.Checked = Program.g_GPRSAuth.GSMJammed;
+            if (this._chkGPRSGSMNOJamming != null) this._chkGPRSGSMNOJamming.Checked = Program.g_GPRSAuth.GSMNoJamming;
+            if (this._chkGPRSPowerOff != null) this._chkGPRSPowerOff.Checked = Program.g_GPRSAuth.PowerOff;
+            if (this._chkGPRSInstall != null) this._chkGPRSInstall.Checked = Program.g_GPRSAuth.Install;
+            if (this._chkGPRSDropOff != null) this._chkGPRSDropOff.Checked = Program.g_GPRSAuth.DropOff;
+            if (this._chkGPRSStill != null) this._chkGPRSStill.Checked = Program.g_GPRSAuth.Still;
+            if (this._chkGPRSMove != null) this._chkGPRSMove.Checked = Program.g_GPRSAuth.Move;
+            if (this._chkGPRSFallDown != null) this._chkGPRSFallDown.Checked = Program.g_GPRSAuth.FALL_DOWN_Enable;
+            if (this._chkGPRSFaultAlarm != null) this._chkGPRSFaultAlarm.Checked = Program.g_GPRSAuth.Fault_Alarm;
+            if (this._chkGPRSDiagnostic != null) this._chkGPRSDiagnostic.Checked = Program.g_GPRSAuth.Diagnostic_Alarm;
+            if (this._chkGPRSReadyState != null) this._chkGPRSReadyState.Checked = Program.g_GPRSAuth.Ready_State_Alarm;
+            if (this._chkGPRSCurrentLocation != null) this._chkGPRSCurrentLocation.Checked = Program.g_GPRSAuth.Current_Location_Report_Enable;
+            if (this._chkGPRSHighFuel != null) this._chkGPRSHighFuel.Checked = Program.g_GPRSAuth.High_Fuel_Alarm;
+            if (this._chkGPRSLowFuel != null) this._chkGPRSLowFuel.Checked = Program.g_GPRSAuth.Low_Fuel_Alarm;
+            if (this._chkGPRSIgnitionOn != null) this._chkGPRSIgnitionOn.Checked = Program.g_GPRSAuth.Ignition_On;
+            if (this._chkGPRSIgnitionOff != null) this._chkGPRSIgnitionOff.Checked = Program.g_GPRSAuth.Ignition_Off;
+            if (this._chkGPRSStarting != null) this._chkGPRSStarting.Checked = Program.g_GPRSAuth.Starting;
+            if (this._chkGPRSStop != null) this._chkGPRSStop.Checked = Program.g_GPRSAuth.Parking;
+        }
+        /// <summary>
         /// Copies the photo checkboxes into Program.g_PhotoAuth. Flags with no checkbox here, or
         /// whose checkbox is null, keep their earlier value in the shared object.
         /// </summary>
@@ -212,6 +288,62 @@ namespace GPSLog
             if (this._chkBuzzerArm != null) Program.g_BuzzerAuth.Arm = this._chkBuzzerArm.Checked;
             if (this._chkBuzzerDisarm != null) Program.g_BuzzerAuth.Disarm = this._chkBuzzerDisarm.Checked;
             if (this._chkBuzzerSteal != null) Program.g_BuzzerAuth.Stealing = this._chkBuzzerSteal.Checked;
+        }
+        /// <summary>
+        /// Shows Program.g_BuzzerAuth in the buzzer checkboxes, the reverse of doBuzzerAuth; a
+        /// null checkbox is skipped.
+        /// </summary>
+        private void loadOBDBuzzerAuth()
+        {
+            if (this._chkBuzzerSOSAlarm != null) this._chkBuzzerSOSAlarm.Checked = Program.g_BuzzerAuth.SOS_Enable;
+            if (this._chkBuzzerInput1Inactive != null) this._chkBuzzerInput1Inactive.Checked = Program.g_BuzzerAuth.In1_Inac_Enable;
+            if (this._chkBuzzerLowBattery != null) this._chkBuzzerLowBattery.Checked = Program.g_BuzzerAuth.Low_Battery_Enable;
+            if (this._chkBuzzerSpeeding != null) this._chkBuzzerSpeeding.Checked = Program.g_BuzzerAuth.Speeding_Enable;
+            if (this._chkBuzzerEnterGPSBlind != null) this._chkBuzzerEnterGPSBlind.Checked = Program.g_BuzzerAuth.No_GPS_Signal_Enable;
+            if (this._chkBuzzerExitGPSBlind != null) this._chkBuzzerExitGPSBlind.Checked = Program.g_BuzzerAuth.Get_GPS_Signal_Enable;
+            if (this._chkBuzzerEnterSleep != null) this._chkBuzzerEnterSleep.Checked = Program.g_BuzzerAuth.Enter_Sleep_Enable;
+            if (this._chkBuzzerExitSleep != null) this._chkBuzzerExitSleep.Checked = Program.g_BuzzerAuth.Exit_Sleep_Enable;
+            if (this._chkBuzzerDistance != null) this._chkBuzzerDistance.Checked = Program.g_BuzzerAuth.Distance_Interval_Report_Enable;
+            if (this._chkBuzzerReboot != null) this._chkBuzzerReboot.Checked = Program.g_BuzzerAuth.Device_Reboot_Enable;
+            if (this._chkBuzzerEnterGeoFence != null) this._chkBuzzerEnterGeoFence.Checked = Program.g_BuzzerAuth.Enter_Geo_Fence_Enable;
+            if (this._chkBuzzerExitGeoFence != null) this._chkBuzzerExitGeoFence.Checked = Program.g_BuzzerAuth.Exit_Geo_Fence_Enable;
+            if (this._chkBuzzerTowAlarm != null) this._chkBuzzerTowAlarm.Checked = Program.g_BuzzerAuth.Tow_Alarm_Enable;
+            if (this._chkBuzzerLowExtPower != null) this._chkBuzzerLowExtPower.Checked = Program.g_BuzzerAuth.Low_External_Power_Enable;
+            if (this._chkBuzzerExtPowerOn != null) this._chkBuzzerExtPowerOn.Checked = Program.g_BuzzerAuth.External_Power_On_Enable;
+            if (this._chkBuzzerExtPowerOff != null) this._chkBuzzerExtPowerOff.Checked = Program.g_BuzzerAuth.External_Power_Off_Enable;
+            if (this._chkBuzzerSlowDownAcc != null) this._chkBuzzerSlowDownAcc.Checked = Program.g_BuzzerAuth.Slow_Down_Acceleration_Alarm;
+            if (this._chkBuzzerHardAcc != null) this._chkBuzzerHardAcc.Checked = Program.g_BuzzerAuth.Hard_Acceleration_Alarm;
+            if (this._chkBuzzerEngineOverRPM != null) this._chkBuzzerEngineOverRPM.Checked = Program.g_BuzzerAuth.Engine_Over_Max_RPM;
+            if (this._chkBuzzerEngineOverRPMBack != null) this._chkBuzzerEngineOverRPMBack.Checked = Program.g_BuzzerAuth.Engine_Over_Max_RPM_Back;
+            if (this._chkBuzzerParkingNotTurnOff != null) this._chkBuzzerParkingNotTurnOff.Checked = Program.g_BuzzerAuth.Parking_Not_Turn_Off_Alarm;
+            if (this._chkBuzzerParkingNotTurnOffBack != null) this._chkBuzzerParkingNotTurnOffBack.Checked = Program.g_BuzzerAuth.Parking_Not_Turn_Off_Alarm_Back;
+            if (this._chkBuzzerFatigueDriving != null) this._chkBuzzerFatigueDriving.Checked = Program.g_BuzzerAuth.Fatigue_Driving_Alarm;
+            if (this._chkBuzzerHeartbeat != null) this._chkBuzzerHeartbeat.Checked = Program.g_BuzzerAuth.Heartbeat_Report_Enable;
+            if (this._chkBuzzerHeadingChange != null) this._chkBuzzerHeadingChange.Checked = Program.g_BuzzerAuth.Heading_Change_Report_Enable;
+            if (this._chkBuzzerFatigueDrivingBack != null) this._chkBuzzerFatigueDrivingBack.Checked = Program.g_BuzzerAuth.Fatigue_Driving_Alarm_Back;
+            if (this._chkBuzzerCoolantTemperature != null) this._chkBuzzerCoolantTemperature.Checked = Program.g_BuzzerAuth.Coolant_Temperature_Alarm;
+            if (this._chkBuzzerSpeedingBack != null) this._chkBuzzerSpeedingBack.Checked = Program.g_BuzzerAuth.Speeding_Alarm_Back;
+            if (this._chkBuzzerMaintenanceReminder != null) this._chkBuzzerMaintenanceReminder.Checked = Program.g_BuzzerAuth.Maintenance_Reminder;
+            if (this._chkBuzzerGSMJamming != null) this._chkBuzzerGSMJamming.Checked = Program.g_BuzzerAuth.GSMJammed;
+            if (this._chkBuzzerGSMNOJamming != null) this._chkBuzzerGSMNOJamming.Checked = Program.g_BuzzerAuth.GSMNoJamming;
+            if (this._chkBuzzerPowerOff != null) this._chkBuzzerPowerOff.Checked = Program.g_BuzzerAuth.PowerOff;
+            if (this._chkBuzzerInstall != null) this._chkBuzzerInstall.Checked = Program.g_BuzzerAuth.Install;
+            if (this._chkBuzzerDropOff != null) this._chkBuzzerDropOff.Checked = Program.g_BuzzerAuth.DropOff;
+            if (this._chkBuzzerStill != null) this._chkBuzzerStill.Checked = Program.g_BuzzerAuth.Still;
+            if (this._chkBuzzerMove != null) this._chkBuzzerMove.Checked = Program.g_BuzzerAuth.Move;
+            if (this._chkBuzzerFallDown != null) this._chkBuzzerFallDown.Checked = Program.g_BuzzerAuth.FALL_DOWN_Enable;
+            if (this._chkBuzzerTimeInterval != null) this._chkBuzzerTimeInterval.Checked = Program.g_BuzzerAuth.Time_Interval_Report_Enable;
+            if (this._chkBuzzerFaultAlarm != null) this._chkBuzzerFaultAlarm.Checked = Program.g_BuzzerAuth.Fault_Alarm;
+            if (this._chkBuzzerDiagnostic != null) this._chkBuzzerDiagnostic.Checked = Program.g_BuzzerAuth.Diagnostic_Alarm;
+            if (this._chkBuzzerReadyState != null) this._chkBuzzerReadyState.Checked = Program.g_BuzzerAuth.Ready_State_Alarm;
+            if (this._chkBuzzerLowFuel != null) this._chkBuzzerLowFuel.Checked = Program.g_BuzzerAuth.Low_Fuel_Alarm;
+            if (this._chkBuzzerIgnitionOn != null) this._chkBuzzerIgnitionOn.Checked = Program.g_BuzzerAuth.Ignition_On;
+            if (this._chkBuzzerIgnitionOff != null) this._chkBuzzerIgnitionOff.Checked = Program.g_BuzzerAuth.Ignition_Off;
+            if (this._chkBuzzerStarting != null) this._chkBuzzerStarting.Checked = Program.g_BuzzerAuth.Starting;
+            if (this._chkBuzzerStop != null) this._chkBuzzerStop.Checked = Program.g_BuzzerAuth.Parking;
+            if (this._chkBuzzerArm != null) this._chkBuzzerArm.Checked = Program.g_BuzzerAuth.Arm;
+            if (this._chkBuzzerDisarm != null) this._chkBuzzerDisarm.Checked = Program.g_BuzzerAuth.Disarm;
+            if (this._chkBuzzerSteal != null) this._chkBuzzerSteal.Checked = Program.g_BuzzerAuth.Stealing;
         }
         /// <summary>
         /// Packs the buzzer flags with the wide packing and queues them as one write-settings

@@ -136,6 +136,108 @@ namespace GPSLog
         }
 
         /// <summary>
+        /// Shows Program.g_CallAuth[i] in the call checkboxes of phone i, the reverse of
+        /// doCallAuth; a null checkbox is skipped.
+        /// </summary>
+        private void loadCallAuth(int i)
+        {
+            if (_chkTowAlarmCall[i] != null) _chkTowAlarmCall[i].Checked = Program.g_CallAuth[i].Tow_Alarm_Enable;
+            if (_chkInput2ActiveCall[i] != null) _chkInput2ActiveCall[i].Checked = Program.g_CallAuth[i].In2_Enable;
+            if (_chkInput3ActiveCall[i] != null) _chkInput3ActiveCall[i].Checked = Program.g_CallAuth[i].In3_Enable;
+            if (_chkInput4ActiveCall[i] != null) _chkInput4ActiveCall[i].Checked = Program.g_CallAuth[i].In4_Enable;
+            if (_chkInput5ActiveCall[i] != null) _chkInput5ActiveCall[i].Checked = Program.g_CallAuth[i].In5_Enable;
+            if (_chkInput1InactiveCall[i] != null) _chkInput1InactiveCall[i].Checked = Program.g_CallAuth[i].In1_Inac_Enable;
+            if (_chkInput2InactiveCall[i] != null) _chkInput2InactiveCall[i].Checked = Program.g_CallAuth[i].In2_Inac_Enable;
+            if (_chkInput3InactiveCall[i] != null) _chkInput3InactiveCall[i].Checked = Program.g_CallAuth[i].In3_Inac_Enable;
+            if (_chkInput4InactiveCall[i] != null) _chkInput4InactiveCall[i].Checked = Program.g_CallAuth[i].In4_Inac_Enable;
+            if (_chkInput5InactiveCall[i] != null) _chkInput5InactiveCall[i].Checked = Program.g_CallAuth[i].In5_Inac_Enable;
+            if (_chkOutput1ActiveCall[i] != null) _chkOutput1ActiveCall[i].Checked = Program.g_CallAuth[i].Out1_Enable;
+            if (_chkOutput2ActiveCall[i] != null) _chkOutput2ActiveCall[i].Checked = Program.g_CallAuth[i].Out2_Enable;
+            if (_chkOutput3ActiveCall[i] != null) _chkOutput3ActiveCall[i].Checked = Program.g_CallAuth[i].Out3_Enable;
+            if (_chkOutput4ActiveCall[i] != null) _chkOutput4ActiveCall[i].Checked = Program.g_CallAuth[i].Out4_Enable;
+            if (_chkOutput5ActiveCall[i] != null) _chkOutput5ActiveCall[i].Checked = Program.g_CallAuth[i].Out5_Enable;
+            if (_chkOutput1InactiveCall[i] != null) _chkOutput1InactiveCall[i].Checked = Program.g_CallAuth[i].Out1_Inac_Enable;
+            if (_chkOutput2InactiveCall[i] != null) _chkOutput2InactiveCall[i].Checked = Program.g_CallAuth[i].Out2_Inac_Enable;
+            if (_chkOutput3InactiveCall[i] != null) _chkOutput3InactiveCall[i].Checked = Program.g_CallAuth[i].Out3_Inac_Enable;
+            if (_chkOutput4InactiveCall[i] != null) _chkOutput4InactiveCall[i].Checked = Program.g_CallAuth[i].Out4_Inac_Enable;
+            if (_chkOutput5InactiveCall[i] != null) _chkOutput5InactiveCall[i].Checked = Program.g_CallAuth[i].Out5_Inac_Enable;
+            if (_chkLowBatteryCall[i] != null) _chkLowBatteryCall[i].Checked = Program.g_CallAuth[i].Low_Battery_Enable;
+            if (_chkLowExtPowerCall[i] != null) _chkLowExtPowerCall[i].Checked = Program.g_CallAuth[i].Low_External_Power_Enable;
+            if (_chkSpeedingCall[i] != null) _chkSpeedingCall[i].Checked = Program.g_CallAuth[i].Speeding_Enable;
+            if (_chkEnterGeoFenceCall[i] != null) _chkEnterGeoFenceCall[i].Checked = Program.g_CallAuth[i].Enter_Geo_Fence_Enable;
+            if (_chkExitGeoFenceCall[i] != null) _chkExitGeoFenceCall[i].Checked = Program.g_CallAuth[i].Exit_Geo_Fence_Enable;
+            if (_chkExtPowerOnCall[i] != null) _chkExtPowerOnCall[i].Checked = Program.g_CallAuth[i].External_Power_On_Enable;
+            if (_chkExtPowerOffCall[i] != null) _chkExtPowerOffCall[i].Checked = Program.g_CallAuth[i].External_Power_Off_Enable;
+            if (_chkDistanceCall[i] != null) _chkDistanceCall[i].Checked = Program.g_CallAuth[i].Distance_Interval_Report_Enable;
+            if (_chkEnterGPSBlindCall[i] != null) _chkEnterGPSBlindCall[i].Checked = Program.g_CallAuth[i].No_GPS_Signal_Enable;
+            if (_chkExitGPSBlindCall[i] != null) _chkExitGPSBlindCall[i].Checked = Program.g_CallAuth[i].Get_GPS_Signal_Enable;
+            if (_chkEnterSleepCall[i] != null) _chkEnterSleepCall[i].Checked = Program.g_CallAuth[i].Enter_Sleep_Enable;
+            if (_chkHeartbeat[i] != null) _chkHeartbeat[i].Checked = Program.g_CallAuth[i].Heartbeat_Report_Enable;
+            if (_chkExitSleepCall[i] != null) _chkExitSleepCall[i].Checked = Program.g_CallAuth[i].Exit_Sleep_Enable;
+            if (_chkGPSAntennaCutCall[i] != null) _chkGPSAntennaCutCall[i].Checked = Program.g_CallAuth[i].GPS_Antenna_Cut_Enable;
+            if (_chkRebootCall[i] != null) _chkRebootCall[i].Checked = Program.g_CallAuth[i].Device_Reboot_Enable;
+            if (_chkRejectIncomingCallCall[i] != null) _chkRejectIncomingCallCall[i].Checked = Program.g_CallAuth[i].Reject_Incoming_Call_Enable;
+            if (_chkSOSAlarmCall[i] != null) _chkSOSAlarmCall[i].Checked = Program.g_CallAuth[i].SOS_Enable;
+            if (_chkTowAlarmCall[i] != null) _chkTowAlarmCall[i].Checked = Program.g_CallAuth[i].Tow_Alarm_Enable;
+            if (_chkTotalDrive10HCall[i] != null) _chkTotalDrive10HCall[i].Checked = Program.g_CallAuth[i].TotalDrive10H;
+            if (_chkSpeeding30SCall[i] != null) _chkSpeeding30SCall[i].Checked = Program.g_CallAuth[i].SpeedingOver30S;
+            if (_chkHighTemperatureCall[i] != null) _chkHighTemperatureCall[i].Checked = Program.g_CallAuth[i].HighTemperature;
+            if (_chkCurrentLocationCall[i] != null) _chkCurrentLocationCall[i].Checked = Program.g_CallAuth[i].Current_Location_Report_Enable;
+            if (_chkLowTemperatureCall[i] != null) _chkLowTemperatureCall[i].Checked = Program.g_CallAuth[i].LowTemperature;
+            if (_chkHighFuelCall[i] != null) _chkHighFuelCall[i].Checked = Program.g_CallAuth[i].HighFuel;
+            if (_chkLowFuelCall[i] != null) _chkLowFuelCall[i].Checked = Program.g_CallAuth[i].LowFuel;
+            if (_chkOilStealCall[i] != null) _chkOilStealCall[i].Checked = Program.g_CallAuth[i].OilSteal;
+            if (_chkOilAddCall[i] != null) _chkOilAddCall[i].Checked = Program.g_CallAuth[i].OilAdd;
+            if (_chkTPMSCall[i] != null) _chkTPMSCall[i].Checked = Program.g_CallAuth[i].TPMS;
+            if (_chkDrivingCall[i] != null) _chkDrivingCall[i].Checked = Program.g_CallAuth[i].Driving;
+            if (_chkTurnLeftCall[i] != null) _chkTurnLeftCall[i].Checked = Program.g_CallAuth[i].TurnLeft;
+            if (_chkTurnRightCall[i] != null) _chkTurnRightCall[i].Checked = Program.g_CallAuth[i].TurnRight;
+            if (_chkPFCCall[i] != null) _chkPFCCall[i].Checked = Program.g_CallAuth[i].PFC;
+            if (_chkUnRfidCall[i] != null) _chkUnRfidCall[i].Checked = Program.g_CallAuth[i].UnRfid;
+            if (_chkArmCall[i] != null) _chkArmCall[i].Checked = Program.g_CallAuth[i].Arm;
+            if (_chkDisarmCall[i] != null) _chkDisarmCall[i].Checked = Program.g_CallAuth[i].Disarm;
+            if (_chkStealCall[i] != null) _chkStealCall[i].Checked = Program.g_CallAuth[i].Stealing;
+            if (_chkRFIDCall[i] != null) _chkRFIDCall[i].Checked = Program.g_CallAuth[i].RFID_Enable;
+            if (_chkCallWhenSOSCall[i] != null) _chkCallWhenSOSCall[i].Checked = Program.g_CallAuth[i].In1_Call_Enable;
+            if (_chkPressInput2ToCallCall[i] != null) _chkPressInput2ToCallCall[i].Checked = Program.g_CallAuth[i].In2_Call_Enable;
+            if (_chkPressInput3ToCallCall[i] != null) _chkPressInput3ToCallCall[i].Checked = Program.g_CallAuth[i].In3_Call_Enable;
+            if (_chkPressInput4ToCallCall[i] != null) _chkPressInput4ToCallCall[i].Checked = Program.g_CallAuth[i].In4_Call_Enable;
+            if (_chkPressInput5ToCallCall[i] != null) _chkPressInput5ToCallCall[i].Checked = Program.g_CallAuth[i].In5_Call_Enable;
+            if (_chkRejectIncomingCallCall[i] != null) _chkRejectIncomingCallCall[i].Checked = Program.g_CallAuth[i].Reject_Incoming_Call_Enable;
+            if (_chkAutoAnswerCallCall[i] != null) _chkAutoAnswerCallCall[i].Checked = Program.g_CallAuth[i].Auto_Answer_Incoming_Call_Enable;
+            if (_chkCallForLocationCall[i] != null) _chkCallForLocationCall[i].Checked = Program.g_CallAuth[i].Report_Location_after_Calling_in_Enable;
+            if (_chkSlowDownAccCall[i] != null) _chkSlowDownAccCall[i].Checked = Program.g_CallAuth[i].Slow_Down_Acceleration_Alarm;
+            if (_chkHardAccCall[i] != null) _chkHardAccCall[i].Checked = Program.g_CallAuth[i].Hard_Acceleration_Alarm;
+            if (_chkEngineOverRPMCall[i] != null) _chkEngineOverRPMCall[i].Checked = Program.g_CallAuth[i].Engine_Over_Max_RPM;
+            if (_chkEngineOverRPMBackCall[i] != null) _chkEngineOverRPMBackCall[i].Checked = Program.g_CallAuth[i].Engine_Over_Max_RPM_Back;
+            if (_chkParkingNotTurnOffCall[i] != null) _chkParkingNotTurnOffCall[i].Checked = Program.g_CallAuth[i].Parking_Not_Turn_Off_Alarm;
+            if (_chkParkingNotTurnOffBackCall[i] != null) _chkParkingNotTurnOffBackCall[i].Checked = Program.g_CallAuth[i].Parking_Not_Turn_Off_Alarm_Back;
+            if (_chkFatigueDrivingCall[i] != null) _chkFatigueDrivingCall[i].Checked = Program.g_CallAuth[i].Fatigue_Driving_Alarm;
+            if (_chkFatigueDrivingBackCall[i] != null) _chkFatigueDrivingBackCall[i].Checked = Program.g_CallAuth[i].Fatigue_Driving_Alarm_Back;
+            if (_chkCoolantTemperatureCall[i] != null) _chkCoolantTemperatureCall[i].Checked = Program.g_CallAuth[i].Coolant_Temperature_Alarm;
+            if (_chkSpeedingBackCall[i] != null) _chkSpeedingBackCall[i].Checked = Program.g_CallAuth[i].Speeding_Alarm_Back;
+            if (_chkMaintenanceReminderCall[i] != null) _chkMaintenanceReminderCall[i].Checked = Program.g_CallAuth[i].Maintenance_Reminder;
+            if (_chkGSMJammingCall[i] != null) _chkGSMJammingCall[i].Checked = Program.g_CallAuth[i].GSMJammed;
+            if (_chkGSMNOJammingCall[i] != null) _chkGSMNOJammingCall[i].Checked = Program.g_CallAuth[i].GSMNoJamming;
+            if (_chkPowerOffCall[i] != null) _chkPowerOffCall[i].Checked = Program.g_CallAuth[i].PowerOff;
+            if (_chkDropOffCall[i] != null) _chkDropOffCall[i].Checked = Program.g_CallAuth[i].DropOff;
+            if (_chkInstallCall[i] != null) _chkInstallCall[i].Checked = Program.g_CallAuth[i].Install;
+            if (_chkStillCall[i] != null) _chkStillCall[i].Checked = Program.g_CallAuth[i].Still;
+            if (_chkMoveCall[i] != null) _chkMoveCall[i].Checked = Program.g_CallAuth[i].Move;
+            if (_chkFallDownCall[i] != null) _chkFallDownCall[i].Checked = Program.g_CallAuth[i].FALL_DOWN_Enable;
+            if (_chkAutoLinsten_InCall[i] != null) _chkAutoLinsten_InCall[i].Checked = Program.g_CallAuth[i].Listen_in_Enable;
+            if (_chkTimeIntervalCall[i] != null) _chkTimeIntervalCall[i].Checked = Program.g_CallAuth[i].Time_Interval_Report_Enable;
+            if (_chkFaultAlarmCall[i] != null) _chkFaultAlarmCall[i].Checked = Program.g_CallAuth[i].Fault_Alarm;
+            if (_chkDiagnosticCall[i] != null) _chkDiagnosticCall[i].Checked = Program.g_CallAuth[i].Diagnostic_Alarm;
+            if (_chkReadyStateCall[i] != null) _chkReadyStateCall[i].Checked = Program.g_CallAuth[i].Ready_State_Alarm;
+            if (_chkLowFuelCall[i] != null) _chkLowFuelCall[i].Checked = Program.g_CallAuth[i].Low_Fuel_Alarm;
+            if (_chkIgnitionOnCall[i] != null) _chkIgnitionOnCall[i].Checked = Program.g_CallAuth[i].Ignition_On;
+            if (_chkIgnitionOffCall[i] != null) _chkIgnitionOffCall[i].Checked = Program.g_CallAuth[i].Ignition_Off;
+            if (_chkStartingCall[i] != null) _chkStartingCall[i].Checked = Program.g_CallAuth[i].Starting;
+            if (_chkStopCall[i] != null) _chkStopCall[i].Checked = Program.g_CallAuth[i].Parking;
+        }
+
+        /// <summary>
         /// 填充来电认证参数界面数据到集合
         /// </summary>
         private void doCallAuth()

@@ -733,5 +733,28 @@ namespace GPSLog
             }
             return -1;
         }
+
+        private void btnNextPage_Click(object sender, EventArgs e)
+        {
+            if (CurrentPageIndex < TotalPageCount)
+            {
+                CurrentPageIndex++;
+                lblCurrentPageIndex.Text = CurrentPageIndex.ToString();
+                LoadGPSLogPageData();
+            }
+        }
+
+        /// <summary>
+        /// Back to the previous page.
+        /// </summary>
+        private void btnLastPage_Click(object sender, EventArgs e)
+        {
+            if (CurrentPageIndex > 1)
+            {
+                CurrentPageIndex--;
+                lblCurrentPageIndex.Text = CurrentPageIndex.ToString();
+                LoadGPSLogPageData();
+            }
+        }
     }
 }

@@ -731,5 +731,24 @@ namespace GPSLog
                 Program.g_ClsGPSLogCOM.startCheck();
             }
         }
+
+        /// <summary>
+        /// A disabled checkbox marks a channel the device keeps fixed: outside a read, a change
+        /// (from a check-all header) is undone.
+        /// </summary>
+        private void Disable_Checked_Changed(object sender, EventArgs e)
+        {
+            if (!_readingdata)
+            {
+                CheckBox chk = sender as CheckBox;
+                chk.CheckedChanged -= Disable_Checked_Changed;
+                chk.Checked = !chk.Checked;
+                chk.CheckedChanged += Disable_Checked_Changed;
+            }
+        }
+
+        private void tabpanAuth_MouseClick(object sender, MouseEventArgs e)
+        {
+        }
     }
 }

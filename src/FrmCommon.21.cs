@@ -436,6 +436,34 @@ namespace GPSLog
             Program.SaveModuleValueToXML();
         }
         /// <summary>
+        /// Gives the skin engine the skin file of Program.g_intskin (Skins\N.ssk beside the
+        /// program).
+        /// </summary>
+        private void loadSkin()
+        {
+            this.skinEngine1.SkinFile = Application.StartupPath + "\\Skins\\" + Program.g_intskin.ToString() + ".ssk";
+        }
+
+        /// <summary>
+        /// Texts set in code rather than by the form's resources: the read buttons start with
+        /// their "begin reading" tip, which the read toggles compare with, and the protocol list
+        /// holds the two report modes (EEP2_GPRS_EVENT_RELIABLE_EN 0 and 1), which the reads
+        /// select by index.
+        /// </summary>
+        private void translate()
+        {
+            this.butReadData.ToolTipText = GPSLog.Resources.Common.BeginReadData;
+            this.btnReadOBDProblem.ToolTipText = GPSLog.Resources.Common.BeginReadData;
+            this.cmbProtocol.Items.Clear();
+            this.cmbProtocol.Items.Add(GPSLog.Resources.AlarmResource.ProtocolNeverReport);
+            this.cmbProtocol.Items.Add(GPSLog.Resources.AlarmResource.ProtocolAutoReport);
+        }
+
+        private void btnOpenDescribe_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
         /// The section name is "GEOFence" plus the index, for example "GEOFence2". The key names
         /// must stay identical to those in readGeoFence. A null config writes nothing, and index
         /// must be valid for g_GeoFence.

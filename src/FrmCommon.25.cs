@@ -69,6 +69,32 @@ namespace GPSLog
         {
             inicmbFaultIMEI();
         }
+
+        /// <summary>
+        /// Fills the log search box with the trackers the database knows: the name (or the IMEI
+        /// when there is none) shown, the IMEI as the value.
+        /// </summary>
+        private void inicmbIMEI()
+        {
+            fillIMEIItems(cmbSearchIMEI.Items);
+        }
+
+        private void inicmbFaultIMEI()
+        {
+            fillIMEIItems(cmbFaultSearchIMEI.Items);
+        }
+
+        internal static void fillIMEIItems(System.Collections.IList items)
+        {
+            items.Clear();
+            foreach (KeyValuePair<string, string> tracker in Program.g_DataBase.getTrackerList())
+            {
+                ComboBoxItem item = new ComboBoxItem();
+                item.Text = string.IsNullOrEmpty(tracker.Value) ? tracker.Key : tracker.Value;
+                item.Value = tracker.Key;
+                items.Add(item);
+            }
+        }
         /// <summary>
         /// 如果窗口是隐藏状态，则显示托盘图标。如果窗口是显示状态，则隐藏托盘图标 当改变窗体状态的时候，托盘上的图标有隐藏且根据状态改变
         /// </summary>
@@ -549,6 +575,32 @@ namespace GPSLog
             }
         }
 
+        /// <summary>
+        /// Writes the storage split as writeAllData does.
+        /// </summary>
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+            if (!_readingdata)
+            {
+                List<byte> totalbuffer = new List<byte>();
+                totalbuffer.AddRange(BitConverter.GetBytes(Convert.ToInt16(takStorSp.Value)));
+                totalbuffer.AddRange(BitConverter.GetBytes(Convert.ToInt16(100 - takStorSp.Value)));
+                totalbuffer.AddRange(BitConverter.GetBytes(Convert.ToInt32(lblStorageSpace.Text)));
+                byte[] buf = totalbuffer.ToArray();
+                checkAndSendCommand(65535, 0x303D, buf, (ushort)(buf.Length), EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            }
+        }
+
+        /// <summary>
+        /// Shows the two shares of the storage split, in percent.
+        /// </summary>
+        private void takStorSp_ValueChanged(object sender, EventArgs e)
+        {
+            lblGPSStorSpace.Text = takStorSp.Value.ToString() + "%";
+            lblLogStorSpace.Text = (100 - takStorSp.Value).ToString() + "%";
+        }
+
 
 
         //发动机检测亮灯开关
@@ -631,6 +683,26 @@ namespace GPSLog
         }
         private void chkAGPSOff_CheckedChanged(object sender, EventArgs e)
         { 
+        }
+
+        /// <summary>
+        /// Writes the quick settings of the device tab that are shown for this model.
+        /// </summary>
+        private void btnWriteQuick_Click(object sender, EventArgs e)
+        {
+            if (!_readingdata)
+            {
+                if (radNoSleep.Visible || radNormalSleep.Visible || radDeepSleep.Visible) sendWriteSleep(false);
+                if (chkLEDOff.Visible) sendWriteLED(false);
+                if (chkBuzzerOff.Visible) sendWriteBuzzer(false);
+                if (chkAGPSOff.Visible) sendWriteAGPSOff(false);
+                if (chkEngineCheck.Visible) sendWriteEngineCheck(false);
+                if (chkRFIDControlOut1.Visible) sendWriteRFIDControlOut1(false);
+                if (chkGPRSButton.Visible) sendWriteGPRSButton(false);
+                if (chkGPSLogButton.Visible) sendWriteGPSLogButton(false);
+                if (chk3DWakeUp.Visible) sendWrite3DWakeUp(false);
+                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            }
         }
         #region "Check server IP Domain"
         private bool ValidateIPDomain()
@@ -790,6 +862,71 @@ namespace GPSLog
 
         #region All Checkbox Click
 
+        private void chkAllCheckSMS2_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("SMS2", chkAllCheckSMS2.Checked);
+        }
+
+        private void chkAllCheckSMS3_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("SMS3", chkAllCheckSMS3.Checked);
+        }
+
+        private void chkAllCheckCall1_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("Call1", chkAllCheckCall1.Checked);
+        }
+
+        private void chkAllCheckCall2_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("Call2", chkAllCheckCall2.Checked);
+        }
+
+        private void chkAllCheckCall3_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("Call3", chkAllCheckCall3.Checked);
+        }
+
+        private void chkAllOutput1_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("Output1_", chkAllOutput1.Checked);
+        }
+
+        private void chkAllOutput2_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("Output2_", chkAllOutput2.Checked);
+        }
+
+        private void chkAllOutput3_CheckedChanged(object sender, EventArgs e)
+        {
+            checkAllAuthColumn("Output3_", chkAllOutput3.Checked);
+        }
+
+        /// <summary>
+        /// Sets every authorisation check box whose name contains column, as chkAllCheckSMS1 does:
+        /// in the EEP2ID layout the boxes sit in the row panels, otherwise directly in tabpanAuth.
+        /// </summary>
+        private void checkAllAuthColumn(string column, bool isCheck)
+        {
+            foreach (Control control in tabpanAuth.Controls)
+            {
+                if (Program.g_deviceEEPtype == EnumEEPType.EEP2ID)
+                {
+                    foreach (Control subcontrol in control.Controls)
+                    {
+                        if (subcontrol is CheckBox && subcontrol.Name.Contains(column))
+                        {
+                            (subcontrol as CheckBox).Checked = isCheck;
+                        }
+                    }
+                }
+                else if (control is CheckBox && control.Name.Contains(column))
+                {
+                    (control as CheckBox).Checked = isCheck;
+                }
+            }
+        }
+
         private void chkAllCheckGPRS_CheckedChanged(object sender, EventArgs e)
         {
             bool isCheck = false;
@@ -859,7 +996,7 @@ namespace GPSLog
         /// 根据设备类型是否卡片界面中的SMS和 CALL
         /// </summary>
         /// <param name="isShow"></param>
-        private void SetSMSAndCallIsVisible(bool isShow)
+        internal void SetSMSAndCallIsVisible(bool isShow)
         { 
             // The SMS column boxes are always shown. Only the Call column boxes follow isShow.
             chkAllCheckSMS1.Visible = true;

@@ -834,5 +834,301 @@ namespace GPSLog
                 }
             }
         }
+
+        #region maintenance reminder (mileage and time)
+
+        private void txtFirtInterval_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Whole kilometres: digits and backspace.
+            if (!(Char.IsDigit(e.KeyChar) || e.KeyChar == 8))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void txtSecondInterval_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            txtFirtInterval_KeyPress(sender, e);
+        }
+
+        private void txtLastMaintiamStone_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            txtFirtInterval_KeyPress(sender, e);
+        }
+
+        private void txtFirtInterval_KeyUp(object sender, KeyEventArgs e)
+        {
+            RefreshStoneValue(sender as TextBox);
+        }
+
+        private void txtSecondInterval_KeyUp(object sender, KeyEventArgs e)
+        {
+            RefreshStoneValue(sender as TextBox);
+        }
+
+        private void txtLastMaintiamStone_KeyUp(object sender, KeyEventArgs e)
+        {
+            RefreshStoneValue(sender as TextBox);
+        }
+
+        private void txtFirtInterval_Leave(object sender, EventArgs e)
+        {
+            DecimalOnlyTextBox_Leave(sender, e);
+        }
+
+        private void txtSecondInterval_Leave(object sender, EventArgs e)
+        {
+            DecimalOnlyTextBox_Leave(sender, e);
+        }
+
+        /// <summary>
+        /// Works out the eight maintenance mileages (km) from the last maintenance and the two
+        /// intervals, the reverse of the EEP2_CAR_BUT_TIME read: with no earlier maintenance (0)
+        /// the first falls at the first interval, otherwise one following interval after the last;
+        /// each next one is one following interval further. A box that is not a number counts as 0.
+        /// </summary>
+        private void RefreshStoneValue(TextBox txt)
+        {
+            int last, first, second;
+            int.TryParse(txtLastMaintiamStone.Text, out last);
+            int.TryParse(txtFirtInterval.Text, out first);
+            int.TryParse(txtSecondInterval.Text, out second);
+            TextBox[] stones = new TextBox[] { txtStone1, txtStone2, txtStone3, txtStone4, txtStone5, txtStone6, txtStone7, txtStone8 };
+            int stone = last == 0 ? first : last + second;
+            foreach (TextBox box in stones)
+            {
+                box.Text = stone.ToString();
+                stone += second;
+            }
+        }
+
+        /// <summary>
+        /// Attaches the handler that moves the eight maintenance dates when the last maintenance
+        /// date or the month interval changes; DisRegeditEvent detaches it while a read fills them.
+        /// </summary>
+        private void RegeditEvent()
+        {
+            dateLastMaintiam.ValueChanged += RefreshDateValue;
+            numTimeMonthInterval.ValueChanged += RefreshDateValue;
+        }
+
+        private void DisRegeditEvent()
+        {
+            dateLastMaintiam.ValueChanged -= RefreshDateValue;
+            numTimeMonthInterval.ValueChanged -= RefreshDateValue;
+        }
+
+        /// <summary>
+        /// The first date is one interval after the last maintenance, each next one an interval
+        /// further, the reverse of the EEP2_CAR_MAINTIAN_TIME read.
+        /// </summary>
+        private void RefreshDateValue(object sender, EventArgs e)
+        {
+            DateTimePicker[] dates = new DateTimePicker[] { dateMainTime1, dateMainTime2, dateMainTime3, dateMainTime4, dateMainTime5, dateMainTime6, dateMainTime7, dateMainTime8 };
+            int month = (int)numTimeMonthInterval.Value;
+            for (int i = 0; i < dates.Length; i++)
+            {
+                dates[i].Value = dateLastMaintiam.Value.AddMonths(month * (i + 1));
+            }
+        }
+
+        private void btnWriteStoneAndTimePoint_Click(object sender, EventArgs e)
+        {
+            if (!_readingdata)
+            {
+                SendWriteMaintiam(true);
+            }
+        }
+
+        /// <summary>
+        /// Queues the maintenance points the device listed, in the layouts the reads decode: the
+        /// eight mileages as UInt32 metres, the eight dates as UInt16 days from 1990-01-01 and the
+        /// first interval as Int32 metres.
+        /// </summary>
+        private void SendWriteMaintiam(bool sendnow)
+        {
+            ArrayList comList = new ArrayList();
+            if (IdDictionary.ContainsKey((ushort)EnumCommandType.EEP2_CAR_MAINTIAN_LEN))
+            {
+                List<byte> b = new List<byte>();
+                foreach (TextBox box in new TextBox[] { txtStone1, txtStone2, txtStone3, txtStone4, txtStone5, txtStone6, txtStone7, txtStone8 })
+                {
+                    b.AddRange(BitConverter.GetBytes(Convert.ToUInt32(box.Text) * 1000));
+                }
+                comList.Add(new ClsEEP2WriteStruct((ushort)EnumCommandType.EEP2_CAR_MAINTIAN_LEN, (ushort)b.Count, b.ToArray()));
+            }
+            if (IdDictionary.ContainsKey((ushort)EnumCommandType.EEP2_CAR_MAINTIAN_TIME))
+            {
+                DateTime baseTime = new DateTime(1990, 1, 1);
+                List<byte> b = new List<byte>();
+                foreach (DateTimePicker date in new DateTimePicker[] { dateMainTime1, dateMainTime2, dateMainTime3, dateMainTime4, dateMainTime5, dateMainTime6, dateMainTime7, dateMainTime8 })
+                {
+                    b.AddRange(BitConverter.GetBytes(Convert.ToUInt16((date.Value.Date - baseTime).Days)));
+                }
+                comList.Add(new ClsEEP2WriteStruct((ushort)EnumCommandType.EEP2_CAR_MAINTIAN_TIME, (ushort)b.Count, b.ToArray()));
+            }
+            if (IdDictionary.ContainsKey((ushort)EnumCommandType.EEP2_CAR_BUT_TIME))
+            {
+                byte[] b = BitConverter.GetBytes(Convert.ToInt32(txtFirtInterval.Text) * 1000);
+                comList.Add(new ClsEEP2WriteStruct((ushort)EnumCommandType.EEP2_CAR_BUT_TIME, (ushort)b.Length, b));
+            }
+            Program.g_ClsGPSLogCOM.addCommandListToBuffer(comList, EnumReadWrite.Write, maxBufferSize);
+            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+        }
+
+        #endregion
+
+        #region serial peripherals, system outputs, GPS filter
+
+        /// <summary>
+        /// Fills the value list of the serial setting chosen (baud rate, stop bits, parity, data
+        /// bits, flow control) with its choices and the value of the device type chosen, as A78_V1
+        /// does; a setting the device marks 1 is locked. The designer wires the setting lists of
+        /// both ports to this handler.
+        /// </summary>
+        private void cmbSerialPort1Set_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBox box = sender as ComboBox;
+            bool port2 = box == cmbSerialPort2Set;
+            ComboBox typeBox = port2 ? cmbPort2Type : cmbPort1Type;
+            ComboBox valueBox = port2 ? cmbSerialPort2SetValue : cmbSerialPort1SetValue;
+            if (box.SelectedIndex < 0 || typeBox.SelectedIndex < 0)
+            {
+                return;
+            }
+            Struct_Usart_Property port_property = (port2 ? Port2Set : Port1Set)[typeBox.SelectedIndex];
+            valueBox.Items.Clear();
+            int setting = -1;
+            if (box.Text == WinFormResource.BaudRate)
+            {
+                setting = 0;
+                valueBox.Items.AddRange(new object[] { 1200, 2400, 4800, 7200, 9600, 14400, 19200, 38400, 57600, 115200 });
+                valueBox.Text = port_property.Baud.ToString();
+            }
+            else if (box.Text == WinFormResource.StopBit)
+            {
+                setting = 1;
+                valueBox.Items.AddRange(new object[] { 0.5, 1, 1.5, 2 });
+                valueBox.Text = (port_property.StopBit / 10M).ToString();
+            }
+            else if (box.Text == WinFormResource.ParityBit)
+            {
+                setting = 2;
+                valueBox.Items.AddRange(new object[] { "None", "Odd", "Even" });
+                valueBox.SelectedIndex = port_property.Parity < valueBox.Items.Count ? port_property.Parity : -1;
+            }
+            else if (box.Text == WinFormResource.DataBit)
+            {
+                setting = 3;
+                valueBox.Items.AddRange(new object[] { 8, 9 });
+                valueBox.Text = port_property.ByteSize.ToString();
+            }
+            else if (box.Text == WinFormResource.FlowControl)
+            {
+                setting = 4;
+                valueBox.Items.AddRange(new object[] { "None", "CTS", "RTS" });
+                valueBox.SelectedIndex = port_property.FlowControl < valueBox.Items.Count ? port_property.FlowControl : -1;
+            }
+            if (setting >= 0)
+            {
+                valueBox.Enabled = port_property.Enabled[setting] != 1;
+            }
+        }
+
+        private void cmbSerialPort1SetValue_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SerialPortSetValueChanged(cmbSerialPort1Set, cmbSerialPort1SetValue, cmbPort1Type, Port1Set);
+        }
+
+        private void cmbSerialPort2SetValue_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SerialPortSetValueChanged(cmbSerialPort2Set, cmbSerialPort2SetValue, cmbPort2Type, Port2Set);
+        }
+
+        /// <summary>
+        /// Stores the value chosen into the port's record of the device type chosen, which
+        /// btnPerType_Click writes.
+        /// </summary>
+        private void SerialPortSetValueChanged(ComboBox setBox, ComboBox valueBox, ComboBox typeBox, List<Struct_Usart_Property> portSet)
+        {
+            if (valueBox.SelectedIndex < 0 || typeBox.SelectedIndex < 0)
+            {
+                return;
+            }
+            Struct_Usart_Property port_property = portSet[typeBox.SelectedIndex];
+            if (setBox.Text == WinFormResource.BaudRate)
+                port_property.Baud = int.Parse(valueBox.Text);
+            else if (setBox.Text == WinFormResource.StopBit)
+                port_property.StopBit = Convert.ToByte(Convert.ToDecimal(valueBox.Text) * 10M);
+            else if (setBox.Text == WinFormResource.ParityBit)
+                port_property.Parity = Convert.ToByte(valueBox.SelectedIndex);
+            else if (setBox.Text == WinFormResource.DataBit)
+                port_property.ByteSize = byte.Parse(valueBox.Text);
+            else if (setBox.Text == WinFormResource.FlowControl)
+                port_property.FlowControl = Convert.ToByte(valueBox.SelectedIndex);
+        }
+
+        /// <summary>
+        /// Duty ratio and period apply to the PWM mode only.
+        /// </summary>
+        private void cmbOp1TrigMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            numOp1DutyRt.Enabled = numOp1Period.Enabled = cmbOp1TrigMode.SelectedIndex == 2;
+        }
+
+        private void cmbOp2TrigMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            numOp2DutyRt.Enabled = numOp2Period.Enabled = cmbOp2TrigMode.SelectedIndex == 2;
+        }
+
+        private void cmbOp3TrigMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            numOp3DutyRt.Enabled = numOp3Period.Enabled = cmbOp3TrigMode.SelectedIndex == 2;
+        }
+
+        /// <summary>
+        /// Writes the system outputs in the EEP2_SYS_OUT_SET layout the read decodes: a leading 1
+        /// (write), then 14 bytes per output (output time Int32, mode, duty ratio, period Int32,
+        /// 4 zero bytes), at the length the device listed for the id.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (!_readingdata && IdDictionary.ContainsKey((ushort)EnumCommandType.EEP2_SYS_OUT_SET))
+            {
+                List<byte> b = new List<byte>();
+                b.Add(1);
+                b.AddRange(outputSetBytes(numOp1TrigTime, cmbOp1TrigMode, numOp1DutyRt, numOp1Period));
+                b.AddRange(outputSetBytes(numOp2TrigTime, cmbOp2TrigMode, numOp2DutyRt, numOp2Period));
+                b.AddRange(outputSetBytes(numOp3TrigTime, cmbOp3TrigMode, numOp3DutyRt, numOp3Period));
+                byte[] buffer = b.ToArray();
+                Array.Resize(ref buffer, Convert.ToInt32(IdDictionary[(ushort)EnumCommandType.EEP2_SYS_OUT_SET]));
+                checkAndSendCommand(0xFFFF, (uint)EnumCommandType.EEP2_SYS_OUT_SET, buffer, (ushort)buffer.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            }
+        }
+
+        private byte[] outputSetBytes(NumericUpDown time, ComboBox mode, NumericUpDown duty, NumericUpDown period)
+        {
+            List<byte> b = new List<byte>();
+            b.AddRange(BitConverter.GetBytes(Convert.ToInt32(time.Value)));
+            b.Add(mode.SelectedIndex < 0 ? (byte)0 : (byte)mode.SelectedIndex);
+            b.Add(Convert.ToByte(duty.Value));
+            b.AddRange(BitConverter.GetBytes(Convert.ToInt32(period.Value)));
+            b.AddRange(new byte[4]);
+            return b.ToArray();
+        }
+
+        /// <summary>
+        /// The filter values apply only while the filter is on.
+        /// </summary>
+        private void chkGPSFilterOp_CheckedChanged(object sender, EventArgs e)
+        {
+            numGPSFilterSpeed.Enabled = chkGPSFilterOp.Checked;
+            numGPSFilterSpeedMax.Enabled = chkGPSFilterOp.Checked;
+            numGPSFilterNum.Enabled = chkGPSFilterOp.Checked;
+            numGPSFilterPrecision.Enabled = chkGPSFilterOp.Checked;
+        }
+
+        #endregion
     }
 }

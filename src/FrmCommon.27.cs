@@ -50,6 +50,24 @@ namespace GPSLog
             }
         }
 
+
+        /// <summary>
+        /// While the IMEI box has the focus, the device-info packets leave it alone
+        /// (isModifyIMEI), so the text being typed is not overwritten.
+        /// </summary>
+        private void txtIMEI_Enter(object sender, EventArgs e)
+        {
+            isModifyIMEI = true;
+        }
+
+        private void txtIMEI_Leave(object sender, EventArgs e)
+        {
+            isModifyIMEI = false;
+        }
+
+        private void lblTrackerIMEI_MouseHover(object sender, EventArgs e)
+        {
+        }
         #endregion DataStorage
 
         #region 輸入訊號設定

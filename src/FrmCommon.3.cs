@@ -512,12 +512,12 @@ namespace GPSLog
         }
         /// <summary>
         /// Records the received block length globally even when no row is built. A row is created
-        /// and filled only for blocks of 16 or 28 bytes.
+        /// and filled only for blocks of 16 or 40 bytes, the two layouts SetGeoFence decodes.
         /// </summary>
         private void AddGeoFenceAndSetData(int index, byte[] data)
         {
             Program.g_deviceEEP2GeoFenceLen = data.Length;
-            if (data.Length == 16 || data.Length == 28)
+            if (data.Length == 16 || data.Length == 40)
             {
                 DynamicAddGeoFenceControl(index);
                 SetGeoFence(data, index);
@@ -909,6 +909,26 @@ namespace GPSLog
             }
         }
         #endregion
+
+        private void panTop_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pnlCenter_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pnlCenter_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pnlLog_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pnlLog_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+        }
     }
     
 }

@@ -875,5 +875,16 @@ namespace GPSLog
             }
         }
         #endregion
+
+        /// <summary>
+        /// Hides the banner logo when the branding setting Program.g_bolShowLogo is off.
+        /// </summary>
+        private void En_DisablePctLogo()
+        {
+            if (!Program.g_bolShowLogo)
+            {
+                this.pctLogoImage.Visible = false;
+            }
+        }
     }
 }

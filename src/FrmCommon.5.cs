@@ -351,7 +351,7 @@ namespace GPSLog
         private SolidBrush _brush = new SolidBrush(Color.White);
         private uint _logbuffer = 0;
         private uint _faultbuffer = 0;
-        private bool _connected = false;
+        internal bool _connected = false;
         private List<VehicleType> _vehiclelist = new List<VehicleType>();
         private int _vehicletype = 0;
         private bool isFirstLoad = true;

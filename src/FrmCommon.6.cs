@@ -426,5 +426,13 @@ namespace GPSLog
 
         }
 
+
+        /// <summary>
+        /// Called at Load and between the model blocks of loadPartialControl. What it adjusted is
+        /// not in the sources, so it changes nothing.
+        /// </summary>
+        private void ExperienceBetter()
+        {
+        }
     }
 }

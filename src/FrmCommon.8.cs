@@ -500,5 +500,52 @@ namespace GPSLog
         }
         #endregion
 
+        /// <summary>
+        /// Text limits of the classic EEP layout (READ_ALL_GPRS_SETTINGS and READ_ALL_SMS_SETTINGS):
+        /// 32-byte APN, user, password and server fields, 5-character ports, the 4-digit SMS
+        /// password and the 16-byte SMS number and IMEI, which holds 8 characters where the T322
+        /// family stores UTF-16. EEP2 devices then take their limits from the id list
+        /// (SetTextMaxLength).
+        /// </summary>
+        private void setLenByDeviceType()
+        {
+            txtAPN.MaxLength = 32;
+            txtAPNUsername.MaxLength = 32;
+            txtAPNPassword.MaxLength = 32;
+            cmbIPDomain.MaxLength = 32;
+            txtIPDomain2.MaxLength = 32;
+            numPort1.MaxLength = 5;
+            numPort2.MaxLength = 5;
+            txtSMSPassword.MaxLength = 4;
+            txtSMSTrackNO.MaxLength = 16;
+            bool unicode = (Program.g_T322Type == EnumT322Type.Unicode && Program.g_devicetype == BelvaTor.T322) ||
+                (Program.g_T322AType == EnumT322Type.Unicode && Program.g_devicetype == BelvaTor.T322A) ||
+                (Program.g_T322XType == EnumT322Type.Unicode && Program.g_devicetype == BelvaTor.T322X);
+            txtIMEI.MaxLength = unicode ? 8 : 16;
+        }
+
+        /// <summary>
+        /// Drops the connection and clears the IMEI shown, so that detection starts again and the
+        /// next device-info packet counts as a first read. It runs after the current message,
+        /// because it is called while a reply of the connection it drops is being handled.
+        /// </summary>
+        internal void backToWaitingForm()
+        {
+            this.BeginInvoke(new DeleNothing(delegate
+            {
+                _connected = false;
+                notifyIcon1.Text = GPSLog.Resources.WinFormResource.Disconnected;
+                notifyIcon1.Icon = GPSLog.Properties.Resources.disconnected;
+                txtIMEI.Text = "";
+                if (Program.g_ClsGPSLogCOM != null)
+                {
+                    Program.g_ClsGPSLogCOM.stopCheck();
+                    Program.g_ClsGPSLogCOM.StopNoCommand();
+                    Program.g_ClsGPSLogCOM.clearCommandList();
+                }
+                autoCheckDevice();
+            }));
+        }
+
     }
 }

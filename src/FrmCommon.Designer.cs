@@ -51,7 +51,7 @@ namespace GPSLog
 			this.autoCheckDevice();
 			if (Program.g_bolAutoUpgradeSoftware)
 			{
-				new AsyncEventHandler(this.OnlineUpgrade).BeginInvoke(false, null, null);
+				new AsyncEventHandler(OnlineUpgrade).BeginInvoke(false, null, null);
 			}
 			if (Program.g_bolAutoCheckDeviceConnection)
 			{
@@ -310,6 +310,13 @@ namespace GPSLog
 			this.colMaxHighThrottlePosition.Visible = false;
 			this.colMaxHighSingleOdometers.Visible = false;
 			this.colMaxHighFuelLeft.Visible = false;
+		}
+		/// <summary>
+		/// The vehicle types of the TC68 list. The list itself is not in the sources, so it stays
+		/// empty.
+		/// </summary>
+		private void loadVehicleList()
+		{
 		}
 	}
 }

@@ -645,7 +645,7 @@ namespace GPSLog
         private Button btnFactory;
         private Button btnLoadSettings;
         private Button btnSaveSettings;
-        private NotifyIcon notifyIcon1;
+        internal NotifyIcon notifyIcon1;
         private Label lblBuffer;
         private Label lblSMSLeft;
         private Label lblFlash;

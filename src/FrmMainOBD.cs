@@ -12,11 +12,22 @@ using DataStructure;
 using GPSLog.Resources;
 using System.IO.Ports;
 using System.Xml.Serialization;
+using ComboBoxItem = GPSLog.FrmCommon.ComboBoxItem;
 
 namespace GPSLog
 {
     public partial class FrmMainOBD : Form
     {
+        public FrmMainOBD()
+        {
+            InitializeComponent();
+            // The port list and the saved connection and upgrade options, as FrmCommon shows them.
+            cmbManaulCOM.Items.AddRange(Program.g_strAllCOMNames);
+            radManualSetDevice.Checked = !Program.g_bolAutoCheckDeviceConnection;
+            cmbManaulCOM.Text = Program.g_strCOMName;
+            radAutoUpdate.Checked = Program.g_bolAutoUpgradeSoftware;
+        }
+
         /// <summary>
         /// 根据关键点经纬度信息，生成一个KML文件
         /// </summary>
@@ -551,6 +562,27 @@ namespace GPSLog
         {
             showTripOnMap();
         }
+
+        /// <summary>
+        /// Draws the first selected trip (IMEI, begin, end in cells 0-2) as a line, from its
+        /// valid fixes in the database, as FrmCommon does for its own grid.
+        /// </summary>
+        private void showTripOnMap()
+        {
+            if (grvTrip.SelectedRows.Count > 0)
+            {
+                string Carno = grvTrip.SelectedRows[0].Cells[0].Value.ToString();
+                DateTime dd = Convert.ToDateTime(grvTrip.SelectedRows[0].Cells[1].Value);
+                DateTime dd1 = Convert.ToDateTime(grvTrip.SelectedRows[0].Cells[2].Value);
+                List<ClsLocationInfo> lstv = Program.g_DataBase.getLocationInfoRecord(dd, dd1, 1, Carno, 3);
+                if (lstv != null && lstv.Count > 0)
+                {
+                    FrmHistoryMap frm = new FrmHistoryMap();
+                    frm.LineAL = lstv;
+                    frm.Show(this);
+                }
+            }
+        }
      
 
         private void FrmMainOBD_KeyPress(object sender, KeyPressEventArgs e)
@@ -595,9 +627,18 @@ namespace GPSLog
 
         }
 
+        /// <summary>
+        /// Gives the skin engine the skin file of Program.g_intskin (Skins\N.ssk beside the
+        /// program), as FrmCommon does.
+        /// </summary>
+        private void loadSkin()
+        {
+            this.skinEngine1.SkinFile = Application.StartupPath + "\\Skins\\" + Program.g_intskin.ToString() + ".ssk";
+        }
+
         private void btnUpgrade_Click(object sender, EventArgs e)
         {
-            OnlineUpgrade(true);
+            FrmCommon.OnlineUpgrade(true);
         }
 
      
@@ -675,24 +716,6 @@ namespace GPSLog
                 config.Write(_strGroup, "Longitude", Program.g_GeoFence[index].Longitude.ToString());
                 config.Write(_strGroup, "Radius", Program.g_GeoFence[index].Radius.ToString());
             }
-        }
-
-        private void GPRSAuthChanged(object b, EventArgs e)
-        {
-            // Changes raised while _readingdata is set come from loading the device values into
-            // the controls, not from the user. They are ignored so that loading does not send them
-            // back to the device.
-            if(!_readingdata)doGPRSAuth();
-        }
-
-        private void SMSAuthChanged(object b, EventArgs e)
-        {
-            if (!_readingdata)doSMSAuth();
-        }
-
-        private void BuzzerAuthChanged(object b, EventArgs e)
-        {
-            if (!_readingdata)doBuzzerAuth();
         }
 
       

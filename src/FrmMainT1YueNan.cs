@@ -7,11 +7,11 @@ using System.Net.Sockets;
 using System.Linq;
 
 using GPSLog.SerialPort;
-using GPSLog.TrackerProtocol;
 
 using DataStructure;
 using GPSLog.Resources;
 using System.Diagnostics.Eventing.Reader;
+using ComboBoxItem = GPSLog.FrmCommon.ComboBoxItem;
 
 namespace GPSLog
 {
@@ -21,6 +21,11 @@ namespace GPSLog
         private delegate void DeleReadDataResponsed(EnumCommandType cmdtype, ushort offset, byte[] data);
         private delegate void DeleShowInfoInStatus(string txt);
         private delegate void DeleTestDeviceConnectCallback(bool success, bool isIntervalTest);
+
+        public FrmMainT1YueNan()
+        {
+            InitializeComponent();
+        }
 
         #region
         private void chkEngineOffIntervalDisable_CheckedChanged(object sender, EventArgs e)
@@ -187,21 +192,12 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// Combo entry whose ToString returns Text, so the combo displays Text while Value holds
-        /// the IMEI.
+        /// Fills the speed-log IMEI box with the trackers the database knows, as FrmCommon fills
+        /// its own.
         /// </summary>
-        private class ComboBoxItem
+        private void inicmbFaultIMEI()
         {
-            private string _text = null;
-            private object _value = null;
-
-            public string Text { get { return _text; } set { _text = value; } }
-            public object Value { get { return _value; } set { _value = value; } }
-
-            public override string ToString()
-            {
-                return _text;
-            }
+            FrmCommon.fillIMEIItems(cmbSearchIMEISpeed.Items);
         }
     }
 

@@ -116,8 +116,6 @@ namespace GPSLog
             }
             else if (!success && f._connected)
             {
-                f._connected = false;
-                f.notifyIcon1.Text = Resources.WinFormResource.Disconnected;
                 f.backToWaitingForm();
             }
         }

@@ -49,9 +49,6 @@ namespace Awesomium.Windows.Forms
         /// <summary>Every script passed to ExecuteJavascript, in order.</summary>
         public readonly List<string> ExecutedScripts = new List<string>();
 
-        /// <summary>The text of the page last loaded through Source.</summary>
-        public string PageText { get; private set; }
-
         public event DocumentReadyEventHandler DocumentReady;
 
         /// <summary>
@@ -64,7 +61,7 @@ namespace Awesomium.Windows.Forms
             set
             {
                 _source = value;
-                PageText = File.ReadAllText(value.IsFile ? value.LocalPath : value.OriginalString);
+                File.ReadAllText(value.IsFile ? value.LocalPath : value.OriginalString);
                 Trace.WriteLine("WebControl: loaded " + value);
                 if (IsHandleCreated)
                     BeginInvoke(new MethodInvoker(RaiseDocumentReady));

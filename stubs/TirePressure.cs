@@ -12,17 +12,12 @@ namespace HTTiePressure
             Serial_Data_Via_USB
         }
 
-        /// <summary>Where readings are shown.</summary>
+        /// <summary>Where readings would be shown.</summary>
         public class GPSLocationCallback
         {
             public GPSLocationCallback(DataGridView grid, Panel panel)
             {
-                Grid = grid;
-                Panel = panel;
             }
-
-            public DataGridView Grid { get; private set; }
-            public Panel Panel { get; private set; }
         }
 
         /// <summary>One tyre reading.</summary>
@@ -37,17 +32,12 @@ namespace HTTiePressure
             public float voltage;
         }
 
-        private GPSLocationCallback _callback;
-        private GPSProcessorType _processorType;
-
         public void addGPSLocationCallback(GPSLocationCallback callback)
         {
-            _callback = callback;
         }
 
         public void setGPSProcessorType(GPSProcessorType processorType)
         {
-            _processorType = processorType;
         }
 
         public void startThread()
@@ -56,7 +46,6 @@ namespace HTTiePressure
 
         public void Dispose()
         {
-            _callback = null;
         }
     }
 }

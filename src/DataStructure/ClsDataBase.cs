@@ -14,12 +14,12 @@ namespace DataStructure {
         /// <summary>
         /// Rows in one page of the speed log.
         /// </summary>
-        public const int SpeedLogPageSize = 1000;
+        private const int SpeedLogPageSize = 1000;
 
         /// <summary>
         /// A gap longer than this between two moving records ends a trip.
         /// </summary>
-        public static readonly TimeSpan TripGap = TimeSpan.FromMinutes(5);
+        private static readonly TimeSpan TripGap = TimeSpan.FromMinutes(5);
 
         private const string LocationColumns = "imei, gpstime, receivedtime, gpsvalid, latitude, longitude, speed, altitude, direction, alarm, voltage, state, odometers, " +
             "rpm, identifications, coolant, fuelconsumption, intaketemp, fuelpressure, airpressure, inairpressure, airflow, throttle, singleodometers, fuelleft";

@@ -11,6 +11,17 @@ namespace GPSLog.SerialPort
 
 		public ushort EEP2Property { get; set; }
 
+		public ClsEEP2Struct()
+		{
+		}
+
+		public ClsEEP2Struct(ushort id, ushort len, ushort property)
+		{
+			EEP2ID = id;
+			EEP2Len = len;
+			EEP2Property = property;
+		}
+
 		public override bool Equals(object obj)
 		{
 			ClsEEP2Struct other = obj as ClsEEP2Struct;

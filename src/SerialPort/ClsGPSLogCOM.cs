@@ -128,9 +128,8 @@ namespace GPSLog.SerialPort
 			/// <summary>PING and the idle poll: not counted, not reported.</summary>
 			public bool Internal;
 			public bool IsIntervalTest;
-			/// <summary>Log read: kind and next record.</summary>
+			/// <summary>Log read: the kind, and whether the first chunk has come.</summary>
 			public byte LogKind;
-			public uint LogStart;
 			public bool LogStarted;
 		}
 
@@ -250,11 +249,6 @@ namespace GPSLog.SerialPort
 						c.Code = CMD_EEP2_IDLIST;
 						c.Payload = new byte[] { (byte)ReadTableNo };
 					}
-					else if (NewEEP2IDProtocol && (int)cmdtype < 0xF000)
-					{
-						c.Code = CMD_EEP2_READ;
-						c.Payload = new byte[] { (byte)ReadTableNo, 1, (byte)offset, (byte)(offset >> 8) };
-					}
 					else
 					{
 						c.Code = CMD_EEP_READ;
@@ -291,7 +285,6 @@ namespace GPSLog.SerialPort
 				case EnumReadWrite.ReadOBDProblem:
 					c.Code = CMD_LOG_READ;
 					c.LogKind = (byte)(rw == EnumReadWrite.ReadLogData ? 0 : 1);
-					c.LogStart = offset;
 					c.Payload = LogReadPayload(c.LogKind, offset);
 					break;
 			}
@@ -892,7 +885,6 @@ namespace GPSLog.SerialPort
 			}
 			if (left > 0 && n > 0)
 			{
-				c.LogStart = next;
 				c.Payload = LogReadPayload(kind, next);
 				Send(c);
 				return true;

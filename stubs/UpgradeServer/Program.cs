@@ -1,6 +1,6 @@
 // Stands in for the upgrade web service behind GPSLog.SolviLia.Service1: answers the SOAP call
 // GetLastSoftwareVersion with the version given on the command line.
-// Usage: mono UpgradeServer.exe <version> [port]   (port 8091 by default; listens on 127.0.0.1)
+// Usage: mono UpgradeServer.exe <version> [port]   (port 8096 by default; listens on 127.0.0.1)
 using System;
 using System.Net;
 using System.Security;
@@ -13,7 +13,7 @@ namespace UpgradeServer
         private static void Main(string[] args)
         {
             string version = args[0];
-            int port = args.Length > 1 ? int.Parse(args[1]) : 8091;
+            int port = args.Length > 1 ? int.Parse(args[1]) : 8096;
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");

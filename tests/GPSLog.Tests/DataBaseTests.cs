@@ -78,7 +78,7 @@ namespace GPSLog.Tests
         [Fact]
         public void Trips_WorkedOutFromRecords()
         {
-            // Moving 0-3, stopped at 4, moving 10-12, then a gap longer than TripGap, moving 30-31.
+            // Moving 0-3, stopped at 4, moving 10-12, then a gap of more than 5 minutes, moving 30-31.
             for (int m = 0; m < 4; m++) save("111", m, 20 + m * 10, (uint)(m * 500));
             save("111", 4, 0, 1500);
             for (int m = 10; m < 13; m++) save("111", m, 30, (uint)(m * 500));

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DataStructure;
+using GPSLog.Resources;
+using Xunit;
+
+namespace GPSLog.Tests
+{
+    /// <summary>
+    /// FrmMainOBD and FrmMainT1YueNan as Main opens them (arguments OBD and T1YUENAN), driven
+    /// through their controls. They use Program's statics, so they run with the serial tests.
+    /// </summary>
+    [Collection("SerialPort")]
+    public class MainWindowsTests : IDisposable
+    {
+        private static readonly DateTime T0 = new DateTime(2026, 5, 1, 8, 0, 0);
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-main-" + Guid.NewGuid().ToString("N"));
+
+        public MainWindowsTests()
+        {
+            Directory.CreateDirectory(dir);
+            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            Program.g_frmMainT1YueNan = null;
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void T1YueNan_SpeedLogOfChosenTracker_DrawnAsTrackLine()
+        {
+            save("111", 0, 30, 0xFFFF);
+            save("111", 1, 40, 0xFFFF);
+            save("111", 9, 50, 0xFFFF);   // after the range
+            save("222", 1, 60, 0xFFFF);
+            FrmMainT1YueNan frm = new FrmMainT1YueNan();
+            Program.g_frmMainT1YueNan = frm;
+            frm.Show();
+
+            ComboBox imei = field<ComboBox>(frm, "cmbSearchIMEISpeed");
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(imei, new object[] { EventArgs.Empty });
+            imei.SelectedIndex = 0;   // "111"
+            field<DateTimePicker>(frm, "dtpFaultAfter").Value = T0;
+            field<DateTimePicker>(frm, "dtpFaultBefore").Value = T0.AddMinutes(5);
+            field<Button>(frm, "btnTrackLine").PerformClick();
+
+            FrmHistoryMap map = Application.OpenForms.OfType<FrmHistoryMap>().Single();
+            Assert.Equal(new[] { "111", "222" }, imei.Items.Cast<object>().Select(i => i.ToString()));
+            Assert.Equal(new[] { 40.0, 30.0 }, map.LineAL.Select(p => p.GpsInfo.Speed));
+            Assert.All(map.LineAL, p => Assert.Equal("111", p.IMEIID));
+        }
+
+        [Fact]
+        public void OBD_ExportToCSV_WritesTheOBDColumns()
+        {
+            save("111", 0, 30, 2500);
+            save("111", 1, 40, 0xFFFF);
+            FrmMainOBD frm = new FrmMainOBD();
+            frm.Show();
+            string file = Path.Combine(dir, "log.csv");
+
+            field<ComboBox>(frm, "cmbSearchIMEI").Text = "111";
+            field<DateTimePicker>(frm, "dtpAfter").Value = T0;
+            field<DateTimePicker>(frm, "dtpBefore").Value = T0.AddMinutes(5);
+            using (answerSaveDialog(file))
+                field<Button>(frm, "butExportToCSV").PerformClick();
+
+            string[] lines = File.ReadAllLines(file, System.Text.Encoding.Default);
+            string[] head = lines[0].Split(',');
+            int rpm = Array.IndexOf(head, WinFormResource.EngineRPM);
+            Assert.Equal(20, head.Length);
+            Assert.Equal(3, lines.Length);
+            Assert.Equal("-", lines[1].Split(',')[rpm]);      // newest first; 0xFFFF is "not available"
+            Assert.Equal("2500", lines[2].Split(',')[rpm]);
+        }
+
+        [Fact]
+        public void OBD_ManualPort_OpensItReadsTheTrackerAndKeepsTheChoice()
+        {
+            string settings = Program.g_strSettingFile;
+            Program.g_strSettingFile = Path.Combine(dir, "Setting.xml");
+            try
+            {
+                using (TrackerLine line = new TrackerLine("--imei 860000000000456"))
+                {
+                    line.Com.Close();
+                    FrmMainOBD frm = new FrmMainOBD();
+                    frm.Show();
+                    string port = Path.Combine(line.Dir, "ttyHost");
+
+                    field<RadioButton>(frm, "radManualSetDevice").Checked = true;
+                    field<ComboBox>(frm, "cmbManaulCOM").Text = port;
+                    field<Button>(frm, "btnSave").PerformClick();
+
+                    for (int i = 0; i < 100 && Program.g_ClsGPSLogCOM.IMEI != "860000000000456"; i++)
+                        Thread.Sleep(100);
+                    Program.g_ClsGPSLogCOM.Close();
+                    Assert.Equal("860000000000456", Program.g_ClsGPSLogCOM.IMEI);
+                    Program.g_strCOMName = "";
+                    Program.loadSettings();
+                    Assert.Equal(port, Program.g_strCOMName);
+                    Assert.False(Program.g_bolAutoCheckDeviceConnection);
+                }
+            }
+            finally
+            {
+                Program.g_strSettingFile = settings;
+                Program.g_bolAutoCheckDeviceConnection = true;
+                Program.g_strCOMName = "";
+            }
+        }
+
+        private void save(string imei, int minute, double speed, ushort rpm)
+        {
+            ClsLocationInfo info = new ClsLocationInfo();
+            info.IMEIID = imei;
+            info.GpsInfo.GPSTime = T0.AddMinutes(minute);
+            info.GpsInfo.GPSValid = true;
+            info.GpsInfo.Speed = speed;
+            info.OBDInfo.Engine_RPM = rpm;
+            Program.g_DataBase.saveLocationInfo(info);
+        }
+
+        private static T field<T>(Form frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        }
+
+        /// <summary>
+        /// Answers the next save dialog (Mono's own form) with the given file: types it in the
+        /// file-name box and presses Save.
+        /// </summary>
+        private static IDisposable answerSaveDialog(string file)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.EndsWith("DialogForm"));
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
