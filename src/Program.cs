@@ -704,8 +704,8 @@ namespace GPSLog
         /// <summary>
         /// Hands a fence from the map page to FrmCommon on its thread. A circle goes to the
         /// geofence row being edited, or, when the map was opened by a Geofence_V1 (in/out circle
-        /// tool), to that control as "lat,lng,radius"; a polygon goes to the Geofence_V1 as
-        /// "lat,lng|lat,lng|...".
+        /// tool), to that control as "lng,lat,radius"; a polygon goes to the Geofence_V1 as
+        /// "lng,lat|lng,lat|..." (Geofence_V1.point.X is the longitude).
         /// </summary>
         private static void geoFenceFromMap(NameValueCollection q)
         {
@@ -718,13 +718,19 @@ namespace GPSLog
                 double lng = double.Parse(q["lng"], inv);
                 int radius = (int)Math.Round(double.Parse(q["radius"], inv));
                 if (g_frmGeoFence != null && g_frmGeoFence._tooltype == EnumToolType.GeoFence_InOutAlarm)
-                    frm.Invoke(new Action<string>(frm.SetPolygonGeoFence), lat.ToString(inv) + "," + lng.ToString(inv) + "," + radius.ToString());
+                    frm.Invoke(new Action<string>(frm.SetPolygonGeoFence), lng.ToString(inv) + "," + lat.ToString(inv) + "," + radius.ToString());
                 else
                     frm.Invoke(new Action<double, double, int>(frm.setGeoFenceCallbackValue), lat, lng, radius);
             }
             else if (q["type"] == "polygon")
             {
-                frm.Invoke(new Action<string>(frm.SetPolygonGeoFence), q["points"].Trim(';').Replace(';', '|'));
+                List<string> points = new List<string>();
+                foreach (string p in q["points"].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] latLng = p.Split(',');
+                    points.Add(latLng[1] + "," + latLng[0]);
+                }
+                frm.Invoke(new Action<string>(frm.SetPolygonGeoFence), string.Join("|", points));
             }
         }
         #endregion

@@ -20,6 +20,7 @@ EXE=src/bin/Debug/net48/DeviceManager.exe
 pids=()
 cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
 trap cleanup EXIT
+trap 'exit 143' INT TERM HUP
 
 socat -d pty,raw,echo=0,link=/dev/ttyUSB9 pty,raw,echo=0,link="$SIM_PORT" &
 pids+=($!)
@@ -29,7 +30,15 @@ for i in $(seq 50); do [ -e /dev/ttyUSB9 ] && [ -e "$SIM_PORT" ] && break; sleep
 mono "$SIM" --port "$SIM_PORT" $SIM_ARGS &
 pids+=($!)
 
-run=(env MONO_IOMAP=all LD_PRELOAD="$SHIM" mono "$EXE" "$@")
-if [ -z "$DISPLAY" ]; then run=(xvfb-run -a "${run[@]}"); fi
+if [ -z "$DISPLAY" ]; then
+    # No display: a virtual one for the window.
+    n=99; while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
+    Xvfb :$n -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    pids+=($!)
+    export DISPLAY=:$n
+    sleep 1
+fi
+MONO_IOMAP=all LD_PRELOAD="$SHIM" mono "$EXE" "$@" &
+pids+=($!)
 set +e
-"${run[@]}"
+wait $!
