@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DataStructure;
 using Xunit;
+using static GPSLog.Tests.FrmDriver;
 
 namespace GPSLog.Tests
 {
@@ -18,7 +19,6 @@ namespace GPSLog.Tests
     [Collection("SerialPort")]
     public class FrmCommonTests : IDisposable
     {
-        private const BindingFlags Priv = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-frm-" + Guid.NewGuid().ToString("N"));
 
         public FrmCommonTests()
@@ -37,7 +37,7 @@ namespace GPSLog.Tests
         [Fact]
         public void QuickSettings_LedOffIsWrittenToTheDevice()
         {
-            using (TrackerLine line = new TrackerLine("--ids " + ids()))
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 Assert.False(field<CheckBox>(frm, "chkLEDOff").Checked);
@@ -78,7 +78,7 @@ namespace GPSLog.Tests
         [Fact]
         public void Maintenance_MileagesFromTheIntervalsAreWrittenToTheDevice()
         {
-            using (TrackerLine line = new TrackerLine("--model TC68SCN --ids " + ids()))
+            using (TrackerLine line = new TrackerLine("--model TC68SCN --ids " + ids(dir)))
             {
                 FrmCommon frm = open(line, BelvaTor.TC68SCN);
                 field<TextBox>(frm, "txtLastMaintiamStone").Text = "2000";
@@ -114,71 +114,6 @@ namespace GPSLog.Tests
                 Assert.True(field<CheckBox>(frm, "_chkGPRSSpeeding").Checked);
                 frm.Dispose();
             }
-        }
-
-        /// <summary>
-        /// The simulator's id table without the upload-field list (0x3059): the window reads its
-        /// labels from en-US\CCEID.json beside the executable, which the test host lacks.
-        /// </summary>
-        private string ids([CallerFilePath] string thisFile = "")
-        {
-            string table = Path.Combine(Path.GetDirectoryName(thisFile), "..", "..", "stubs", "TrackerSim", "ids.txt");
-            string file = Path.Combine(dir, "ids.txt");
-            File.WriteAllLines(file, File.ReadAllLines(table).Where(l => !l.StartsWith("3059")));
-            return file;
-        }
-
-        /// <summary>
-        /// The main window as Main shows it, on the open line: Load, finding the port connected,
-        /// reads the device; returns once the read is done.
-        /// </summary>
-        private static FrmCommon open(TrackerLine line, BelvaTor type)
-        {
-            Program.g_ClsGPSLogCOM = line.Com;
-            FrmCommon frm = new FrmCommon(type);
-            frm._connected = true;
-            Program.g_frmCommon = frm;
-            frm.Show();
-            waitIdle(frm);
-            Assert.Equal("860000000000001", field<TextBox>(frm, "txtIMEI").Text);
-            return frm;
-        }
-
-        /// <summary>Reads the device again, as the sync button does.</summary>
-        private static void reread(FrmCommon frm)
-        {
-            // The button ignores a click within 4 s of the last one.
-            typeof(FrmCommon).GetField("currentTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, DateTime.MinValue);
-            click(frm, "btnSyncParam_Click");
-            waitIdle(frm);
-        }
-
-        private static void waitIdle(FrmCommon frm)
-        {
-            FieldInfo reading = typeof(FrmCommon).GetField("_readingdata", Priv);
-            DateTime end = DateTime.Now.AddSeconds(30);
-            do
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            } while ((Program.g_ClsGPSLogCOM.getCommandListCount() > 0 || (bool)reading.GetValue(frm)
-                || field<TextBox>(frm, "txtIMEI").Text == "") && DateTime.Now < end);
-            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
-        }
-
-        private static void click(FrmCommon frm, string handler)
-        {
-            typeof(FrmCommon).GetMethod(handler, Priv).Invoke(frm, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T field<T>(FrmCommon frm, string name) where T : class
-        {
-            return typeof(FrmCommon).GetField(name, Priv | BindingFlags.Public).GetValue(frm) as T;
-        }
-
-        private static Control find(FrmCommon frm, string name)
-        {
-            return frm.Controls.Find(name, true)[0];
         }
     }
 }
