@@ -15,7 +15,7 @@ namespace GPSLog
         /// held, and that value is packed and sent along with the rest. This must run before the
         /// object is packed, which is why sendWriteGPRSAuth calls it first.
         /// </summary>
-        private void doGPRSAuth()
+        internal void doGPRSAuth()
         {
             if (this._chkGPRSSOSAlarm != null) Program.g_GPRSAuth.SOS_Enable = this._chkGPRSSOSAlarm.Checked;
             if (this._chkGPRSInput2Active != null) Program.g_GPRSAuth.In2_Enable = this._chkGPRSInput2Active.Checked;
@@ -27,16 +27,16 @@ namespace GPSLog
             if (this._chkGPRSInput3Inactive != null) Program.g_GPRSAuth.In3_Inac_Enable = this._chkGPRSInput3Inactive.Checked;
             if (this._chkGPRSInput4Inactive != null) Program.g_GPRSAuth.In4_Inac_Enable = this._chkGPRSInput4Inactive.Checked;
             if (this._chkGPRSInput5Inactive != null) Program.g_GPRSAuth.In5_Inac_Enable = this._chkGPRSInput5Inactive.Checked;
-            if (this._chkGPRSLowBattery != null) if (this._chkGPRSOutput1Active != null) Program.g_GPRSAuth.SOS_Enable = this._chkGPRSOutput1Active.Checked;
-            if (this._chkGPRSOutput2Active != null) Program.g_GPRSAuth.In2_Enable = this._chkGPRSOutput2Active.Checked;
-            if (this._chkGPRSOutput3Active != null) Program.g_GPRSAuth.In3_Enable = this._chkGPRSOutput3Active.Checked;
-            if (this._chkGPRSOutput4Active != null) Program.g_GPRSAuth.In4_Enable = this._chkGPRSOutput4Active.Checked;
-            if (this._chkGPRSOutput5Active != null) Program.g_GPRSAuth.In5_Enable = this._chkGPRSOutput5Active.Checked;
-            if (this._chkGPRSOutput1Inactive != null) Program.g_GPRSAuth.In1_Inac_Enable = this._chkGPRSOutput1Inactive.Checked;
-            if (this._chkGPRSOutput2Inactive != null) Program.g_GPRSAuth.In2_Inac_Enable = this._chkGPRSOutput2Inactive.Checked;
-            if (this._chkGPRSOutput3Inactive != null) Program.g_GPRSAuth.In3_Inac_Enable = this._chkGPRSOutput3Inactive.Checked;
-            if (this._chkGPRSOutput4Inactive != null) Program.g_GPRSAuth.In4_Inac_Enable = this._chkGPRSOutput4Inactive.Checked;
-            if (this._chkGPRSOutput5Inactive != null) Program.g_GPRSAuth.In5_Inac_Enable = this._chkGPRSOutput5Inactive.Checked;
+            if (this._chkGPRSLowBattery != null) if (this._chkGPRSOutput1Active != null) Program.g_GPRSAuth.Out1_Enable = this._chkGPRSOutput1Active.Checked;
+            if (this._chkGPRSOutput2Active != null) Program.g_GPRSAuth.Out2_Enable = this._chkGPRSOutput2Active.Checked;
+            if (this._chkGPRSOutput3Active != null) Program.g_GPRSAuth.Out3_Enable = this._chkGPRSOutput3Active.Checked;
+            if (this._chkGPRSOutput4Active != null) Program.g_GPRSAuth.Out4_Enable = this._chkGPRSOutput4Active.Checked;
+            if (this._chkGPRSOutput5Active != null) Program.g_GPRSAuth.Out5_Enable = this._chkGPRSOutput5Active.Checked;
+            if (this._chkGPRSOutput1Inactive != null) Program.g_GPRSAuth.Out1_Inac_Enable = this._chkGPRSOutput1Inactive.Checked;
+            if (this._chkGPRSOutput2Inactive != null) Program.g_GPRSAuth.Out2_Inac_Enable = this._chkGPRSOutput2Inactive.Checked;
+            if (this._chkGPRSOutput3Inactive != null) Program.g_GPRSAuth.Out3_Inac_Enable = this._chkGPRSOutput3Inactive.Checked;
+            if (this._chkGPRSOutput4Inactive != null) Program.g_GPRSAuth.Out4_Inac_Enable = this._chkGPRSOutput4Inactive.Checked;
+            if (this._chkGPRSOutput5Inactive != null) Program.g_GPRSAuth.Out5_Inac_Enable = this._chkGPRSOutput5Inactive.Checked;
             if (this._chkGPRSLowBattery != null) Program.g_GPRSAuth.Low_Battery_Enable = this._chkGPRSLowBattery.Checked;
             if (this._chkGPRSLowExtPower != null) Program.g_GPRSAuth.Low_External_Power_Enable = this._chkGPRSLowExtPower.Checked;
             if (this._chkGPRSSpeeding != null) Program.g_GPRSAuth.Speeding_Enable = this._chkGPRSSpeeding.Checked;
@@ -227,7 +227,7 @@ namespace GPSLog
         /// Copies the buzzer checkboxes into Program.g_BuzzerAuth. A null checkbox leaves its flag
         /// as it was. The only exception is the two geo-fence flags, which are reset to true first.
         /// </summary>
-        private void doBuzzerAuth()
+        internal void doBuzzerAuth()
         {
             if (this._chkBuzzerSOSAlarm != null) Program.g_BuzzerAuth.SOS_Enable = this._chkBuzzerSOSAlarm.Checked;
             if (this._chkBuzzerInput1Inactive != null) Program.g_BuzzerAuth.In1_Inac_Enable = this._chkBuzzerInput1Inactive.Checked;

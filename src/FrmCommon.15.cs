@@ -15,7 +15,7 @@ namespace GPSLog
         /// <summary>
         /// 填充短信认证参数界面数据到集合
         /// </summary>
-        private void doSMSAuth()
+        internal void doSMSAuth()
         {
             // Slots 0 to 2 of g_SMSAuth are filled from the form, so it must hold at least three
             // entries. Phone numbers are copied as typed, with no trimming or check, and always

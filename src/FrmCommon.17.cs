@@ -680,7 +680,7 @@ namespace GPSLog
             }
         }
 
-        private void showTripOnMap()
+        internal static void showTripOnMap(DataGridView grvTrip, IWin32Window owner)
         {
             if (grvTrip.SelectedRows.Count > 0)
             {
@@ -696,7 +696,7 @@ namespace GPSLog
                     {
                         FrmHistoryMap frm = new FrmHistoryMap();
                         frm.LineAL = lstv;
-                        frm.Show(Program.g_frmCommon);
+                        frm.Show(owner);
                     }
                 }
             }

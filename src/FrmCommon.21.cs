@@ -266,7 +266,7 @@ namespace GPSLog
         /// </summary>
         private void grvTrip_DoubleClick(object sender, EventArgs e)
         {
-            showTripOnMap();
+            showTripOnMap(grvTrip, this);
         }
         private void FrmCommon_KeyPress(object sender, KeyPressEventArgs e)
         {

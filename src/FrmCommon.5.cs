@@ -282,7 +282,7 @@ namespace GPSLog
         /// Starts true, so any code that checks it sees the first read as still pending until it is
         /// set to false.
         /// </summary>
-        private bool _readingdata = true;  //是否第一次读取数据
+        internal bool _readingdata = true;  //是否第一次读取数据
 
         /// <summary>
         /// Eight maintenance reminder slots. The distance box and the time box at the same index

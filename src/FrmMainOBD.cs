@@ -560,28 +560,7 @@ namespace GPSLog
 
         private void grvTrip_DoubleClick(object sender, EventArgs e)
         {
-            showTripOnMap();
-        }
-
-        /// <summary>
-        /// Draws the first selected trip (IMEI, begin, end in cells 0-2) as a line, from its
-        /// valid fixes in the database, as FrmCommon does for its own grid.
-        /// </summary>
-        private void showTripOnMap()
-        {
-            if (grvTrip.SelectedRows.Count > 0)
-            {
-                string Carno = grvTrip.SelectedRows[0].Cells[0].Value.ToString();
-                DateTime dd = Convert.ToDateTime(grvTrip.SelectedRows[0].Cells[1].Value);
-                DateTime dd1 = Convert.ToDateTime(grvTrip.SelectedRows[0].Cells[2].Value);
-                List<ClsLocationInfo> lstv = Program.g_DataBase.getLocationInfoRecord(dd, dd1, 1, Carno, 3);
-                if (lstv != null && lstv.Count > 0)
-                {
-                    FrmHistoryMap frm = new FrmHistoryMap();
-                    frm.LineAL = lstv;
-                    frm.Show(this);
-                }
-            }
+            FrmCommon.showTripOnMap(grvTrip, this);
         }
      
 
@@ -716,6 +695,24 @@ namespace GPSLog
                 config.Write(_strGroup, "Longitude", Program.g_GeoFence[index].Longitude.ToString());
                 config.Write(_strGroup, "Radius", Program.g_GeoFence[index].Radius.ToString());
             }
+        }
+
+        private void GPRSAuthChanged(object b, EventArgs e)
+        {
+            // Changes raised while _readingdata is set come from loading the device values into
+            // the controls, not from the user. They are ignored so that loading does not send them
+            // back to the device.
+            if(!Program.g_frmCommon._readingdata)Program.g_frmCommon.doGPRSAuth();
+        }
+
+        private void SMSAuthChanged(object b, EventArgs e)
+        {
+            if (!Program.g_frmCommon._readingdata)Program.g_frmCommon.doSMSAuth();
+        }
+
+        private void BuzzerAuthChanged(object b, EventArgs e)
+        {
+            if (!Program.g_frmCommon._readingdata)Program.g_frmCommon.doBuzzerAuth();
         }
 
       
