@@ -578,8 +578,10 @@ namespace GPSLog
         }
              private void cmbDeviceType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only the first five device names set Tag. Any other name leaves the previous value
-            // in Tag.
+            // Only the first five device names set Tag. Any other name, or no selection (a
+            // settings file without the device type), leaves the previous value in Tag.
+            if (cmbDeviceType.SelectedItem == null)
+                return;
             if (cmbDeviceType.SelectedItem.ToString() == WinFormResource.A83_RS232)
             {
                 cmbDeviceType.Tag = 0;

@@ -1,0 +1,268 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using DataStructure;
+using GPSLog.CustControl;
+using Xunit;
+using static GPSLog.Tests.FrmDriver;
+
+namespace GPSLog.Tests
+{
+    /// <summary>
+    /// The tracking tab's writes (GPRS, SMS, driver-behaviour alarms), the polygon geofences, the
+    /// settings file and the language/skin keys of the main window, against the tracker simulator.
+    /// </summary>
+    [Collection("SerialPort")]
+    public class TrackingTabTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-trk-" + Guid.NewGuid().ToString("N"));
+
+        public TrackingTabTests()
+        {
+            Directory.CreateDirectory(dir);
+            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
+        }
+
+        public void Dispose()
+        {
+            Program.g_frmCommon = null;
+            Program.g_ClsGPSLogCOM = null;
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void GprsSettings_AreWrittenToTheDevice_ABadServerIsRefused()
+        {
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                field<TextBox>(frm, "txtAPN").Text = "cmnet";
+                field<ComboBox>(frm, "cmbIPDomain").Text = "gps.example.com";
+                field<TextBox>(frm, "numPort1").Text = "6001";
+                click(frm, "btnWriteGPRSBasic_Click");
+                waitIdle(frm);
+                field<ComboBox>(frm, "cmbIPDomain").Text = "bad host";
+                field<TextBox>(frm, "txtAPN").Text = "other";
+                field<TextBox>(frm, "numPort1").Text = "";
+                using (Timer t = answer(reply(DialogResult.OK)))
+                {
+                    click(frm, "btnWriteGPRSBasic_Click");
+                    Assert.False(t.Enabled);
+                }
+                waitIdle(frm);
+                reread(frm);
+                Assert.Equal("cmnet", field<TextBox>(frm, "txtAPN").Text);
+                Assert.Equal("gps.example.com", field<ComboBox>(frm, "cmbIPDomain").Text);
+                Assert.Equal("6001", field<TextBox>(frm, "numPort1").Text);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SmsSettings_MonitorNumbersAreWritten_OnlyWithAFourDigitPassword()
+        {
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                field<TextBox>(frm, "txtMonitorNO1").Text = "13800000001";
+                field<TextBox>(frm, "txtSMSPassword").Text = "12a4";
+                using (Timer t = answer(reply(DialogResult.OK)))
+                {
+                    click(frm, "btnWriteMonitor_Click");
+                    Assert.False(t.Enabled);
+                }
+                reread(frm);
+                Assert.Equal("", field<TextBox>(frm, "txtMonitorNO1").Text);
+                field<TextBox>(frm, "txtSMSPassword").Text = "4321";
+                field<TextBox>(frm, "txtMonitorNO1").Text = "13800000001";
+                field<TextBox>(frm, "txtMonitorNO2").Text = "+8613900000002";
+                field<TextBox>(frm, "txtSMSTrackNO").Text = "5";
+                click(frm, "btnWriteMonitor_Click");
+                waitIdle(frm);
+                field<TextBox>(frm, "txtMonitorNO1").Text = field<TextBox>(frm, "txtMonitorNO2").Text = "";
+                reread(frm);
+                Assert.Equal("4321", field<TextBox>(frm, "txtSMSPassword").Text);
+                Assert.Equal("13800000001", field<TextBox>(frm, "txtMonitorNO1").Text);
+                Assert.Equal("+8613900000002", field<TextBox>(frm, "txtMonitorNO2").Text);
+                Assert.Equal("5", field<TextBox>(frm, "txtSMSTrackNO").Text);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DriverBehaviourAlarms_AreWrittenToTheDevice()
+        {
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                string[] names = { "numContinuousTimeFAS", "numBreaktimeFAS", "numIdlingSpeedIAS", "numDurationAlarmIAS", "numLicenseTypeAuthorized3", "numWaitAuthorizeAlarmTime" };
+                decimal[] values = { 240, 20, 5, 300, 7, 30 };
+                for (int i = 0; i < names.Length; i++)
+                    field<NumericUpDown>(frm, names[i]).Value = values[i];
+                click(frm, "btnWriteFAS_LTA_IAS_Click");
+                waitIdle(frm);
+                foreach (string name in names)
+                    field<NumericUpDown>(frm, name).Value = 0;
+                reread(frm);
+                Assert.Equal(values, names.Select(n => field<NumericUpDown>(frm, n).Value));
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PolygonGeofence_IsWrittenToTheDevice()
+        {
+            Program.g_bolcutomerdev_T333_Y23 = true;
+            try
+            {
+                using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+                {
+                    FrmCommon frm = open(line, BelvaTor.T1);
+                    Geofence_V1 fence = (Geofence_V1)find(frm, "GF12673");
+                    fence.txtName.Text = "Yard";
+                    fence.chkLeave.Checked = true;
+                    fence.SetGeofence("22.5,113.9|22.6,114|22.4,114.1");
+                    click(frm, "btnWriteGeofence2_Click");
+                    waitIdle(frm);
+                    reread(frm);
+                    Assert.Equal(8, field<Panel>(frm, "pnlGeofence").Controls.Count);
+                    fence = (Geofence_V1)find(frm, "GF12673");
+                    Assert.Equal("Yard", fence.txtName.Text);
+                    Assert.True(fence.chkLeave.Checked);
+                    Assert.Equal(1, fence.cmbShape.SelectedIndex);
+                    Assert.Equal(new[] { 22600000, 114000000 }, new[] { fence.Points[1].X, fence.Points[1].Y });
+                    Assert.Equal(3, fence.Points.Count);
+                    Assert.Equal("", ((Geofence_V1)find(frm, "GF12672")).txtName.Text);
+                    frm.Dispose();
+                }
+            }
+            finally
+            {
+                Program.g_bolcutomerdev_T333_Y23 = false;
+            }
+        }
+
+        [Fact]
+        public void SettingsFile_SavedAndLoadedBack_IsWrittenToTheDevice()
+        {
+            Program.g_UserCfg = false;   // true saves the device's id table as .cfg, which nothing loads
+            try
+            {
+                using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+                {
+                    FrmCommon frm = open(line, BelvaTor.T1);
+                    string mmj = Path.Combine(dir, "t1.mmj"), mms = Path.Combine(dir, "t1.mms");
+                    field<TextBox>(frm, "txtAPN").Text = "saved.apn";
+                    field<CheckBox>(frm, "chkLEDOff").Checked = true;
+                    using (Timer t = answer(file(mmj)))
+                        click(frm, "btnSaveSettings_Click");
+                    field<TextBox>(frm, "txtAPN").Text = "changed";
+                    field<CheckBox>(frm, "chkLEDOff").Checked = false;
+                    using (Timer t = answer(file(mmj), reply(DialogResult.Yes)))
+                    {
+                        click(frm, "btnLoadSettings_Click");
+                        Assert.False(t.Enabled);
+                    }
+                    waitIdle(frm);
+                    field<TextBox>(frm, "txtAPN").Text = "";
+                    reread(frm);
+                    Assert.Equal("saved.apn", field<TextBox>(frm, "txtAPN").Text);
+                    Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
+
+                    File.WriteAllLines(mms, new[] { "SMSPassword=2468", "SMSTrackerNO=9" });
+                    using (Timer t = answer(file(mms), reply(DialogResult.No)))
+                        click(frm, "btnLoadSettings_Click");
+                    Assert.Equal("2468", field<TextBox>(frm, "txtSMSPassword").Text);
+                    Assert.Equal("9", field<TextBox>(frm, "txtSMSTrackNO").Text);
+                    frm.Dispose();
+                }
+            }
+            finally
+            {
+                Program.g_UserCfg = true;
+            }
+        }
+
+        [Fact]
+        public void LanguageAndSkinKeys_AreKeptInTheSettingsFile()
+        {
+            string settings = Program.g_strSettingFile, language = Program.g_strLanguage;
+            int skin = Program.g_intskin;
+            Program.g_strSettingFile = Path.Combine(dir, "Setting.xml");
+            try
+            {
+                using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+                {
+                    FrmCommon frm = open(line, BelvaTor.T1);
+                    Program.g_strLanguage = "en-US";
+                    Program.g_intskin = 2;
+                    using (Timer t = answer(reply(DialogResult.OK), reply(DialogResult.No)))
+                    {
+                        key(frm, Keys.Control | Keys.Z);
+                        key(frm, Keys.Control | Keys.S);
+                        Assert.False(t.Enabled);
+                    }
+                    Assert.EndsWith("3.ssk", field<Sunisoft.IrisSkin.SkinEngine>(frm, "skinEngine1").SkinFile);
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(Program.g_strSettingFile);
+                    Assert.Equal("zh-CN", doc.DocumentElement["Language"].InnerText);
+                    Assert.Equal("3", doc.DocumentElement["Skin"].InnerText);
+                    frm.Dispose();
+                }
+            }
+            finally
+            {
+                Program.g_strSettingFile = settings;
+                Program.g_strLanguage = language;
+                Program.g_intskin = skin;
+            }
+        }
+
+        private static void key(FrmCommon frm, Keys keys)
+        {
+            typeof(FrmCommon).GetMethod("FrmCommon_KeyDown", Priv).Invoke(frm, new object[] { frm, new KeyEventArgs(keys) });
+        }
+
+        /// <summary>
+        /// Answers the modal windows that open next, one step each; the timer stops once every
+        /// step has run.
+        /// </summary>
+        private static Timer answer(params Action<Form>[] steps)
+        {
+            int next = 0;
+            Form last = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != last);
+                if (box == null)
+                    return;
+                last = box;
+                steps[next++](box);
+                if (next == steps.Length)
+                    timer.Stop();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>A message box: closed with the given answer.</summary>
+        private static Action<Form> reply(DialogResult result)
+        {
+            return f => f.DialogResult = result;
+        }
+
+        /// <summary>Mono's file dialog: the file name typed in and Open/Save pressed.</summary>
+        private static Action<Form> file(string path)
+        {
+            return f =>
+            {
+                object dialog = f.GetType().GetField("owner", Priv).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Priv).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Priv).GetValue(dialog)).PerformClick();
+            };
+        }
+    }
+}
