@@ -91,16 +91,11 @@ namespace GPSLog
             if (cmbInputSelect.SelectedIndex >= 0)
             {
                 int port;
-                foreach (string item in cmbInputSelect.Items)
-                {
-                    port = int.Parse(item.Replace(WinFormResource.Port, ""));
-                    // Every item in the list is visited, so the trigger mode and its enabled state
-                    // end up showing the last port in the list, not necessarily the selected one.
-                    cmbInputTriggerMode.SelectedIndex = ((InputCfg.Input_Mode >> (port - 1)) & 0x1);
-                    // The trigger mode can only be edited when the port's bit is set in both
-                    // ROM_Option and PC_Option.
-                    cmbInputTriggerMode.Enabled = (((InputCfg.ROM_Option >> (port - 1)) & 0x1) == 0x1) && (((InputCfg.PC_Option >> (port - 1)) & 0x1) == 0x1);
-                }
+                port = int.Parse(cmbInputSelect.Text.Replace(WinFormResource.Port, ""));
+                cmbInputTriggerMode.SelectedIndex = ((InputCfg.Input_Mode >> (port - 1)) & 0x1);
+                // The trigger mode can only be edited when the port's bit is set in both
+                // ROM_Option and PC_Option.
+                cmbInputTriggerMode.Enabled = (((InputCfg.ROM_Option >> (port - 1)) & 0x1) == 0x1) && (((InputCfg.PC_Option >> (port - 1)) & 0x1) == 0x1);
             }
         }
 
@@ -321,6 +316,7 @@ namespace GPSLog
                 listNode.Add(EEP2WriteStruct);
             }
             Program.g_ClsGPSLogCOM.addCommandListToBuffer(listNode, EnumReadWrite.Write, maxBufferSize);
+            Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
         private void btnParaTableEn_Click(object sender, EventArgs e)
