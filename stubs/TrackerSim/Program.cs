@@ -34,6 +34,7 @@ namespace TrackerSim
         const ushort BackupCtlId = 0x304B;     // IOSet.BUF_PARAM_BACKUP_CTL: [1 restore | 2 backup][name 32]
         const ushort SystemResetId = 0x3050;   // EnumEEPSource.ENUM_SYSTEM_RESET, sent after a restore
         const ushort WritePasswordId = 0x8105; // EnumEEPSource.ENUM_PASSWORD
+        const ushort UserPasswordId = 0x3017;  // four zero bytes written here: factory reset
 
         static string port = "/tmp/ttySIM", imei = "860000000000001", fw = "SIM1.0", sn = "SIM0001", hw = "HW1.0";
         static string password = "0000", idsFile, muteFile;
@@ -46,7 +47,7 @@ namespace TrackerSim
         static readonly List<ushort> ids = new List<ushort>();
         static readonly Dictionary<ushort, Param> param = new Dictionary<ushort, Param>();
         static Dictionary<ushort, byte[]>[] tables = NewTables();
-        static Dictionary<ushort, byte[]>[] backup;
+        static Dictionary<ushort, byte[]>[] backup, factory;
         static readonly List<byte[]> gpsLog = new List<byte[]>(), faultLog = new List<byte[]>();
         static uint smsUsed = 3, gprsUsed = 7;
         static Stream line;
@@ -81,6 +82,7 @@ namespace TrackerSim
                 }
             }
             LoadIds(idsFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ids.txt"));
+            factory = Copy(tables);
             FillEep();
             for (int i = 0; i < gpsCount; i++) gpsLog.Add(GpsRecord(i));
             for (int i = 0; i < faultCount; i++) faultLog.Add(FaultRecord(i));
@@ -173,7 +175,7 @@ namespace TrackerSim
                                 ushort id = r.U16();
                                 items.Add(new KeyValuePair<ushort, byte[]>(id, r.Bytes(r.U16())));
                             }
-                            bool restored = false;
+                            bool restored = false, reset = false;
                             w.Add(n);
                             foreach (var item in items)
                             {
@@ -185,11 +187,14 @@ namespace TrackerSim
                                     tables[table][item.Key] = v;
                                     if (item.Key == BackupCtlId && v.Length > 0 && v[0] == 2) backup = Copy(tables);
                                     if (item.Key == BackupCtlId && v.Length > 0 && v[0] == 1 && backup != null) restored = true;
+                                    if (item.Key == UserPasswordId && v.All(b => b == 0)) reset = true;
                                 }
                                 U16(w, item.Key);
                                 w.Add((byte)(ok ? 0 : 1));
                             }
                             Send(seq, (byte)(cmd | 0x80), w.ToArray());
+                            if (reset)
+                                tables = Copy(factory);
                             if (restored)
                             {
                                 // The device restores its backup, resets, and says so unasked.

@@ -1,0 +1,281 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DataStructure;
+using Xunit;
+using static GPSLog.Tests.FrmDriver;
+
+namespace GPSLog.Tests
+{
+    /// <summary>
+    /// The Device tab's jobs against the tracker simulator: finding the tracker, re-reading it,
+    /// its identity, memory, other settings, fuel sensor, backup and factory reset, and the
+    /// protocol switch. They use Program's statics, so they run with the serial tests.
+    /// </summary>
+    [Collection("SerialPort")]
+    public class DeviceTabTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-dev-" + Guid.NewGuid().ToString("N"));
+
+        public DeviceTabTests()
+        {
+            Directory.CreateDirectory(dir);
+            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
+        }
+
+        public void Dispose()
+        {
+            Program.g_frmCommon = null;
+            Program.g_ClsGPSLogCOM = null;
+            Program.Writable = Program.EnWritable = false;
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void Start_FindsTheTrackerPortItselfAndShowsItsInfoAndSettings()
+        {
+            using (TrackerLine line = new TrackerLine("--imei 860000000000777 --fw SIMFW2.3 --ids " + ids(dir)))
+            {
+                // The program opens the port itself, listed as Mono lists a USB serial adapter.
+                line.Com.Close();
+                string port = "/dev/ttyUSB" + (100 + new Random().Next(800));
+                Process.Start("ln", "-s " + Path.Combine(line.Dir, "ttyHost") + " " + port).WaitForExit();
+                try
+                {
+                    // As Main does.
+                    Program.g_strAllCOMNames = Program.getPortsNameByOrder();
+                    Program.g_frmCommon = new FrmCommon(Program.g_devicetype);
+                    FrmCommon frm = Program.g_frmCommon;
+                    frm.Show();
+                    waitFor(() => field<TextBox>(frm, "txtIMEI").Text != "");
+                    waitIdle(frm);
+                    Assert.Equal(port, Program.g_strCOMName);
+                    Assert.Equal("860000000000777", field<TextBox>(frm, "txtIMEI").Text);
+                    Assert.Equal("SIMFW2.3", field<Label>(frm, "lblFirmwareVer").Text);
+                    Assert.Equal("internet", field<TextBox>(frm, "txtAPN").Text);
+                    frm.Dispose();
+                }
+                finally
+                {
+                    File.Delete(port);
+                    stopPortScan();
+                }
+            }
+        }
+
+        [Fact]
+        public void Identity_NameIsWrittenAndTheWritePasswordUnlocksOnlyWhenRight()
+        {
+            using (TrackerLine line = new TrackerLine("--password 4321 --ids " + ids(dir)))
+            using (Boxes boxes = new Boxes(DialogResult.OK))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                Assert.True(Program.EnWritable);
+                Assert.False(field<Button>(frm, "btnWriteName").Enabled);
+                field<TextBox>(frm, "txtWritablePsw").Text = "1234";
+                click(frm, "btnWritablePsw_Click");
+                waitIdle(frm);
+                Assert.False(Program.Writable);
+                Assert.Contains("permission denied!", boxes.Shown);
+                field<TextBox>(frm, "txtWritablePsw").Text = "4321";
+                click(frm, "btnWritablePsw_Click");
+                waitIdle(frm);
+                Assert.True(Program.Writable);
+                Assert.True(field<Button>(frm, "btnWriteName").Enabled);
+
+                field<TextBox>(frm, "txtTrackerName").Text = "Truck 7";
+                click(frm, "btnWriteName_Click");
+                waitIdle(frm);
+                field<TextBox>(frm, "txtTrackerName").Text = "";
+                reread(frm);
+                Assert.Equal("Truck 7", field<TextBox>(frm, "txtTrackerName").Text);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Memory_ClearingTheLogEmptiesItAndTheStorageSplitIsWritten()
+        {
+            using (TrackerLine line = new TrackerLine("--gps-records 5 --ids " + ids(dir)))
+            using (new Boxes(DialogResult.Yes))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                Assert.Equal("5/100000", field<Label>(frm, "lblFlash").Text);
+                click(frm, "btnClearFlash_Click");
+                waitFor(() => field<Label>(frm, "lblFlash").Text == "0/100000");
+                Assert.Equal("0/100000", field<Label>(frm, "lblFlash").Text);
+
+                field<TrackBar>(frm, "takStorSp").Value = 70;
+                click(frm, "button1_Click_1");
+                waitIdle(frm);
+                field<TrackBar>(frm, "takStorSp").Value = 50;
+                reread(frm);
+                Assert.Equal(70, field<TrackBar>(frm, "takStorSp").Value);
+                Assert.Equal("30%", field<Label>(frm, "lblLogStorSpace").Text);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void OtherSettings_LogIntervalAndOverspeedAreWrittenToTheDevice()
+        {
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                field<NumericUpDown>(frm, "numLogInterval").Value = 90;
+                field<NumericUpDown>(frm, "numOverspeedDetection").Value = 25;
+                click(frm, "btnWriteLog_Click");
+                waitIdle(frm);
+                field<NumericUpDown>(frm, "numLogInterval").Value = 1;
+                field<NumericUpDown>(frm, "numOverspeedDetection").Value = 1;
+                reread(frm);
+                Assert.Equal(90m, field<NumericUpDown>(frm, "numLogInterval").Value);
+                Assert.Equal(25m, field<NumericUpDown>(frm, "numOverspeedDetection").Value);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FuelSensor_CalibrationIsWrittenToTheDevice()
+        {
+            // The device offers models C/R/V, LLS and ultrasonic (bits 0-2) and shows and enables
+            // every field (warning bits 0, 3-6; para bits 0-6).
+            string table = ids(dir);
+            File.AppendAllText(table, "3044 25 0 00 07 00 00 79 00 7F 00\n");
+            using (TrackerLine line = new TrackerLine("--ids " + table))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                ComboBox model = field<ComboBox>(frm, "cmbUseModel");
+                Assert.Equal(6, model.Items.Count);
+                model.SelectedIndex = 4;
+                field<NumericUpDown>(frm, "numFullOil").Value = 500;
+                field<NumericUpDown>(frm, "numStealOilChgValue").Value = 30;
+                click(frm, "btnWriteOilSet_Click");
+                waitIdle(frm);
+                model.SelectedIndex = 0;
+                field<NumericUpDown>(frm, "numFullOil").Value = 0;
+                reread(frm);
+                Assert.StartsWith("4-", model.Text);
+                Assert.Equal(500m, field<NumericUpDown>(frm, "numFullOil").Value);
+                Assert.Equal(30m, field<NumericUpDown>(frm, "numStealOilChgValue").Value);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Backup_RestoreBringsBackTheSettingsAndFactoryResetTheDefaults()
+        {
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+            using (new Boxes(DialogResult.OK))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                NumericUpDown interval = field<NumericUpDown>(frm, "numLogInterval");
+                Assert.Equal(60m, interval.Value);
+                interval.Value = 30;
+                click(frm, "btnWriteLog_Click");
+                click(frm, "btnBackupSettings_Click");
+                waitIdle(frm);
+                interval.Value = 90;
+                click(frm, "btnWriteLog_Click");
+                waitIdle(frm);
+
+                Boxes.Answer = DialogResult.Yes;
+                click(frm, "btnRestoreBackup_Click");
+                waitFor(() => interval.Value == 30);
+                Assert.Equal(30m, interval.Value);
+
+                Boxes.Answer = DialogResult.OK;
+                click(frm, "btnFactory_Click");
+                waitFor(() => interval.Value == 60);
+                Assert.Equal(60m, interval.Value);
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SwitchProtocol_TheWindowLetsTheTrackerGoAndWaits()
+        {
+            using (TrackerLine line = new TrackerLine("--model T3 --ids " + ids(dir)))
+            using (Boxes boxes = new Boxes(DialogResult.OK))
+            {
+                FrmCommon frm = open(line, BelvaTor.T3);
+                try
+                {
+                    click(frm, "btnSwitchProtocol_Click");
+                    waitFor(() => field<TextBox>(frm, "txtIMEI").Text == "");
+                    Assert.Contains(Resources.WinFormResource.SwicthProtocolOK, boxes.Shown);
+                    Assert.Equal("", field<TextBox>(frm, "txtIMEI").Text);
+                    Assert.False(frm._connected);
+                    frm.Dispose();
+                }
+                finally
+                {
+                    stopPortScan();
+                }
+            }
+        }
+
+        /// <summary>Pumps the window's messages until the condition holds (at most 30 s).</summary>
+        private static void waitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Ends the port search the program started (its periodic re-scan would take over
+        /// Program.g_ClsGPSLogCOM in later tests) and closes the port it opened.
+        /// </summary>
+        private static void stopPortScan()
+        {
+            FieldInfo checking = typeof(Program).GetField("g_bolChecking", BindingFlags.Static | BindingFlags.NonPublic);
+            waitFor(() => !(bool)checking.GetValue(null));
+            FieldInfo timer = typeof(Program).GetField("g_comCheckTimer", BindingFlags.Static | BindingFlags.NonPublic);
+            ((IDisposable)timer.GetValue(null))?.Dispose();
+            timer.SetValue(null, null);
+            Program.g_strCOMName = "";
+            if (Program.g_ClsGPSLogCOM != null)
+            {
+                Program.g_ClsGPSLogCOM.stopCheck();
+                Program.g_ClsGPSLogCOM.Close();
+            }
+        }
+
+        /// <summary>
+        /// Answers every message box the window shows meanwhile with Answer and keeps its text.
+        /// </summary>
+        private sealed class Boxes : IDisposable
+        {
+            internal static DialogResult Answer;
+            internal readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+            internal Boxes(DialogResult answer)
+            {
+                Answer = answer;
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null || box.DialogResult != DialogResult.None)
+                        return;
+                    Shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = Answer;
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+    }
+}
