@@ -277,7 +277,7 @@ namespace GPSLog
                             // For example, 130000 positions give 130000 / 65534 = 1 with a
                             // remainder, so SheetCount = 2.
                             int SheetCount = trackinfoal.Count % 65534 == 0 ? trackinfoal.Count / 65534 : trackinfoal.Count / 65534 + 1;
-                            for (int i = 0; i <= SheetCount; i++)
+                            for (int i = 0; i < SheetCount; i++)
                             {
                                 DataTable myTable = new DataTable("history" + i.ToString());
                                 myTable.Columns.Add(WinFormResource.GPSTime);
@@ -338,7 +338,7 @@ namespace GPSLog
                                                         (t.OBDInfo.Coolant_Temperature == 255) ? "-" : t.OBDInfo.Coolant_Temperature.ToString(),
                                                         (t.OBDInfo.Fuel_Consumption == 65535) ? "-" : (Convert.ToSingle(t.OBDInfo.Fuel_Consumption) / 10).ToString("0.0"),
                                                         (t.OBDInfo.Intake_Air_Temperature == 255) ? "-" : t.OBDInfo.Intake_Air_Temperature.ToString(),
-                                                        (t.OBDInfo.Fuel_Pressure == 65535) ? "-" : (Convert.ToSingle(t.OBDInfo.Fuel_Pressure / 10)).ToString("0.0"),
+                                                        (t.OBDInfo.Fuel_Pressure == 65535) ? "-" : (Convert.ToSingle(t.OBDInfo.Fuel_Pressure) / 10).ToString("0.0"),
                                                         (t.OBDInfo.Air_Pressure == 255) ? "-" : t.OBDInfo.Air_Pressure.ToString(),
                                                         (t.OBDInfo.InAir_Pressure == 255) ? "-" : t.OBDInfo.InAir_Pressure.ToString(),
                                                         (t.OBDInfo.Air_Flow == 255) ? "-" : t.OBDInfo.Air_Flow.ToString(),
