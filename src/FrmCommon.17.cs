@@ -348,6 +348,27 @@ namespace GPSLog
                 this.Invoke(deleg);
             }
         }
+
+        /// <summary>
+        /// Progress of a log read: the index of the next record, from which a stopped read
+        /// resumes, and the records left, for the log whose button is in its stop state.
+        /// </summary>
+        public void dataReceived(int currentReaded, uint left)
+        {
+            if (!this.InvokeRequired)
+            {
+                bool fault = btnReadOBDProblem.ToolTipText == Common.StopReadData;
+                if (fault) _uintReadedFaultIndex = (uint)currentReaded; else _uintReadedGPSLogIndex = (uint)currentReaded;
+                ToolStripProgressBar bar = fault ? proReadingFault : proReadingData;
+                bar.Maximum = currentReaded + (int)left;
+                bar.Value = currentReaded;
+            }
+            else
+            {
+                DeleDataReceived deleg = new DeleDataReceived(dataReceived);
+                this.Invoke(deleg, currentReaded, left);
+            }
+        }
         #endregion
 
         private void grvAddLocatioInfo(DataGridView grv, ClsLocationInfo linfo)

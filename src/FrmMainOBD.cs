@@ -203,14 +203,12 @@ namespace GPSLog
                             }
 
                             // Number of 65534-row chunks, rounded up: 65534 rows give 1 chunk and
-                            // 65535 rows give 2. The loop below then runs one chunk further (<=),
-                            // and that extra pass gets an empty row range.
+                            // 65535 rows give 2.
                             int _intTotalTables = _trackinfoal.Count % 65534 == 0 ? _trackinfoal.Count / 65534 : _trackinfoal.Count / 65534 + 1;
 
                             // Every chunk is passed to DataTableToExcel with the same file name,
-                            // so how the chunks end up in the file depends on that call. The final
-                            // pass writes a table with headers and no rows.
-                            for (int tableIndex = 0; tableIndex <= _intTotalTables; tableIndex++)
+                            // which adds it to the file as a sheet of its own.
+                            for (int tableIndex = 0; tableIndex < _intTotalTables; tableIndex++)
                             {
                                 DataTable _tempTable = new DataTable("history" + tableIndex.ToString());
                                 _tempTable.Columns.Add(GPSLog.Resources.WinFormResource.GPSTime);
@@ -256,7 +254,7 @@ namespace GPSLog
                                         info.OBDInfo.Coolant_Temperature == 255 ? "-" : info.OBDInfo.Coolant_Temperature.ToString(),
                                         info.OBDInfo.Fuel_Consumption == 65535 ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Consumption) / 10).ToString("0.0"),
                                         info.OBDInfo.Intake_Air_Temperature == 255 ? "-" : info.OBDInfo.Intake_Air_Temperature.ToString(),
-                                        info.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Pressure / 10)).ToString("0.0"),
+                                        info.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Pressure) / 10).ToString("0.0"),
                                         info.OBDInfo.Air_Pressure == 255 ? "-" : info.OBDInfo.Air_Pressure.ToString(),
                                         info.OBDInfo.InAir_Pressure == 255 ? "-" : info.OBDInfo.InAir_Pressure.ToString(),
                                         info.OBDInfo.Air_Flow == 255 ? "-" : info.OBDInfo.Air_Flow.ToString(),
@@ -458,7 +456,7 @@ namespace GPSLog
                                     "," + (info.OBDInfo.Coolant_Temperature == 255 ? "-" : info.OBDInfo.Coolant_Temperature.ToString()) +
                                     "," + (info.OBDInfo.Fuel_Consumption == 65535 ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Consumption) / 10).ToString("0.0")) +
                                     "," + (info.OBDInfo.Intake_Air_Temperature == 255 ? "-" : info.OBDInfo.Intake_Air_Temperature.ToString()) +
-                                    "," + (info.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Pressure / 10)).ToString("0.0")) +
+                                    "," + (info.OBDInfo.Fuel_Pressure == 65535 ? "-" : (Convert.ToSingle(info.OBDInfo.Fuel_Pressure) / 10).ToString("0.0")) +
                                     "," + (info.OBDInfo.Air_Pressure == 255 ? "-" : info.OBDInfo.Air_Pressure.ToString()) +
                                     "," + (info.OBDInfo.InAir_Pressure == 255 ? "-" : info.OBDInfo.InAir_Pressure.ToString()) +
                                     "," + (info.OBDInfo.Air_Flow == 255 ? "-" : info.OBDInfo.Air_Flow.ToString()) +

@@ -91,6 +91,8 @@ namespace GPSLog
             com.SwitchProtocol += f.SwitchProtocolResponsed;
             com.ShowAuth -= f.SetSMSAndCallIsVisible;
             com.ShowAuth += f.SetSMSAndCallIsVisible;
+            com.DataReceived -= f.dataReceived;
+            com.DataReceived += f.dataReceived;
         }
 
         /// <summary>

@@ -56,6 +56,7 @@ namespace GPSLog.Tests
                 click(frm, "butReadData_Click");
                 waitMessage(Message.ReadingDataStopped);
                 Assert.InRange(stored("860000000000001"), 1, 599);
+                Assert.Equal((uint)stored("860000000000001"), frm._uintReadedGPSLogIndex);   // where the next read resumes
                 Assert.True(line.Com.ReadingPlused);
 
                 click(frm, "butReadData_Click");
