@@ -18,14 +18,14 @@ namespace GPSLog.Tests
         internal const BindingFlags Priv = BindingFlags.Instance | BindingFlags.NonPublic;
 
         /// <summary>
-        /// The simulator's id table without the upload-field list (0x3059): the window reads its
-        /// labels from en-US\CCEID.json beside the executable, which the test host lacks.
+        /// A copy of the simulator's id table in the test's folder, which a test may extend (a
+        /// later line replaces an earlier one).
         /// </summary>
         internal static string ids(string dir, [CallerFilePath] string thisFile = "")
         {
             string table = Path.Combine(Path.GetDirectoryName(thisFile), "..", "..", "stubs", "TrackerSim", "ids.txt");
             string file = Path.Combine(dir, "ids.txt");
-            File.WriteAllLines(file, File.ReadAllLines(table).Where(l => !l.StartsWith("3059")));
+            File.Copy(table, file, true);
             return file;
         }
 
