@@ -25,6 +25,30 @@ namespace GPSLog.Tests
             Assert.False(offersUpgrade(mine.ToString()));
         }
 
+        [Fact]
+        public void CustomSettingsFile_IsEncryptedAndDecryptedInPlace()
+        {
+            string file = Path.Combine(Application.StartupPath, "cusset.mxml");
+            const string plain = "<Settings><TitleName>Tracker</TitleName></Settings>";
+            File.WriteAllText(file, plain);
+            using (FrmCommon frm = new FrmCommon(BelvaTor.MT90EN))
+            {
+                try
+                {
+                    const System.Reflection.BindingFlags priv = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    // btnjiemi encrypts and btnjiami decrypts, despite their names.
+                    typeof(FrmCommon).GetMethod("btnjiemi_Click", priv).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.DoesNotContain("Tracker", File.ReadAllText(file));
+                    typeof(FrmCommon).GetMethod("btnjiami_Click", priv).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(plain, File.ReadAllText(file));
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+
         /// <summary>
         /// Runs the silent start-up check (inOldTellUs false) with the server answering
         /// <paramref name="served"/>; true when the user was asked to upgrade (the question is
