@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using DataStructure;
 using Xunit;
 using static GPSLog.Tests.FrmDriver;
 
@@ -17,22 +14,12 @@ namespace GPSLog.Tests
     /// protocol switch. They use Program's statics, so they run with the serial tests.
     /// </summary>
     [Collection("SerialPort")]
-    public class DeviceTabTests : IDisposable
+    public class DeviceTabTests : FrmTestBase
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-dev-" + Guid.NewGuid().ToString("N"));
-
-        public DeviceTabTests()
+        public override void Dispose()
         {
-            Directory.CreateDirectory(dir);
-            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
-        }
-
-        public void Dispose()
-        {
-            Program.g_frmCommon = null;
-            Program.g_ClsGPSLogCOM = null;
             Program.Writable = Program.EnWritable = false;
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         [Fact]
@@ -51,7 +38,7 @@ namespace GPSLog.Tests
                     Program.g_frmCommon = new FrmCommon(Program.g_devicetype);
                     FrmCommon frm = Program.g_frmCommon;
                     frm.Show();
-                    waitFor(() => field<TextBox>(frm, "txtIMEI").Text != "");
+                    until(() => field<TextBox>(frm, "txtIMEI").Text != "");
                     waitIdle(frm);
                     Assert.Equal(port, Program.g_strCOMName);
                     Assert.Equal("860000000000777", field<TextBox>(frm, "txtIMEI").Text);
@@ -71,25 +58,22 @@ namespace GPSLog.Tests
         public void Identity_NameIsWrittenAndTheWritePasswordUnlocksOnlyWhenRight()
         {
             using (TrackerLine line = new TrackerLine("--password 4321 --ids " + ids(dir)))
-            using (Boxes boxes = new Boxes(DialogResult.OK))
+            using (Dialogs boxes = new Dialogs { Answer = DialogResult.OK })
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 Assert.True(Program.EnWritable);
                 Assert.False(field<Button>(frm, "btnWriteName").Enabled);
                 field<TextBox>(frm, "txtWritablePsw").Text = "1234";
-                click(frm, "btnWritablePsw_Click");
-                waitIdle(frm);
+                write(frm, "btnWritablePsw_Click");
                 Assert.False(Program.Writable);
                 Assert.Contains("permission denied!", boxes.Shown);
                 field<TextBox>(frm, "txtWritablePsw").Text = "4321";
-                click(frm, "btnWritablePsw_Click");
-                waitIdle(frm);
+                write(frm, "btnWritablePsw_Click");
                 Assert.True(Program.Writable);
                 Assert.True(field<Button>(frm, "btnWriteName").Enabled);
 
                 field<TextBox>(frm, "txtTrackerName").Text = "Truck 7";
-                click(frm, "btnWriteName_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteName_Click");
                 field<TextBox>(frm, "txtTrackerName").Text = "";
                 reread(frm);
                 Assert.Equal("Truck 7", field<TextBox>(frm, "txtTrackerName").Text);
@@ -101,17 +85,16 @@ namespace GPSLog.Tests
         public void Memory_ClearingTheLogEmptiesItAndTheStorageSplitIsWritten()
         {
             using (TrackerLine line = new TrackerLine("--gps-records 5 --ids " + ids(dir)))
-            using (new Boxes(DialogResult.Yes))
+            using (new Dialogs { Answer = DialogResult.Yes })
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 Assert.Equal("5/100000", field<Label>(frm, "lblFlash").Text);
                 click(frm, "btnClearFlash_Click");
-                waitFor(() => field<Label>(frm, "lblFlash").Text == "0/100000");
+                until(() => field<Label>(frm, "lblFlash").Text == "0/100000");
                 Assert.Equal("0/100000", field<Label>(frm, "lblFlash").Text);
 
                 field<TrackBar>(frm, "takStorSp").Value = 70;
-                click(frm, "button1_Click_1");
-                waitIdle(frm);
+                write(frm, "button1_Click_1");
                 field<TrackBar>(frm, "takStorSp").Value = 50;
                 reread(frm);
                 Assert.Equal(70, field<TrackBar>(frm, "takStorSp").Value);
@@ -128,8 +111,7 @@ namespace GPSLog.Tests
                 FrmCommon frm = open(line, BelvaTor.T1);
                 field<NumericUpDown>(frm, "numLogInterval").Value = 90;
                 field<NumericUpDown>(frm, "numOverspeedDetection").Value = 25;
-                click(frm, "btnWriteLog_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteLog_Click");
                 field<NumericUpDown>(frm, "numLogInterval").Value = 1;
                 field<NumericUpDown>(frm, "numOverspeedDetection").Value = 1;
                 reread(frm);
@@ -144,9 +126,7 @@ namespace GPSLog.Tests
         {
             // The device offers models C/R/V, LLS and ultrasonic (bits 0-2) and shows and enables
             // every field (warning bits 0, 3-6; para bits 0-6).
-            string table = ids(dir);
-            File.AppendAllText(table, "3044 25 0 00 07 00 00 79 00 7F 00\n");
-            using (TrackerLine line = new TrackerLine("--ids " + table))
+            using (TrackerLine line = new TrackerLine("--ids " + table("3044 25 0 00 07 00 00 79 00 7F 00")))
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 ComboBox model = field<ComboBox>(frm, "cmbUseModel");
@@ -154,8 +134,7 @@ namespace GPSLog.Tests
                 model.SelectedIndex = 4;
                 field<NumericUpDown>(frm, "numFullOil").Value = 500;
                 field<NumericUpDown>(frm, "numStealOilChgValue").Value = 30;
-                click(frm, "btnWriteOilSet_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteOilSet_Click");
                 model.SelectedIndex = 0;
                 field<NumericUpDown>(frm, "numFullOil").Value = 0;
                 reread(frm);
@@ -170,27 +149,25 @@ namespace GPSLog.Tests
         public void Backup_RestoreBringsBackTheSettingsAndFactoryResetTheDefaults()
         {
             using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
-            using (new Boxes(DialogResult.OK))
+            using (Dialogs boxes = new Dialogs { Answer = DialogResult.OK })
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 NumericUpDown interval = field<NumericUpDown>(frm, "numLogInterval");
                 Assert.Equal(60m, interval.Value);
                 interval.Value = 30;
                 click(frm, "btnWriteLog_Click");
-                click(frm, "btnBackupSettings_Click");
-                waitIdle(frm);
+                write(frm, "btnBackupSettings_Click");
                 interval.Value = 90;
-                click(frm, "btnWriteLog_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteLog_Click");
 
-                Boxes.Answer = DialogResult.Yes;
+                boxes.Answer = DialogResult.Yes;
                 click(frm, "btnRestoreBackup_Click");
-                waitFor(() => interval.Value == 30);
+                until(() => interval.Value == 30);
                 Assert.Equal(30m, interval.Value);
 
-                Boxes.Answer = DialogResult.OK;
+                boxes.Answer = DialogResult.OK;
                 click(frm, "btnFactory_Click");
-                waitFor(() => interval.Value == 60);
+                until(() => interval.Value == 60);
                 Assert.Equal(60m, interval.Value);
                 frm.Dispose();
             }
@@ -200,13 +177,13 @@ namespace GPSLog.Tests
         public void SwitchProtocol_TheWindowLetsTheTrackerGoAndWaits()
         {
             using (TrackerLine line = new TrackerLine("--model T3 --ids " + ids(dir)))
-            using (Boxes boxes = new Boxes(DialogResult.OK))
+            using (Dialogs boxes = new Dialogs { Answer = DialogResult.OK })
             {
                 FrmCommon frm = open(line, BelvaTor.T3);
                 try
                 {
                     click(frm, "btnSwitchProtocol_Click");
-                    waitFor(() => field<TextBox>(frm, "txtIMEI").Text == "");
+                    until(() => field<TextBox>(frm, "txtIMEI").Text == "");
                     Assert.Contains(Resources.WinFormResource.SwicthProtocolOK, boxes.Shown);
                     Assert.Equal("", field<TextBox>(frm, "txtIMEI").Text);
                     Assert.False(frm._connected);
@@ -219,17 +196,6 @@ namespace GPSLog.Tests
             }
         }
 
-        /// <summary>Pumps the window's messages until the condition holds (at most 30 s).</summary>
-        private static void waitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         /// <summary>
         /// Ends the port search the program started (its periodic re-scan would take over
         /// Program.g_ClsGPSLogCOM in later tests) and closes the port it opened.
@@ -237,7 +203,7 @@ namespace GPSLog.Tests
         private static void stopPortScan()
         {
             FieldInfo checking = typeof(Program).GetField("g_bolChecking", BindingFlags.Static | BindingFlags.NonPublic);
-            waitFor(() => !(bool)checking.GetValue(null));
+            until(() => !(bool)checking.GetValue(null));
             FieldInfo timer = typeof(Program).GetField("g_comCheckTimer", BindingFlags.Static | BindingFlags.NonPublic);
             ((IDisposable)timer.GetValue(null))?.Dispose();
             timer.SetValue(null, null);
@@ -246,35 +212,6 @@ namespace GPSLog.Tests
             {
                 Program.g_ClsGPSLogCOM.stopCheck();
                 Program.g_ClsGPSLogCOM.Close();
-            }
-        }
-
-        /// <summary>
-        /// Answers every message box the window shows meanwhile with Answer and keeps its text.
-        /// </summary>
-        private sealed class Boxes : IDisposable
-        {
-            internal static DialogResult Answer;
-            internal readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-            internal Boxes(DialogResult answer)
-            {
-                Answer = answer;
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box == null || box.DialogResult != DialogResult.None)
-                        return;
-                    Shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                    box.DialogResult = Answer;
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
             }
         }
     }

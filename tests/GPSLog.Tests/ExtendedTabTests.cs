@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DataStructure;
 using GPSLog.CustControl;
 using GPSLog.SerialPort;
 using Xunit;
@@ -17,45 +15,13 @@ namespace GPSLog.Tests
     /// only for ids the device lists with a value, so each test gives the simulator those ids.
     /// </summary>
     [Collection("SerialPort")]
-    public class ExtendedTabTests : IDisposable
+    public class ExtendedTabTests : FrmTestBase
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-ext-" + Guid.NewGuid().ToString("N"));
-
-        public ExtendedTabTests()
-        {
-            Directory.CreateDirectory(dir);
-            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             ClsGPSLogCOM.ReadTableNo = 0;
             Program.sys_output_number = 3;
-            Program.g_frmCommon = null;
-            Program.g_ClsGPSLogCOM = null;
-            Directory.Delete(dir, true);
-        }
-
-        /// <summary>The simulator's id table with these lines ("ID LEN FLAGS VALUE") over it.</summary>
-        private string table(params string[] lines)
-        {
-            string file = ids(dir);
-            File.AppendAllLines(file, lines);
-            return file;
-        }
-
-        /// <summary>Answers the next message box with the given button, as the user would.</summary>
-        private static void answer(DialogResult result)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Dispose();
-                box.DialogResult = result;
-            };
-            timer.Start();
+            base.Dispose();
         }
 
         /// <summary>Runs a step that asks a question, confirms it, and waits for the re-read that follows.</summary>
@@ -63,15 +29,11 @@ namespace GPSLog.Tests
         {
             // A re-read within 4 s of the last one is ignored.
             typeof(FrmCommon).GetField("currentTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, DateTime.MinValue);
-            answer(DialogResult.Yes);
-            act();
-            waitIdle(frm);
-        }
-
-        private static void write(FrmCommon frm, string handler)
-        {
-            click(frm, handler);
-            waitIdle(frm);
+            using (new Dialogs(DialogResult.Yes))
+            {
+                act();
+                waitIdle(frm);
+            }
         }
 
         private static string zeros(int n)

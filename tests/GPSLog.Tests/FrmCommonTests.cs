@@ -1,11 +1,4 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Windows.Forms;
-using DataStructure;
 using Xunit;
 using static GPSLog.Tests.FrmDriver;
 
@@ -17,23 +10,8 @@ namespace GPSLog.Tests
     /// serial tests.
     /// </summary>
     [Collection("SerialPort")]
-    public class FrmCommonTests : IDisposable
+    public class FrmCommonTests : FrmTestBase
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-frm-" + Guid.NewGuid().ToString("N"));
-
-        public FrmCommonTests()
-        {
-            Directory.CreateDirectory(dir);
-            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
-        }
-
-        public void Dispose()
-        {
-            Program.g_frmCommon = null;
-            Program.g_ClsGPSLogCOM = null;
-            Directory.Delete(dir, true);
-        }
-
         [Fact]
         public void QuickSettings_LedOffIsWrittenToTheDevice()
         {
@@ -42,8 +20,7 @@ namespace GPSLog.Tests
                 FrmCommon frm = open(line, BelvaTor.T1);
                 Assert.False(field<CheckBox>(frm, "chkLEDOff").Checked);
                 field<CheckBox>(frm, "chkLEDOff").Checked = true;
-                click(frm, "btnWriteQuick_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteQuick_Click");
                 field<CheckBox>(frm, "chkLEDOff").Checked = false;
                 reread(frm);
                 Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
@@ -61,8 +38,7 @@ namespace GPSLog.Tests
                 find(frm, "txtLongitude2").Text = "113.654321";
                 ((NumericUpDown)find(frm, "numRadius2")).Value = 500;
                 ((CheckBox)find(frm, "chkExit2")).Checked = true;
-                click(frm, "btnWriteGeoFence_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteGeoFence_Click");
                 find(frm, "txtLatitude2").Text = find(frm, "txtLongitude2").Text = "0";
                 reread(frm);
                 Assert.Equal("-22.123456", find(frm, "txtLatitude2").Text);
@@ -86,8 +62,7 @@ namespace GPSLog.Tests
                 field<TextBox>(frm, "txtSecondInterval").Text = "10000";
                 frm.GetType().GetMethod("txtSecondInterval_KeyUp", Priv).Invoke(frm, new object[] { field<TextBox>(frm, "txtSecondInterval"), new KeyEventArgs(Keys.D0) });
                 Assert.Equal("12000", field<TextBox>(frm, "txtStone1").Text);
-                click(frm, "btnWriteStoneAndTimePoint_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteStoneAndTimePoint_Click");
                 field<TextBox>(frm, "txtStone1").Text = field<TextBox>(frm, "txtFirtInterval").Text = "";
                 reread(frm);
                 Assert.Equal("12000", field<TextBox>(frm, "txtStone1").Text);
@@ -107,8 +82,7 @@ namespace GPSLog.Tests
                 CheckBox gprsSpeeding = field<CheckBox>(frm, "_chkGPRSSpeeding");
                 Assert.False(gprsSpeeding.Checked);
                 gprsSpeeding.Checked = true;
-                click(frm, "btnWriteAuth_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteAuth_Click");
                 gprsSpeeding.Checked = false;
                 reread(frm);
                 Assert.True(field<CheckBox>(frm, "_chkGPRSSpeeding").Checked);

@@ -1,14 +1,49 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
+using DataStructure;
 using Xunit;
 
 namespace GPSLog.Tests
 {
+    /// <summary>
+    /// A test of the program's windows: its own folder (dir) with the database in it; after it,
+    /// the windows left open are closed, Program's window and line statics cleared and the
+    /// folder deleted.
+    /// </summary>
+    public abstract class FrmTestBase : IDisposable
+    {
+        protected readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-frm-" + Guid.NewGuid().ToString("N"));
+
+        protected FrmTestBase()
+        {
+            Directory.CreateDirectory(dir);
+            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            Program.g_frmCommon = null;
+            Program.g_ClsGPSLogCOM = null;
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>The simulator's id table with these lines ("ID LEN FLAGS VALUE") over it.</summary>
+        protected string table(params string[] lines)
+        {
+            string file = FrmDriver.ids(dir);
+            File.AppendAllLines(file, lines);
+            return file;
+        }
+    }
+
     /// <summary>
     /// Drives the main window against the tracker simulator: opens it as Main shows it on a
     /// TrackerLine, waits for the device's replies, reaches its controls and handlers.
@@ -50,21 +85,26 @@ namespace GPSLog.Tests
         {
             // The button ignores a click within 4 s of the last one.
             typeof(FrmCommon).GetField("currentTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, DateTime.MinValue);
-            click(frm, "btnSyncParam_Click");
-            waitIdle(frm);
+            write(frm, "btnSyncParam_Click");
         }
 
         internal static void waitIdle(FrmCommon frm)
         {
             FieldInfo reading = typeof(FrmCommon).GetField("_readingdata", Priv);
-            DateTime end = DateTime.Now.AddSeconds(30);
+            until(() => Program.g_ClsGPSLogCOM.getCommandListCount() == 0 && !(bool)reading.GetValue(frm)
+                && field<TextBox>(frm, "txtIMEI").Text != "");
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        /// <summary>Pumps the window's messages until the condition holds (at most a minute).</summary>
+        internal static void until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddMinutes(1);
             do
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
-            } while ((Program.g_ClsGPSLogCOM.getCommandListCount() > 0 || (bool)reading.GetValue(frm)
-                || field<TextBox>(frm, "txtIMEI").Text == "") && DateTime.Now < end);
-            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            } while (!done() && DateTime.Now < end);
         }
 
         internal static void click(FrmCommon frm, string handler)
@@ -72,14 +112,67 @@ namespace GPSLog.Tests
             typeof(FrmCommon).GetMethod(handler, Priv).Invoke(frm, new object[] { null, EventArgs.Empty });
         }
 
-        internal static T field<T>(FrmCommon frm, string name) where T : class
+        /// <summary>Runs a button's handler and waits until the device has answered.</summary>
+        internal static void write(FrmCommon frm, string handler)
         {
-            return typeof(FrmCommon).GetField(name, Priv | BindingFlags.Public).GetValue(frm) as T;
+            click(frm, handler);
+            waitIdle(frm);
+        }
+
+        internal static T field<T>(Form frm, string name) where T : class
+        {
+            return frm.GetType().GetField(name, Priv | BindingFlags.Public).GetValue(frm) as T;
         }
 
         internal static Control find(FrmCommon frm, string name)
         {
             return frm.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Answers the message boxes and file dialogs (Mono's own modal forms) shown while it
+        /// runs and keeps the boxes' texts in Shown. Each takes the next of the given answers (a
+        /// DialogResult closes a box, a file name is typed into a dialog and Open/Save pressed);
+        /// once they are all given, a box takes Answer and a dialog File, where set.
+        /// </summary>
+        internal sealed class Dialogs : IDisposable
+        {
+            internal DialogResult Answer;
+            internal string File;
+            internal readonly List<string> Shown = new List<string>();
+            internal readonly Queue<object> Next;
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+            internal Dialogs(params object[] answers)
+            {
+                Next = new Queue<object>(answers);
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(w => w.Modal && w.Visible && w.DialogResult == DialogResult.None);
+                    if (f == null)
+                        return;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Priv);
+                    object answer = Next.Count > 0 ? Next.Dequeue() : text != null ? (object)Answer : File;
+                    if (answer == null || answer.Equals(DialogResult.None))
+                        return;
+                    if (text != null)
+                        Shown.Add((string)text.GetValue(f));
+                    if (answer is string name)
+                    {
+                        object dialog = f.GetType().GetField("owner", Priv).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Priv).GetValue(dialog)).Text = name;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Priv).GetValue(dialog)).PerformClick();
+                    }
+                    else
+                        f.DialogResult = (DialogResult)answer;
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
         }
     }
 }

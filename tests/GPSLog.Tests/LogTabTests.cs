@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DataStructure;
@@ -22,33 +20,17 @@ namespace GPSLog.Tests
     /// with the serial tests.
     /// </summary>
     [Collection("SerialPort")]
-    public class LogTabTests : IDisposable
+    public class LogTabTests : FrmTestBase
     {
         private static readonly DateTime T0 = new DateTime(2026, 5, 1, 8, 0, 0);
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-log-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> messages = new List<string>();
-        private string saveAs;
-
-        public LogTabTests()
-        {
-            Directory.CreateDirectory(dir);
-            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
-        }
-
-        public void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
-            Program.g_frmCommon = null;
-            Program.g_ClsGPSLogCOM = null;
-            Directory.Delete(dir, true);
-        }
+        /// <summary>Answers the message boxes (OK) and the save dialogs (the file export names).</summary>
+        private Dialogs dialogs;
 
         [Fact]
         public void LogRead_StopPausesAfterAChunk_ReadAgainStoresEveryRecord()
         {
             using (TrackerLine line = new TrackerLine("--gps-records 600 --ids " + ids(dir)))
-            using (answerDialogs())
+            using (dialogs = new Dialogs { Answer = DialogResult.OK })
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 click(frm, "butReadData_Click");
@@ -119,7 +101,7 @@ namespace GPSLog.Tests
                 FrmCommon frm = open(line, BelvaTor.TC68CN);
                 field<ToolStripComboBox>(frm, "cmbSearchIMEI").Text = "111";
                 field<DateTimePicker>(frm, "dtpAfter").Value = T0;
-                using (answerDialogs())
+                using (dialogs = new Dialogs { Answer = DialogResult.OK })
                 {
                     export(frm, "butExportToKML_Click", Path.Combine(dir, "log.kml"));
                     export(frm, "butExportToExcel_Click", Path.Combine(dir, "log.xls"));
@@ -165,8 +147,7 @@ namespace GPSLog.Tests
                 field<TextBox>(frm, "txtVIN").Text = "1HGCM82633A004352";
                 click(frm, "btnWriteOBDAlarm_Click");
                 click(frm, "btnWriteOBDDiagnostic_Click");
-                click(frm, "btnWriteVIN_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteVIN_Click");
                 foreach (string name in names)
                     field<NumericUpDown>(frm, name).Value = 0;
                 field<CheckBox>(frm, "chkDiagnostic").Checked = false;
@@ -183,7 +164,7 @@ namespace GPSLog.Tests
         {
             Program.g_CarCode = new ClsCarCode();
             using (TrackerLine line = new TrackerLine("--model TC68CN --family 1 --fault-records 5"))
-            using (answerDialogs())
+            using (dialogs = new Dialogs { Answer = DialogResult.OK })
             {
                 FrmCommon frm = open(line, BelvaTor.TC68CN);
                 click(frm, "btnReadOBDProblem_Click");
@@ -224,7 +205,7 @@ namespace GPSLog.Tests
         /// <summary>Runs an export handler; the save dialog answers with the file.</summary>
         private void export(FrmCommon frm, string handler, string file)
         {
-            saveAs = file;
+            dialogs.File = file;
             click(frm, handler);
             Assert.True(File.Exists(file), file);
         }
@@ -248,45 +229,11 @@ namespace GPSLog.Tests
             Program.g_DataBase.saveLocationInfo(info);
         }
 
-        /// <summary>
-        /// Answers the message boxes (their texts go to messages) and the save dialogs (with
-        /// saveAs) while the returned timer runs: both are Mono's own forms, shown modally.
-        /// </summary>
-        private IDisposable answerDialogs()
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add((string)f.GetType().GetField("msgbox_text", Priv).GetValue(f));
-                        f.Close();
-                    }
-                    else if (f.GetType().FullName.EndsWith("DialogForm"))
-                    {
-                        f.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = saveAs;
-                        f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         private void waitMessage(string text)
         {
-            until(() => messages.Contains(text));
-            Assert.Contains(text, messages);
-            messages.Clear();
-        }
-
-        /// <summary>Runs the window until the condition holds, at most a minute.</summary>
-        private static void until(Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddMinutes(1); !done() && DateTime.Now < end; Thread.Sleep(20))
-                Application.DoEvents();
+            until(() => dialogs.Shown.Contains(text));
+            Assert.Contains(text, dialogs.Shown);
+            dialogs.Shown.Clear();
         }
     }
 }

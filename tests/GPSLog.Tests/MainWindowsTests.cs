@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +7,7 @@ using System.Windows.Forms;
 using DataStructure;
 using GPSLog.Resources;
 using Xunit;
+using static GPSLog.Tests.FrmDriver;
 
 namespace GPSLog.Tests
 {
@@ -16,23 +16,14 @@ namespace GPSLog.Tests
     /// through their controls. They use Program's statics, so they run with the serial tests.
     /// </summary>
     [Collection("SerialPort")]
-    public class MainWindowsTests : IDisposable
+    public class MainWindowsTests : FrmTestBase
     {
         private static readonly DateTime T0 = new DateTime(2026, 5, 1, 8, 0, 0);
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-main-" + Guid.NewGuid().ToString("N"));
 
-        public MainWindowsTests()
+        public override void Dispose()
         {
-            Directory.CreateDirectory(dir);
-            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
-        }
-
-        public void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
             Program.g_frmMainT1YueNan = null;
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         [Fact]
@@ -71,7 +62,7 @@ namespace GPSLog.Tests
             field<ComboBox>(frm, "cmbSearchIMEI").Text = "111";
             field<DateTimePicker>(frm, "dtpAfter").Value = T0;
             field<DateTimePicker>(frm, "dtpBefore").Value = T0.AddMinutes(5);
-            using (answerSaveDialog(file))
+            using (new Dialogs(file))
                 field<Button>(frm, "butExportToCSV").PerformClick();
 
             string[] lines = File.ReadAllLines(file, System.Text.Encoding.Default);
@@ -128,31 +119,6 @@ namespace GPSLog.Tests
             info.GpsInfo.Speed = speed;
             info.OBDInfo.Engine_RPM = rpm;
             Program.g_DataBase.saveLocationInfo(info);
-        }
-
-        private static T field<T>(Form frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
-        /// <summary>
-        /// Answers the next save dialog (Mono's own form) with the given file: types it in the
-        /// file-name box and presses Save.
-        /// </summary>
-        private static IDisposable answerSaveDialog(string file)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.EndsWith("DialogForm"));
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = file;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            };
-            timer.Start();
-            return timer;
         }
     }
 }

@@ -1,9 +1,7 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using DataStructure;
 using GPSLog.CustControl;
 using Xunit;
 using static GPSLog.Tests.FrmDriver;
@@ -15,23 +13,8 @@ namespace GPSLog.Tests
     /// settings file and the language/skin keys of the main window, against the tracker simulator.
     /// </summary>
     [Collection("SerialPort")]
-    public class TrackingTabTests : IDisposable
+    public class TrackingTabTests : FrmTestBase
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gpslog-trk-" + Guid.NewGuid().ToString("N"));
-
-        public TrackingTabTests()
-        {
-            Directory.CreateDirectory(dir);
-            Program.g_DataBase = new ClsDataBase(Path.Combine(dir, "GPSLog.db"));
-        }
-
-        public void Dispose()
-        {
-            Program.g_frmCommon = null;
-            Program.g_ClsGPSLogCOM = null;
-            Directory.Delete(dir, true);
-        }
-
         [Fact]
         public void GprsSettings_AreWrittenToTheDevice_ABadServerIsRefused()
         {
@@ -41,15 +24,14 @@ namespace GPSLog.Tests
                 field<TextBox>(frm, "txtAPN").Text = "cmnet";
                 field<ComboBox>(frm, "cmbIPDomain").Text = "gps.example.com";
                 field<TextBox>(frm, "numPort1").Text = "6001";
-                click(frm, "btnWriteGPRSBasic_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteGPRSBasic_Click");
                 field<ComboBox>(frm, "cmbIPDomain").Text = "bad host";
                 field<TextBox>(frm, "txtAPN").Text = "other";
                 field<TextBox>(frm, "numPort1").Text = "";
-                using (Timer t = answer(reply(DialogResult.OK)))
+                using (Dialogs boxes = new Dialogs(DialogResult.OK))
                 {
                     click(frm, "btnWriteGPRSBasic_Click");
-                    Assert.False(t.Enabled);
+                    Assert.Empty(boxes.Next);
                 }
                 waitIdle(frm);
                 reread(frm);
@@ -68,10 +50,10 @@ namespace GPSLog.Tests
                 FrmCommon frm = open(line, BelvaTor.T1);
                 field<TextBox>(frm, "txtMonitorNO1").Text = "13800000001";
                 field<TextBox>(frm, "txtSMSPassword").Text = "12a4";
-                using (Timer t = answer(reply(DialogResult.OK)))
+                using (Dialogs boxes = new Dialogs(DialogResult.OK))
                 {
                     click(frm, "btnWriteMonitor_Click");
-                    Assert.False(t.Enabled);
+                    Assert.Empty(boxes.Next);
                 }
                 reread(frm);
                 Assert.Equal("", field<TextBox>(frm, "txtMonitorNO1").Text);
@@ -79,8 +61,7 @@ namespace GPSLog.Tests
                 field<TextBox>(frm, "txtMonitorNO1").Text = "13800000001";
                 field<TextBox>(frm, "txtMonitorNO2").Text = "+8613900000002";
                 field<TextBox>(frm, "txtSMSTrackNO").Text = "5";
-                click(frm, "btnWriteMonitor_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteMonitor_Click");
                 field<TextBox>(frm, "txtMonitorNO1").Text = field<TextBox>(frm, "txtMonitorNO2").Text = "";
                 reread(frm);
                 Assert.Equal("4321", field<TextBox>(frm, "txtSMSPassword").Text);
@@ -101,8 +82,7 @@ namespace GPSLog.Tests
                 decimal[] values = { 240, 20, 5, 300, 7, 30 };
                 for (int i = 0; i < names.Length; i++)
                     field<NumericUpDown>(frm, names[i]).Value = values[i];
-                click(frm, "btnWriteFAS_LTA_IAS_Click");
-                waitIdle(frm);
+                write(frm, "btnWriteFAS_LTA_IAS_Click");
                 foreach (string name in names)
                     field<NumericUpDown>(frm, name).Value = 0;
                 reread(frm);
@@ -124,8 +104,7 @@ namespace GPSLog.Tests
                     fence.txtName.Text = "Yard";
                     fence.chkLeave.Checked = true;
                     fence.SetGeofence("22.5,113.9|22.6,114|22.4,114.1");
-                    click(frm, "btnWriteGeofence2_Click");
-                    waitIdle(frm);
+                    write(frm, "btnWriteGeofence2_Click");
                     reread(frm);
                     Assert.Equal(8, field<Panel>(frm, "pnlGeofence").Controls.Count);
                     fence = (Geofence_V1)find(frm, "GF12673");
@@ -156,14 +135,14 @@ namespace GPSLog.Tests
                     string mmj = Path.Combine(dir, "t1.mmj"), mms = Path.Combine(dir, "t1.mms");
                     field<TextBox>(frm, "txtAPN").Text = "saved.apn";
                     field<CheckBox>(frm, "chkLEDOff").Checked = true;
-                    using (Timer t = answer(file(mmj)))
+                    using (new Dialogs(mmj))
                         click(frm, "btnSaveSettings_Click");
                     field<TextBox>(frm, "txtAPN").Text = "changed";
                     field<CheckBox>(frm, "chkLEDOff").Checked = false;
-                    using (Timer t = answer(file(mmj), reply(DialogResult.Yes)))
+                    using (Dialogs dialogs = new Dialogs(mmj, DialogResult.Yes))
                     {
                         click(frm, "btnLoadSettings_Click");
-                        Assert.False(t.Enabled);
+                        Assert.Empty(dialogs.Next);
                     }
                     waitIdle(frm);
                     field<TextBox>(frm, "txtAPN").Text = "";
@@ -172,7 +151,7 @@ namespace GPSLog.Tests
                     Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
 
                     File.WriteAllLines(mms, new[] { "SMSPassword=2468", "SMSTrackerNO=9" });
-                    using (Timer t = answer(file(mms), reply(DialogResult.No)))
+                    using (new Dialogs(mms, DialogResult.No))
                         click(frm, "btnLoadSettings_Click");
                     Assert.Equal("2468", field<TextBox>(frm, "txtSMSPassword").Text);
                     Assert.Equal("9", field<TextBox>(frm, "txtSMSTrackNO").Text);
@@ -198,11 +177,11 @@ namespace GPSLog.Tests
                     FrmCommon frm = open(line, BelvaTor.T1);
                     Program.g_strLanguage = "en-US";
                     Program.g_intskin = 2;
-                    using (Timer t = answer(reply(DialogResult.OK), reply(DialogResult.No)))
+                    using (Dialogs boxes = new Dialogs(DialogResult.OK, DialogResult.No))
                     {
                         key(frm, Keys.Control | Keys.Z);
                         key(frm, Keys.Control | Keys.S);
-                        Assert.False(t.Enabled);
+                        Assert.Empty(boxes.Next);
                     }
                     Assert.EndsWith("3.ssk", field<Sunisoft.IrisSkin.SkinEngine>(frm, "skinEngine1").SkinFile);
                     XmlDocument doc = new XmlDocument();
@@ -223,46 +202,6 @@ namespace GPSLog.Tests
         private static void key(FrmCommon frm, Keys keys)
         {
             typeof(FrmCommon).GetMethod("FrmCommon_KeyDown", Priv).Invoke(frm, new object[] { frm, new KeyEventArgs(keys) });
-        }
-
-        /// <summary>
-        /// Answers the modal windows that open next, one step each; the timer stops once every
-        /// step has run.
-        /// </summary>
-        private static Timer answer(params Action<Form>[] steps)
-        {
-            int next = 0;
-            Form last = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != last);
-                if (box == null)
-                    return;
-                last = box;
-                steps[next++](box);
-                if (next == steps.Length)
-                    timer.Stop();
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>A message box: closed with the given answer.</summary>
-        private static Action<Form> reply(DialogResult result)
-        {
-            return f => f.DialogResult = result;
-        }
-
-        /// <summary>Mono's file dialog: the file name typed in and Open/Save pressed.</summary>
-        private static Action<Form> file(string path)
-        {
-            return f =>
-            {
-                object dialog = f.GetType().GetField("owner", Priv).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Priv).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Priv).GetValue(dialog)).PerformClick();
-            };
         }
     }
 }
