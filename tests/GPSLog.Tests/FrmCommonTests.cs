@@ -89,5 +89,20 @@ namespace GPSLog.Tests
                 frm.Dispose();
             }
         }
+
+        [Fact]
+        public void WindowButtons_MaximizeToggles_CloseAnsweredNoKeepsTheProgram()
+        {
+            using (FrmCommon frm = new FrmCommon(BelvaTor.MT90EN))
+            using (Dialogs boxes = new Dialogs(DialogResult.No))
+            {
+                click(frm, "pctMax_Click");
+                Assert.Equal(FormWindowState.Maximized, frm.WindowState);
+                click(frm, "pctMax_Click");
+                Assert.Equal(FormWindowState.Normal, frm.WindowState);
+                click(frm, "pctClose_Click");
+                Assert.Equal(new[] { GPSLog.Resources.Message.SureToQuit }, boxes.Shown);
+            }
+        }
     }
 }
