@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static GPSLog.Tests.FrmDriver;
@@ -44,7 +43,6 @@ namespace GPSLog.Tests
                     Assert.Equal("860000000000777", field<TextBox>(frm, "txtIMEI").Text);
                     Assert.Equal("SIMFW2.3", field<Label>(frm, "lblFirmwareVer").Text);
                     Assert.Equal("internet", field<TextBox>(frm, "txtAPN").Text);
-                    frm.Dispose();
                 }
                 finally
                 {
@@ -77,7 +75,6 @@ namespace GPSLog.Tests
                 field<TextBox>(frm, "txtTrackerName").Text = "";
                 reread(frm);
                 Assert.Equal("Truck 7", field<TextBox>(frm, "txtTrackerName").Text);
-                frm.Dispose();
             }
         }
 
@@ -99,7 +96,6 @@ namespace GPSLog.Tests
                 reread(frm);
                 Assert.Equal(70, field<TrackBar>(frm, "takStorSp").Value);
                 Assert.Equal("30%", field<Label>(frm, "lblLogStorSpace").Text);
-                frm.Dispose();
             }
         }
 
@@ -117,7 +113,6 @@ namespace GPSLog.Tests
                 reread(frm);
                 Assert.Equal(90m, field<NumericUpDown>(frm, "numLogInterval").Value);
                 Assert.Equal(25m, field<NumericUpDown>(frm, "numOverspeedDetection").Value);
-                frm.Dispose();
             }
         }
 
@@ -141,7 +136,6 @@ namespace GPSLog.Tests
                 Assert.StartsWith("4-", model.Text);
                 Assert.Equal(500m, field<NumericUpDown>(frm, "numFullOil").Value);
                 Assert.Equal(30m, field<NumericUpDown>(frm, "numStealOilChgValue").Value);
-                frm.Dispose();
             }
         }
 
@@ -169,7 +163,6 @@ namespace GPSLog.Tests
                 click(frm, "btnFactory_Click");
                 until(() => interval.Value == 60);
                 Assert.Equal(60m, interval.Value);
-                frm.Dispose();
             }
         }
 
@@ -180,38 +173,12 @@ namespace GPSLog.Tests
             using (Dialogs boxes = new Dialogs { Answer = DialogResult.OK })
             {
                 FrmCommon frm = open(line, BelvaTor.T3);
-                try
-                {
-                    click(frm, "btnSwitchProtocol_Click");
-                    until(() => field<TextBox>(frm, "txtIMEI").Text == "");
-                    Assert.Contains(Resources.WinFormResource.SwicthProtocolOK, boxes.Shown);
-                    Assert.Equal("", field<TextBox>(frm, "txtIMEI").Text);
-                    Assert.False(frm._connected);
-                    frm.Dispose();
-                }
-                finally
-                {
-                    stopPortScan();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Ends the port search the program started (its periodic re-scan would take over
-        /// Program.g_ClsGPSLogCOM in later tests) and closes the port it opened.
-        /// </summary>
-        private static void stopPortScan()
-        {
-            FieldInfo checking = typeof(Program).GetField("g_bolChecking", BindingFlags.Static | BindingFlags.NonPublic);
-            until(() => !(bool)checking.GetValue(null));
-            FieldInfo timer = typeof(Program).GetField("g_comCheckTimer", BindingFlags.Static | BindingFlags.NonPublic);
-            ((IDisposable)timer.GetValue(null))?.Dispose();
-            timer.SetValue(null, null);
-            Program.g_strCOMName = "";
-            if (Program.g_ClsGPSLogCOM != null)
-            {
-                Program.g_ClsGPSLogCOM.stopCheck();
-                Program.g_ClsGPSLogCOM.Close();
+                click(frm, "btnSwitchProtocol_Click");
+                until(() => field<TextBox>(frm, "txtIMEI").Text == "");
+                Assert.Contains(Resources.WinFormResource.SwicthProtocolOK, boxes.Shown);
+                Assert.Equal("", field<TextBox>(frm, "txtIMEI").Text);
+                Assert.False(frm._connected);
+                stopPortScan();
             }
         }
     }

@@ -59,7 +59,6 @@ namespace GPSLog.Tests
                 Assert.True(enabled.Checked);
                 confirmed(frm, () => tables.SelectedIndex = 0);
                 Assert.False(enabled.Checked);
-                frm.Dispose();
             }
         }
 
@@ -81,7 +80,6 @@ namespace GPSLog.Tests
                 Assert.Equal(Resources.WinFormResource.HANDSET, type.Text);
                 Assert.Equal(Resources.WinFormResource.BaudRate, field<ComboBox>(frm, "cmbSerialPort1Set").Text);
                 Assert.Equal("57600", field<ComboBox>(frm, "cmbSerialPort1SetValue").Text);
-                frm.Dispose();
             }
         }
 
@@ -100,7 +98,6 @@ namespace GPSLog.Tests
                 reread(frm);
                 a78 = (A78_V1)pages.TabPages[0].Controls[0];
                 Assert.Equal(Resources.WinFormResource.HANDSET, a78.cmb1SerialPortType.Text);
-                frm.Dispose();
             }
         }
 
@@ -131,7 +128,6 @@ namespace GPSLog.Tests
                 Assert.Equal(2.5m, field<NumericUpDown>(frm, "numGPSFilterPrecision").Value);
                 Assert.Equal(-300m, field<NumericUpDown>(frm, "numDecArmVal").Value);
                 Assert.Equal(100m, field<NumericUpDown>(frm, "numAccArmVal").Value);
-                frm.Dispose();
             }
         }
 
@@ -155,7 +151,6 @@ namespace GPSLog.Tests
                 reread(frm);
                 Assert.Equal(25m, field<NumericUpDown>(frm, "numOp1TrigTime").Value);
                 Assert.Equal(2, field<ComboBox>(frm, "cmbOp1TrigMode").SelectedIndex);
-                frm.Dispose();
             }
         }
 
@@ -179,7 +174,6 @@ namespace GPSLog.Tests
                 Assert.Equal(20m, output.numOutTrigTime.Value);
                 Assert.Equal(1, output.cmbOutNo.SelectedIndex);
                 Assert.Equal(1, input.cmbInTrigMode.SelectedIndex);
-                frm.Dispose();
             }
         }
 
@@ -197,7 +191,6 @@ namespace GPSLog.Tests
                 reread(frm);
                 Assert.Equal(4.2m, field<NumericUpDown>(frm, "numA1High").Value);
                 Assert.Equal("1A2B3C4D", find(frm, "txtT_33").Text);
-                frm.Dispose();
             }
         }
 
@@ -217,7 +210,6 @@ namespace GPSLog.Tests
                 Assert.Equal(CheckState.Checked, fields.GetItemCheckState(3));
                 Assert.Equal(CheckState.Indeterminate, fields.GetItemCheckState(2));
                 Assert.Equal(CheckState.Checked, fields.GetItemCheckState(0));
-                frm.Dispose();
             }
         }
     }

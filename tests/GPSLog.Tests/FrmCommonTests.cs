@@ -24,7 +24,6 @@ namespace GPSLog.Tests
                 field<CheckBox>(frm, "chkLEDOff").Checked = false;
                 reread(frm);
                 Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
-                frm.Dispose();
             }
         }
 
@@ -47,7 +46,6 @@ namespace GPSLog.Tests
                 Assert.False(((CheckBox)find(frm, "chkEnter2")).Checked);
                 Assert.True(((CheckBox)find(frm, "chkExit2")).Checked);
                 Assert.Equal("0.000000", find(frm, "txtLatitude1").Text);
-                frm.Dispose();
             }
         }
 
@@ -69,7 +67,6 @@ namespace GPSLog.Tests
                 Assert.Equal("82000", field<TextBox>(frm, "txtStone8").Text);
                 Assert.Equal("5000", field<TextBox>(frm, "txtFirtInterval").Text);
                 Assert.Equal("2000", field<TextBox>(frm, "txtLastMaintiamStone").Text);
-                frm.Dispose();
             }
         }
 
@@ -86,7 +83,6 @@ namespace GPSLog.Tests
                 gprsSpeeding.Checked = false;
                 reread(frm);
                 Assert.True(field<CheckBox>(frm, "_chkGPRSSpeeding").Checked);
-                frm.Dispose();
             }
         }
 

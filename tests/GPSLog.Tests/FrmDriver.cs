@@ -28,11 +28,33 @@ namespace GPSLog.Tests
 
         public virtual void Dispose()
         {
+            // The port goes before the windows, so that no reply reaches a disposed window.
+            stopPortScan();
+            Application.DoEvents();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             Program.g_frmCommon = null;
             Program.g_ClsGPSLogCOM = null;
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Ends the port search the program started (its periodic re-scan would take over
+        /// Program.g_ClsGPSLogCOM in later tests) and closes the port it opened.
+        /// </summary>
+        protected static void stopPortScan()
+        {
+            FieldInfo checking = typeof(Program).GetField("g_bolChecking", BindingFlags.Static | BindingFlags.NonPublic);
+            FrmDriver.until(() => !(bool)checking.GetValue(null));
+            FieldInfo timer = typeof(Program).GetField("g_comCheckTimer", BindingFlags.Static | BindingFlags.NonPublic);
+            ((IDisposable)timer.GetValue(null))?.Dispose();
+            timer.SetValue(null, null);
+            Program.g_strCOMName = "";
+            if (Program.g_ClsGPSLogCOM != null)
+            {
+                Program.g_ClsGPSLogCOM.stopCheck();
+                Program.g_ClsGPSLogCOM.Close();
+            }
         }
 
         /// <summary>The simulator's id table with these lines ("ID LEN FLAGS VALUE") over it.</summary>

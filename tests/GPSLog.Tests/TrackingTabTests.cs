@@ -38,7 +38,6 @@ namespace GPSLog.Tests
                 Assert.Equal("cmnet", field<TextBox>(frm, "txtAPN").Text);
                 Assert.Equal("gps.example.com", field<ComboBox>(frm, "cmbIPDomain").Text);
                 Assert.Equal("6001", field<TextBox>(frm, "numPort1").Text);
-                frm.Dispose();
             }
         }
 
@@ -68,7 +67,6 @@ namespace GPSLog.Tests
                 Assert.Equal("13800000001", field<TextBox>(frm, "txtMonitorNO1").Text);
                 Assert.Equal("+8613900000002", field<TextBox>(frm, "txtMonitorNO2").Text);
                 Assert.Equal("5", field<TextBox>(frm, "txtSMSTrackNO").Text);
-                frm.Dispose();
             }
         }
 
@@ -87,7 +85,6 @@ namespace GPSLog.Tests
                     field<NumericUpDown>(frm, name).Value = 0;
                 reread(frm);
                 Assert.Equal(values, names.Select(n => field<NumericUpDown>(frm, n).Value));
-                frm.Dispose();
             }
         }
 
@@ -114,7 +111,6 @@ namespace GPSLog.Tests
                     Assert.Equal(new[] { 22600000, 114000000 }, new[] { fence.Points[1].X, fence.Points[1].Y });
                     Assert.Equal(3, fence.Points.Count);
                     Assert.Equal("", ((Geofence_V1)find(frm, "GF12672")).txtName.Text);
-                    frm.Dispose();
                 }
             }
             finally
@@ -155,7 +151,6 @@ namespace GPSLog.Tests
                         click(frm, "btnLoadSettings_Click");
                     Assert.Equal("2468", field<TextBox>(frm, "txtSMSPassword").Text);
                     Assert.Equal("9", field<TextBox>(frm, "txtSMSTrackNO").Text);
-                    frm.Dispose();
                 }
             }
             finally
@@ -188,7 +183,6 @@ namespace GPSLog.Tests
                     doc.Load(Program.g_strSettingFile);
                     Assert.Equal("zh-CN", doc.DocumentElement["Language"].InnerText);
                     Assert.Equal("3", doc.DocumentElement["Skin"].InnerText);
-                    frm.Dispose();
                 }
             }
             finally
