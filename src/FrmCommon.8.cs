@@ -127,7 +127,12 @@ namespace GPSLog
                     // The cast does not check the value, so a type code outside the enum reaches
                     // the final else and gets the MT90T1 protocol.
                     Program.g_devicetype = (BelvaTor)temp;                                      
-					
+					// This window was laid out for another model: the window for this one reads the device.
+					if (Program.g_devicetype != m_trackertype)
+					{
+						Program.openWindowFor(Program.g_devicetype);
+						return;
+					}
 
                     hideControlByDeviceType();
 

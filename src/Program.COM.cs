@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Windows.Forms;
 using GPSLog.SerialPort;
 
 namespace GPSLog
@@ -65,34 +66,62 @@ namespace GPSLog
             FrmCommon f = g_frmCommon;
             if (f == null)
                 return;
-            com.ReadDataResponsed -= f.ReadDataResponsed;
+            unhookCOMEvents(com, f);
             com.ReadDataResponsed += f.ReadDataResponsed;
-            com.WriteDataResponsed -= f.WriteDataResponsed;
             com.WriteDataResponsed += f.WriteDataResponsed;
-            com.WriteDataResponsed2 -= f.WriteDataResponsed;
             com.WriteDataResponsed2 += f.WriteDataResponsed;
-            com.DeleteDataResponsed -= f.DeleteDataResponsed;
             com.DeleteDataResponsed += f.DeleteDataResponsed;
-            com.DeviceInfoResponsed -= f.DeviceInfoResponsed;
             com.DeviceInfoResponsed += f.DeviceInfoResponsed;
-            com.CommandStatus -= f.CommandStatus;
             com.CommandStatus += f.CommandStatus;
-            com.ReadDataCompleted -= f.readCompleted;
             com.ReadDataCompleted += f.readCompleted;
-            com.ReadOBDDataCompleted -= f.readOBDCompleted;
             com.ReadOBDDataCompleted += f.readOBDCompleted;
-            com.ReadPaused -= f.dataPaused;
             com.ReadPaused += f.dataPaused;
-            com.ReadOBDPaused -= f.dataOBDPaused;
             com.ReadOBDPaused += f.dataOBDPaused;
-            com.DymanicAddEvent -= f.dymanicAddEvent;
             com.DymanicAddEvent += f.dymanicAddEvent;
-            com.SwitchProtocol -= f.SwitchProtocolResponsed;
             com.SwitchProtocol += f.SwitchProtocolResponsed;
-            com.ShowAuth -= f.SetSMSAndCallIsVisible;
             com.ShowAuth += f.SetSMSAndCallIsVisible;
-            com.DataReceived -= f.dataReceived;
             com.DataReceived += f.dataReceived;
+        }
+
+        /// <summary>Takes the window's handlers off the events of com.</summary>
+        private static void unhookCOMEvents(ClsGPSLogCOM com, FrmCommon f)
+        {
+            com.ReadDataResponsed -= f.ReadDataResponsed;
+            com.WriteDataResponsed -= f.WriteDataResponsed;
+            com.WriteDataResponsed2 -= f.WriteDataResponsed;
+            com.DeleteDataResponsed -= f.DeleteDataResponsed;
+            com.DeviceInfoResponsed -= f.DeviceInfoResponsed;
+            com.CommandStatus -= f.CommandStatus;
+            com.ReadDataCompleted -= f.readCompleted;
+            com.ReadOBDDataCompleted -= f.readOBDCompleted;
+            com.ReadPaused -= f.dataPaused;
+            com.ReadOBDPaused -= f.dataOBDPaused;
+            com.DymanicAddEvent -= f.dymanicAddEvent;
+            com.SwitchProtocol -= f.SwitchProtocolResponsed;
+            com.ShowAuth -= f.SetSMSAndCallIsVisible;
+            com.DataReceived -= f.dataReceived;
+        }
+
+        /// <summary>
+        /// A window is laid out for one model: when the tracker found is another model, a window
+        /// built for it takes the place of the open one, already connected, so that its Load reads
+        /// all settings again. The old window hears nothing more from the port and goes without the
+        /// quit question.
+        /// </summary>
+        internal static void openWindowFor(BelvaTor type)
+        {
+            FrmCommon old = g_frmCommon;
+            unhookCOMEvents(g_ClsGPSLogCOM, old);
+            g_ClsGPSLogCOM.clearCommandList();
+            old.BeginInvoke(new MethodInvoker(delegate
+            {
+                g_frmCommon = new FrmCommon(type);
+                g_frmCommon._connected = true;
+                if (g_appContext != null)
+                    g_appContext.MainForm = g_frmCommon;
+                g_frmCommon.Show();
+                old.Dispose();
+            }));
         }
 
         /// <summary>

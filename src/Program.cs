@@ -45,6 +45,8 @@ namespace GPSLog
         internal static ClsGeoFence[] g_GeoFence = newGeoFenceArray(8);
 
         internal static FrmCommon g_frmCommon;
+        /// <summary>Runs the main window; openWindowFor hands it the window for another model.</summary>
+        internal static ApplicationContext g_appContext;
         internal static FrmMainT1YueNan g_frmMainT1YueNan;
         /// <summary>The geofence map window open now, if any.</summary>
         internal static FrmMapInChrome g_frmGeoFence;
@@ -169,7 +171,8 @@ namespace GPSLog
             else
             {
                 g_frmCommon = new FrmCommon(g_devicetype);
-                Application.Run(g_frmCommon);
+                g_appContext = new ApplicationContext(g_frmCommon);
+                Application.Run(g_appContext);
             }
             BeforeExitProgram();
         }

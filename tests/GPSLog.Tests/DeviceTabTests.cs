@@ -34,11 +34,7 @@ namespace GPSLog.Tests
                 {
                     // As Main does.
                     Program.g_strAllCOMNames = Program.getPortsNameByOrder();
-                    Program.g_frmCommon = new FrmCommon(Program.g_devicetype);
-                    FrmCommon frm = Program.g_frmCommon;
-                    frm.Show();
-                    until(() => field<TextBox>(frm, "txtIMEI").Text != "");
-                    waitIdle(frm);
+                    FrmCommon frm = start(BelvaTor.T1);
                     Assert.Equal(port, Program.g_strCOMName);
                     Assert.Equal("860000000000777", field<TextBox>(frm, "txtIMEI").Text);
                     Assert.Equal("SIMFW2.3", field<Label>(frm, "lblFirmwareVer").Text);
@@ -169,10 +165,12 @@ namespace GPSLog.Tests
         [Fact]
         public void SwitchProtocol_TheWindowLetsTheTrackerGoAndWaits()
         {
-            using (TrackerLine line = new TrackerLine("--model T3 --ids " + ids(dir)))
+            using (TrackerLine line = new TrackerLine("--model T311 --family 1"))
             using (Dialogs boxes = new Dialogs { Answer = DialogResult.OK })
             {
-                FrmCommon frm = open(line, BelvaTor.T3);
+                // Main's window hides the button; the T311's window shows it.
+                FrmCommon frm = open(line, BelvaTor.T311);
+                Assert.True(field<Button>(frm, "btnSwitchProtocol").Visible);
                 click(frm, "btnSwitchProtocol_Click");
                 until(() => field<TextBox>(frm, "txtIMEI").Text == "");
                 Assert.Contains(Resources.WinFormResource.SwicthProtocolOK, boxes.Shown);

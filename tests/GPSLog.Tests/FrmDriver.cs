@@ -87,19 +87,32 @@ namespace GPSLog.Tests
         }
 
         /// <summary>
-        /// The main window as Main shows it, on the open line: Load, finding the port connected,
-        /// reads the device; returns once the read is done.
+        /// The main window as the program gets it on the open line: Main's window finds the port
+        /// connected and reads the device, whose model (type) gets a window of its own; returns that
+        /// window once the read is done.
         /// </summary>
         internal static FrmCommon open(TrackerLine line, BelvaTor type)
         {
             Program.g_ClsGPSLogCOM = line.Com;
-            FrmCommon frm = new FrmCommon(type);
-            frm._connected = true;
-            Program.g_frmCommon = frm;
-            frm.Show();
-            waitIdle(frm);
+            FrmCommon frm = start(type, true);
             Assert.Equal("860000000000001", field<TextBox>(frm, "txtIMEI").Text);
             return frm;
+        }
+
+        /// <summary>
+        /// Shows the window Main opens before any tracker is known (connected: the port is open
+        /// already) and returns the window for the tracker's model (type) once it has read the device.
+        /// </summary>
+        internal static FrmCommon start(BelvaTor type, bool connected = false)
+        {
+            Program.g_frmCommon = new FrmCommon(BelvaTor.MT90EN);
+            Program.g_frmCommon._connected = connected;
+            Program.g_frmCommon.Show();
+            FieldInfo model = typeof(FrmCommon).GetField("m_trackertype", Priv);
+            until(() => (BelvaTor)model.GetValue(Program.g_frmCommon) == type && field<TextBox>(Program.g_frmCommon, "txtIMEI").Text != "");
+            Assert.Equal(type, (BelvaTor)model.GetValue(Program.g_frmCommon));
+            waitIdle(Program.g_frmCommon);
+            return Program.g_frmCommon;
         }
 
         /// <summary>Reads the device again, as the sync button does.</summary>

@@ -135,9 +135,11 @@ namespace GPSLog.Tests
         [Fact]
         public void OBDSettings_AlarmsDiagnosticLimitsAndVinAreWrittenToTheDevice()
         {
-            using (TrackerLine line = new TrackerLine("--model TC68CN --family 1"))
+            using (TrackerLine line = new TrackerLine("--model TC68EN --family 1"))
             {
-                FrmCommon frm = open(line, BelvaTor.TC68CN);
+                FrmCommon frm = open(line, BelvaTor.TC68EN);
+                Assert.True(field<PictureBox>(frm, "pctOBD").Visible && field<PictureBox>(frm, "pctFault").Visible);
+                Assert.Same(field<TabControl>(frm, "tabMain"), field<TabPage>(frm, "pagOBD").Parent);
                 string[] names = { "numMaxRPM", "numMaintenanceRuntime", "numAutoEmission", "numLowFuel", "numFuelPressureHigh", "numShortBank1Low", "numVoltageLow" };
                 // Days kept in seconds, a BCD digit pair, tenths, a signed byte.
                 decimal[] values = { 4500, 3, 2.5m, 15, 3.5m, -5, 11.5m };
@@ -163,10 +165,10 @@ namespace GPSLog.Tests
         public void FaultCodes_ReadIntoTheDatabase_SearchedExplainedAndExported()
         {
             Program.g_CarCode = new ClsCarCode();
-            using (TrackerLine line = new TrackerLine("--model TC68CN --family 1 --fault-records 5"))
+            using (TrackerLine line = new TrackerLine("--model TC68EN --fault-records 5 --ids " + ids(dir)))
             using (dialogs = new Dialogs { Answer = DialogResult.OK })
             {
-                FrmCommon frm = open(line, BelvaTor.TC68CN);
+                FrmCommon frm = open(line, BelvaTor.TC68EN);
                 click(frm, "btnReadOBDProblem_Click");
                 waitMessage(Message.ReadingDataComplete);
                 field<ToolStripComboBox>(frm, "cmbFaultSearchIMEI").Text = "860000000000001";
