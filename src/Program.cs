@@ -149,6 +149,7 @@ namespace GPSLog
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             loadSettings();
+            loadCustomSettings();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(g_strLanguage);
             g_strTitleName = Common.ProgramName;
             g_DataBase = new ClsDataBase(Path.Combine(Application.StartupPath, "GPSLog.db"));
@@ -209,6 +210,24 @@ namespace GPSLog
             g_bolAutoUpgradeSoftware = bool.Parse(readSetting(root, "AutoUpgradeSoftware", g_bolAutoUpgradeSoftware.ToString()));
             g_intHttpPort = int.Parse(readSetting(root, "HttpPort", g_intHttpPort.ToString()));
             g_strUpgradeServiceUrl = readSetting(root, "UpgradeServiceUrl", g_strUpgradeServiceUrl);
+        }
+
+        /// <summary>
+        /// Reads the customer switches from cusset.mxml beside the executable, encrypted in place by
+        /// btnjiemi or plain XML; a missing file or element keeps the default.
+        /// </summary>
+        internal static void loadCustomSettings()
+        {
+            string file = Path.Combine(Application.StartupPath, "cusset.mxml");
+            if (!File.Exists(file)) return;
+            string text = File.ReadAllText(file);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(MyCryptography.AES.AESDecrypt(text) ?? text);
+            XmlElement root = doc.DocumentElement;
+            g_bolcutomerdev_T333_Y12 = bool.Parse(readSetting(root, "T333_Y12", g_bolcutomerdev_T333_Y12.ToString()));
+            g_bolcutomerdev_T32 = bool.Parse(readSetting(root, "T32", g_bolcutomerdev_T32.ToString()));
+            g_bolcutomerdev_MVT800_Y2 = bool.Parse(readSetting(root, "MVT800_Y2", g_bolcutomerdev_MVT800_Y2.ToString()));
+            g_bolcutomerdev_T333_Y23 = bool.Parse(readSetting(root, "T333_Y23", g_bolcutomerdev_T333_Y23.ToString()));
         }
 
         private static string readSetting(XmlElement root, string key, string defaultValue)

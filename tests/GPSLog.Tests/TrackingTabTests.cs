@@ -1,5 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using GPSLog.CustControl;
@@ -91,16 +95,29 @@ namespace GPSLog.Tests
         [Fact]
         public void PolygonGeofence_IsWrittenToTheDevice()
         {
-            Program.g_bolcutomerdev_T333_Y23 = true;
+            string cusset = Path.Combine(Application.StartupPath, "cusset.mxml");
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Program.g_intHttpPort = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Program.startHttpListener();
             try
             {
-                using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+                File.WriteAllText(cusset, MyCryptography.AES.AESEncrypt("<CustomSettings><T333_Y23>True</T333_Y23></CustomSettings>"));
+                Program.loadCustomSettings();
+                using (TrackerLine line = new TrackerLine("--model T333 --ids " + ids(dir)))
                 {
-                    FrmCommon frm = open(line, BelvaTor.T1);
+                    FrmCommon frm = open(line, BelvaTor.T333);
                     Geofence_V1 fence = (Geofence_V1)find(frm, "GF12673");
                     fence.txtName.Text = "Yard";
                     fence.chkLeave.Checked = true;
-                    fence.SetGeofence("22.5,113.9|22.6,114|22.4,114.1");
+                    fence.cmbShape.SelectedIndex = 1;
+                    typeof(Geofence_V1).GetMethod("btnMap_Click", Priv).Invoke(fence, new object[] { null, EventArgs.Empty });
+                    // The map page reports the polygon drawn on it as lat,lng pairs.
+                    string url = "http://127.0.0.1:" + Program.g_intHttpPort + "/?type=polygon&points=22.5,113.9;22.6,114;22.4,114.1";
+                    Thread page = new Thread(() => { try { new WebClient().DownloadString(url); } catch (WebException) { } });
+                    page.Start();
+                    until(() => !page.IsAlive);
                     write(frm, "btnWriteGeofence2_Click");
                     reread(frm);
                     Assert.Equal(8, field<Panel>(frm, "pnlGeofence").Controls.Count);
@@ -108,13 +125,16 @@ namespace GPSLog.Tests
                     Assert.Equal("Yard", fence.txtName.Text);
                     Assert.True(fence.chkLeave.Checked);
                     Assert.Equal(1, fence.cmbShape.SelectedIndex);
-                    Assert.Equal(new[] { 22600000, 114000000 }, new[] { fence.Points[1].X, fence.Points[1].Y });
+                    Assert.Equal(new[] { 114000000, 22600000 }, new[] { fence.Points[1].X, fence.Points[1].Y });
                     Assert.Equal(3, fence.Points.Count);
                     Assert.Equal("", ((Geofence_V1)find(frm, "GF12672")).txtName.Text);
                 }
             }
             finally
             {
+                Program.stopHttpListener();
+                Program.g_frmGeoFence = null;
+                File.Delete(cusset);
                 Program.g_bolcutomerdev_T333_Y23 = false;
             }
         }
