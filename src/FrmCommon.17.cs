@@ -407,7 +407,7 @@ namespace GPSLog
 
         }
 
-        private void grvAddTripInfo(DataGridView grv, ClsTripInfo tripinfo)
+        private static void grvAddTripInfo(DataGridView grv, ClsTripInfo tripinfo)
         {
             DataGridViewRow row = new DataGridViewRow();
 
@@ -554,30 +554,38 @@ namespace GPSLog
                 grvDataInfo.Visible = false;
                 grvTrip.Visible = true;
                 panMaxSpeedAltitude.Visible = false;
-
-                string carno = "";
-                if (cmbSearchIMEI.SelectedItem != null) carno = ((ComboBoxItem)cmbSearchIMEI.SelectedItem).Value.ToString(); else carno = cmbSearchIMEI.Text;
-                if (carno != "")
-                {
-                    // Search type 1 passes 0 to getTripInfo, and every later type passes 1. This
-                    // local list shadows the linfolist field, so trip results do not replace the
-                    // stored positions.
-                    List<ClsTripInfo> linfolist = Program.g_DataBase.getTripInfo(d1, d2, cmbSearchType.SelectedIndex == 1 ? 0 : 1, carno);
-                    if (linfolist != null)
-                    {
-                        foreach (ClsTripInfo linfo in linfolist)
-                        {
-                            grvAddTripInfo(grvTrip, linfo);
-                        }
-                    }
-                }
-                else Program.MessageBoxShow(Message.MustSelectOne, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                searchTrips(grvTrip, cmbSearchIMEI.SelectedItem, cmbSearchIMEI.Text, d1, d2, cmbSearchType.SelectedIndex);
             }
             if (Program.g_ClsGPSLogCOM != null)
             {
                 Program.g_ClsGPSLogCOM.StartNoCommand();
                 Program.g_ClsGPSLogCOM.startCheck();
             }
+        }
+
+        /// <summary>
+        /// Fills grvTrip with the trips of the tracker chosen (imeiItem) or typed (imeiText) from
+        /// d1 to d2: the route search of this window and of FrmMainOBD.
+        /// </summary>
+        internal static void searchTrips(DataGridView grvTrip, object imeiItem, string imeiText, DateTime d1, DateTime d2, int searchType)
+        {
+            string carno = "";
+            if (imeiItem != null) carno = ((ComboBoxItem)imeiItem).Value.ToString(); else carno = imeiText;
+            if (carno != "")
+            {
+                // Search type 1 passes 0 to getTripInfo, and every later type passes 1. This
+                // local list shadows the linfolist field, so trip results do not replace the
+                // stored positions.
+                List<ClsTripInfo> linfolist = Program.g_DataBase.getTripInfo(d1, d2, searchType == 1 ? 0 : 1, carno);
+                if (linfolist != null)
+                {
+                    foreach (ClsTripInfo linfo in linfolist)
+                    {
+                        grvAddTripInfo(grvTrip, linfo);
+                    }
+                }
+            }
+            else Program.MessageBoxShow(Message.MustSelectOne, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         #endregion
 

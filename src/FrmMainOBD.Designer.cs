@@ -30,7 +30,14 @@ namespace GPSLog
             this.dtpBefore = new System.Windows.Forms.DateTimePicker();
             this.butExportToExcel = new System.Windows.Forms.Button();
             this.butExportToCSV = new System.Windows.Forms.Button();
+            this.butSearch = new System.Windows.Forms.Button();
             this.grvTrip = new System.Windows.Forms.DataGridView();
+            this.colTripIMEI = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBeginTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colEndTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTimeSpan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colOdometers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAverageSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skinEngine1 = new Sunisoft.IrisSkin.SkinEngine(((System.ComponentModel.Component)(this)));
             this.gboxAutoConnect.SuspendLayout();
             this.gboxAutoUpgrade.SuspendLayout();
@@ -152,6 +159,7 @@ namespace GPSLog
             this.cmbSearchIMEI.Name = "cmbSearchIMEI";
             this.cmbSearchIMEI.Size = new System.Drawing.Size(150, 21);
             this.cmbSearchIMEI.TabIndex = 3;
+            this.cmbSearchIMEI.Click += new System.EventHandler(this.cmbSearchIMEI_Click);
             // 
             // dtpAfter
             // 
@@ -191,16 +199,63 @@ namespace GPSLog
             this.butExportToCSV.UseVisualStyleBackColor = true;
             this.butExportToCSV.Click += new System.EventHandler(this.butExportToCSV_Click);
             // 
+            // butSearch
+            // 
+            this.butSearch.Location = new System.Drawing.Point(268, 176);
+            this.butSearch.Name = "butSearch";
+            this.butSearch.Size = new System.Drawing.Size(120, 25);
+            this.butSearch.TabIndex = 8;
+            this.butSearch.Text = "Search";
+            this.butSearch.UseVisualStyleBackColor = true;
+            this.butSearch.Click += new System.EventHandler(this.butSearch_Click);
+            // 
             // grvTrip
             // 
             this.grvTrip.AllowUserToAddRows = false;
+            this.grvTrip.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colTripIMEI,
+            this.colBeginTime,
+            this.colEndTime,
+            this.colTimeSpan,
+            this.colOdometers,
+            this.colAverageSpeed});
             this.grvTrip.Location = new System.Drawing.Point(12, 210);
             this.grvTrip.Name = "grvTrip";
             this.grvTrip.ReadOnly = true;
             this.grvTrip.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvTrip.Size = new System.Drawing.Size(696, 208);
-            this.grvTrip.TabIndex = 8;
+            this.grvTrip.TabIndex = 9;
             this.grvTrip.DoubleClick += new System.EventHandler(this.grvTrip_DoubleClick);
+            // 
+            // colTripIMEI
+            // 
+            this.colTripIMEI.HeaderText = "IMEI";
+            this.colTripIMEI.Name = "colTripIMEI";
+            // 
+            // colBeginTime
+            // 
+            this.colBeginTime.HeaderText = "Begin time";
+            this.colBeginTime.Name = "colBeginTime";
+            // 
+            // colEndTime
+            // 
+            this.colEndTime.HeaderText = "End time";
+            this.colEndTime.Name = "colEndTime";
+            // 
+            // colTimeSpan
+            // 
+            this.colTimeSpan.HeaderText = "Time span";
+            this.colTimeSpan.Name = "colTimeSpan";
+            // 
+            // colOdometers
+            // 
+            this.colOdometers.HeaderText = "Odometers";
+            this.colOdometers.Name = "colOdometers";
+            // 
+            // colAverageSpeed
+            // 
+            this.colAverageSpeed.HeaderText = "Average speed";
+            this.colAverageSpeed.Name = "colAverageSpeed";
             // 
             // skinEngine1
             // 
@@ -217,6 +272,7 @@ namespace GPSLog
             this.Controls.Add(this.dtpBefore);
             this.Controls.Add(this.butExportToExcel);
             this.Controls.Add(this.butExportToCSV);
+            this.Controls.Add(this.butSearch);
             this.Controls.Add(this.grvTrip);
             this.KeyPreview = true;
             this.Name = "FrmMainOBD";
@@ -245,7 +301,14 @@ namespace GPSLog
         private System.Windows.Forms.DateTimePicker dtpBefore;
         private System.Windows.Forms.Button butExportToExcel;
         private System.Windows.Forms.Button butExportToCSV;
+        private System.Windows.Forms.Button butSearch;
         private System.Windows.Forms.DataGridView grvTrip;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTripIMEI;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBeginTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colEndTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTimeSpan;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colOdometers;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAverageSpeed;
         private Sunisoft.IrisSkin.SkinEngine skinEngine1;
     }
 }

@@ -560,6 +560,22 @@ namespace GPSLog
         {
             FrmCommon.showTripOnMap(grvTrip, this);
         }
+
+        /// <summary>
+        /// The route search fills grvTrip as FrmCommon's search does; this window has no grid for
+        /// the data search.
+        /// </summary>
+        private void butSearch_Click(object sender, EventArgs e)
+        {
+            grvTrip.Rows.Clear();
+            if (cmbSearchType.SelectedIndex != 0)
+                FrmCommon.searchTrips(grvTrip, cmbSearchIMEI.SelectedItem, cmbSearchIMEI.Text, dtpAfter.Value, dtpBefore.Value, cmbSearchType.SelectedIndex);
+        }
+
+        private void cmbSearchIMEI_Click(object sender, EventArgs e)
+        {
+            FrmCommon.fillIMEIItems(cmbSearchIMEI.Items);
+        }
      
 
         private void FrmMainOBD_KeyPress(object sender, KeyPressEventArgs e)

@@ -25,7 +25,20 @@ namespace GPSLog
             this.dtpFaultBefore = new System.Windows.Forms.DateTimePicker();
             this.cmbTrackerLogSearchType = new System.Windows.Forms.ComboBox();
             this.btnTrackLine = new System.Windows.Forms.Button();
+            this.btnSearch = new System.Windows.Forms.Button();
             this.grvSpeedLog = new System.Windows.Forms.DataGridView();
+            this.colSpeedIMEI = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedUnused1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedUnused2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedUnused3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedUnused4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedLatitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedLongitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedEvent = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedAltitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSpeedDirection = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grvTrackerLogReport = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.numEngineOffInterval)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grvDataInfo)).BeginInit();
@@ -138,17 +151,104 @@ namespace GPSLog
             this.btnTrackLine.UseVisualStyleBackColor = true;
             this.btnTrackLine.Click += new System.EventHandler(this.btnTrackLine_Click);
             // 
+            // btnSearch
+            // 
+            this.btnSearch.Location = new System.Drawing.Point(746, 46);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(140, 25);
+            this.btnSearch.TabIndex = 10;
+            this.btnSearch.Text = "Search";
+            this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
             // grvSpeedLog
             // 
             this.grvSpeedLog.AllowUserToAddRows = false;
+            this.grvSpeedLog.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colSpeedIMEI,
+            this.colSpeedUnused1,
+            this.colSpeedUnused2,
+            this.colSpeedUnused3,
+            this.colSpeedUnused4,
+            this.colSpeedTime,
+            this.colSpeedLatitude,
+            this.colSpeedLongitude,
+            this.colSpeedSpeed,
+            this.colSpeedEvent,
+            this.colSpeedAltitude,
+            this.colSpeedDirection});
             this.grvSpeedLog.Location = new System.Drawing.Point(450, 80);
             this.grvSpeedLog.Name = "grvSpeedLog";
             this.grvSpeedLog.ReadOnly = true;
             this.grvSpeedLog.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvSpeedLog.Size = new System.Drawing.Size(436, 368);
-            this.grvSpeedLog.TabIndex = 10;
+            this.grvSpeedLog.TabIndex = 11;
             this.grvSpeedLog.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grvSpeedLog_CellContentClick);
             this.grvSpeedLog.DoubleClick += new System.EventHandler(this.grvSpeedLog_DoubleClick);
+            // 
+            // colSpeedIMEI
+            // 
+            this.colSpeedIMEI.HeaderText = "IMEI";
+            this.colSpeedIMEI.Name = "colSpeedIMEI";
+            // 
+            // colSpeedUnused1
+            // 
+            this.colSpeedUnused1.Name = "colSpeedUnused1";
+            this.colSpeedUnused1.Visible = false;
+            this.colSpeedUnused1.Width = 5;
+            // 
+            // colSpeedUnused2
+            // 
+            this.colSpeedUnused2.Name = "colSpeedUnused2";
+            this.colSpeedUnused2.Visible = false;
+            this.colSpeedUnused2.Width = 5;
+            // 
+            // colSpeedUnused3
+            // 
+            this.colSpeedUnused3.Name = "colSpeedUnused3";
+            this.colSpeedUnused3.Visible = false;
+            this.colSpeedUnused3.Width = 5;
+            // 
+            // colSpeedUnused4
+            // 
+            this.colSpeedUnused4.Name = "colSpeedUnused4";
+            this.colSpeedUnused4.Visible = false;
+            this.colSpeedUnused4.Width = 5;
+            // 
+            // colSpeedTime
+            // 
+            this.colSpeedTime.HeaderText = "Time";
+            this.colSpeedTime.Name = "colSpeedTime";
+            // 
+            // colSpeedLatitude
+            // 
+            this.colSpeedLatitude.HeaderText = "Latitude";
+            this.colSpeedLatitude.Name = "colSpeedLatitude";
+            // 
+            // colSpeedLongitude
+            // 
+            this.colSpeedLongitude.HeaderText = "Longitude";
+            this.colSpeedLongitude.Name = "colSpeedLongitude";
+            // 
+            // colSpeedSpeed
+            // 
+            this.colSpeedSpeed.HeaderText = "Speed";
+            this.colSpeedSpeed.Name = "colSpeedSpeed";
+            // 
+            // colSpeedEvent
+            // 
+            this.colSpeedEvent.HeaderText = "Event";
+            this.colSpeedEvent.Name = "colSpeedEvent";
+            // 
+            // colSpeedAltitude
+            // 
+            this.colSpeedAltitude.HeaderText = "Altitude";
+            this.colSpeedAltitude.Name = "colSpeedAltitude";
+            // 
+            // colSpeedDirection
+            // 
+            this.colSpeedDirection.HeaderText = "Direction";
+            this.colSpeedDirection.Name = "colSpeedDirection";
             // 
             // grvTrackerLogReport
             // 
@@ -157,7 +257,7 @@ namespace GPSLog
             this.grvTrackerLogReport.Name = "grvTrackerLogReport";
             this.grvTrackerLogReport.ReadOnly = true;
             this.grvTrackerLogReport.Size = new System.Drawing.Size(436, 368);
-            this.grvTrackerLogReport.TabIndex = 11;
+            this.grvTrackerLogReport.TabIndex = 12;
             this.grvTrackerLogReport.Visible = false;
             // 
             // FrmMainT1YueNan
@@ -173,6 +273,7 @@ namespace GPSLog
             this.Controls.Add(this.dtpFaultBefore);
             this.Controls.Add(this.cmbTrackerLogSearchType);
             this.Controls.Add(this.btnTrackLine);
+            this.Controls.Add(this.btnSearch);
             this.Controls.Add(this.grvSpeedLog);
             this.Controls.Add(this.grvTrackerLogReport);
             this.Name = "FrmMainT1YueNan";
@@ -196,7 +297,20 @@ namespace GPSLog
         private System.Windows.Forms.DateTimePicker dtpFaultBefore;
         private System.Windows.Forms.ComboBox cmbTrackerLogSearchType;
         private System.Windows.Forms.Button btnTrackLine;
+        private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.DataGridView grvSpeedLog;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedIMEI;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedUnused1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedUnused2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedUnused3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedUnused4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedLatitude;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedLongitude;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedSpeed;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedEvent;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedAltitude;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSpeedDirection;
         private System.Windows.Forms.DataGridView grvTrackerLogReport;
     }
 }

@@ -98,6 +98,30 @@ namespace GPSLog
                 Program.MessageBoxShow(WinFormResource.PlsSelectOneTrackerBeforeShowTrackingLine, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
+        /// <summary>
+        /// Lists in grvSpeedLog the speed log the track line draws (the chosen tracker, the dates
+        /// chosen, the first page newest first), in the columns getTrackerInfoFromDataGridView2
+        /// reads; the hidden columns 1-4 stay empty (and narrow: Mono's grid counts a hidden
+        /// column's width when it scrolls sideways).
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            string imei = "";
+            if (cmbSearchIMEISpeed.SelectedItem != null)
+                imei = ((ComboBoxItem)cmbSearchIMEISpeed.SelectedItem).Value.ToString();
+            List<ClsSpeedLog> listspeed = Program.g_DataBase.getSpeedLogList(dtpFaultAfter.Value, dtpFaultBefore.Value, 1, imei, "DESC");
+            grvSpeedLog.Rows.Clear();
+            if (listspeed != null && listspeed.Count > 0)
+            {
+                foreach (ClsSpeedLog speed in listspeed)
+                    grvSpeedLog.Rows.Add(speed.IMEI, null, null, null, null, speed.Time.ToString("yyyy-MM-dd HH:mm:ss"),
+                        speed.Latitude.ToString("###0.000000"), speed.Longitude.ToString("####0.000000"), speed.Speed.ToString("#0.00"),
+                        Program.getAlarmStringFromAlarmType(speed.EventID), speed.Altitude.ToString(), speed.Direction.ToString());
+            }
+            else
+                Program.MessageBoxShow(GPSLog.Resources.Message.NoData, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
         #region
         private void grvSpeedLog_DoubleClick(object sender, EventArgs e)
         {

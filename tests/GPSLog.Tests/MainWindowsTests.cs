@@ -27,7 +27,7 @@ namespace GPSLog.Tests
         }
 
         [Fact]
-        public void T1YueNan_SpeedLogOfChosenTracker_DrawnAsTrackLine()
+        public void T1YueNan_SpeedLogOfChosenTracker_ListedAndDrawnAsTrackLine()
         {
             save("111", 0, 30, 0xFFFF);
             save("111", 1, 40, 0xFFFF);
@@ -38,16 +38,61 @@ namespace GPSLog.Tests
             frm.Show();
 
             ComboBox imei = field<ComboBox>(frm, "cmbSearchIMEISpeed");
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(imei, new object[] { EventArgs.Empty });
+            raise("OnClick", imei);
             imei.SelectedIndex = 0;   // "111"
+            field<DateTimePicker>(frm, "dtpFaultAfter").Value = T0.AddMinutes(10);
+            field<DateTimePicker>(frm, "dtpFaultBefore").Value = T0.AddMinutes(20);
+            DataGridView log = field<DataGridView>(frm, "grvSpeedLog");
+            using (Dialogs boxes = new Dialogs { Answer = DialogResult.OK })
+            {
+                field<Button>(frm, "btnSearch").PerformClick();
+                Assert.Equal(new[] { GPSLog.Resources.Message.NoData }, boxes.Shown);
+            }
             field<DateTimePicker>(frm, "dtpFaultAfter").Value = T0;
             field<DateTimePicker>(frm, "dtpFaultBefore").Value = T0.AddMinutes(5);
+            field<Button>(frm, "btnSearch").PerformClick();
+            log.SelectAll();
+            raise("OnDoubleClick", log);
             field<Button>(frm, "btnTrackLine").PerformClick();
 
-            FrmHistoryMap map = Application.OpenForms.OfType<FrmHistoryMap>().Single();
             Assert.Equal(new[] { "111", "222" }, imei.Items.Cast<object>().Select(i => i.ToString()));
+            FrmHistoryMap points = Application.OpenForms.OfType<FrmHistoryMap>().Single(m => m.TrackerInfoAL != null);
+            Assert.Equal(new[] { (T0, 30.0), (T0.AddMinutes(1), 40.0) }, points.TrackerInfoAL.Select(p => (p.GpsInfo.GPSTime, p.GpsInfo.Speed)).OrderBy(p => p.Item1));
+            Assert.All(points.TrackerInfoAL, p => Assert.Equal("111", p.IMEIID));
+            FrmHistoryMap map = Application.OpenForms.OfType<FrmHistoryMap>().Single(m => m.LineAL != null);
             Assert.Equal(new[] { 40.0, 30.0 }, map.LineAL.Select(p => p.GpsInfo.Speed));
             Assert.All(map.LineAL, p => Assert.Equal("111", p.IMEIID));
+        }
+
+        [Fact]
+        public void OBD_RouteSearch_ListsTheChosenTrackersTrips_DrawnOnDoubleClick()
+        {
+            save("111", 0, 30, 0xFFFF);
+            save("111", 1, 40, 0xFFFF);
+            save("111", 2, 0, 0xFFFF);
+            save("111", 3, 50, 0xFFFF);
+            save("111", 4, 60, 0xFFFF);
+            save("222", 1, 70, 0xFFFF);
+            FrmMainOBD frm = new FrmMainOBD();
+            frm.Show();
+
+            ComboBox imei = field<ComboBox>(frm, "cmbSearchIMEI");
+            raise("OnClick", imei);
+            imei.SelectedIndex = 0;   // "111"
+            field<ComboBox>(frm, "cmbSearchType").SelectedIndex = 1;
+            field<DateTimePicker>(frm, "dtpAfter").Value = T0;
+            field<DateTimePicker>(frm, "dtpBefore").Value = T0.AddMinutes(5);
+            field<Button>(frm, "butSearch").PerformClick();
+            DataGridView trips = field<DataGridView>(frm, "grvTrip");
+            trips.Rows[1].Selected = true;
+            raise("OnDoubleClick", trips);
+
+            Assert.Equal(new[] { "111", "222" }, imei.Items.Cast<object>().Select(i => i.ToString()));
+            Assert.Equal(2, trips.Rows.Count);
+            Assert.Equal(new[] { T0.AddMinutes(3).ToString("yyyy-MM-dd HH:mm:ss"), T0.AddMinutes(4).ToString("yyyy-MM-dd HH:mm:ss") },
+                new[] { trips.Rows[1].Cells[1].Value, trips.Rows[1].Cells[2].Value });
+            FrmHistoryMap map = Application.OpenForms.OfType<FrmHistoryMap>().Single();
+            Assert.Equal(new[] { 60.0, 50.0 }, map.LineAL.Select(p => p.GpsInfo.Speed));
         }
 
         [Fact]
@@ -108,6 +153,12 @@ namespace GPSLog.Tests
                 Program.g_bolAutoCheckDeviceConnection = true;
                 Program.g_strCOMName = "";
             }
+        }
+
+        /// <summary>Raises a control's event as a mouse click on it does.</summary>
+        private static void raise(string onEvent, Control control)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         private void save(string imei, int minute, double speed, ushort rpm)
