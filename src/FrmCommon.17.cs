@@ -499,9 +499,8 @@ namespace GPSLog
                 // totals cover the whole list, not just this page.
                 txtOdometers.Text = ((float)(linfolist[0].Odometers - linfolist[linfolist.Count - 1].Odometers) / 1000).ToString("0.000");
                 txtTotalTime.Text = (linfolist[0].GpsInfo.GPSTime - linfolist[linfolist.Count - 1].GpsInfo.GPSTime).ToString();
-                // The speed sum covers only the current page, but it is divided by the full record
-                // count. With one page of 10000 rows, the two counts are equal.
-                txtAverageSpeed.Text = (avespeed / linfolist.Count).ToString("0.0");
+                // The speed sum covers only the current page, so it is divided by the page's rows.
+                txtAverageSpeed.Text = (avespeed / (Math.Min(to, linfolist.Count) - from)).ToString("0.0");
             }
             else Program.MessageBoxShow(Message.NoData, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
@@ -543,8 +542,7 @@ namespace GPSLog
                 {
                     TotalPageCount++;
                 }
-                // CurrentPageIndex is not reset here, so a new search keeps the page from the
-                // previous search.
+                CurrentPageIndex = 1;
                 lblCurrentPageIndex.Text = CurrentPageIndex.ToString();
                 lblTotalPage.Text = TotalPageCount.ToString();
                 LoadGPSLogPageData();

@@ -133,9 +133,17 @@ namespace GPSLog
             
             foreach (ClsOBDProblemInfo t in proal)
             {
-                // Problem locations use the same "longitude,latitude,10" text format as the track
-                // coordinates.
-                writer.WriteString(t.Longitude.ToString("0.0000000000") + "," + t.Latitude.ToString("0.0000000000") + ",10\r\n");
+                // Each problem location is a Placemark with a Point, in the same
+                // "longitude,latitude,10" format as the track coordinates.
+                writer.WriteStartElement("Placemark");
+                writer.WriteStartElement("Point");
+                writer.WriteStartElement("coordinates");
+                writer.WriteString(t.Longitude.ToString("0.0000000000") + "," + t.Latitude.ToString("0.0000000000") + ",10");
+                writer.WriteEndElement();
+                //结束Point
+                writer.WriteEndElement();
+                //结束Placemark节点
+                writer.WriteEndElement();
             }
             writer.WriteEndElement();
 

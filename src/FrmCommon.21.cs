@@ -234,12 +234,10 @@ namespace GPSLog
                                 ClsTripInfo CTIndex = CTI[i];
                                 // The duration uses TimeSpan.ToString, which gives "02:30:00" for
                                 // two and a half hours and "1.02:00:00" once a day is exceeded.
-                                // The odometer difference is written raw, not divided by 1000 as
-                                // in the location export.
                                 SW.WriteLine(CTIndex.IMEI + "," + CTIndex.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") + ","
                                     + CTIndex.EndTime.ToString("yyyy-MM-dd HH:mm:ss") + ","
                                     + (CTIndex.EndTime - CTIndex.BeginTime).ToString() + ","
-                                    + (CTIndex.EndOdometers - CTIndex.BeginOdometers).ToString() + ","
+                                    + ((float)(CTIndex.EndOdometers - CTIndex.BeginOdometers) / 1000).ToString() + ","
                                     + CTIndex.AverageSpeed.ToString("0.0"));
                                 if (i % 10 == 0)
                                     SW.Flush();

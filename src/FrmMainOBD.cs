@@ -535,7 +535,7 @@ namespace GPSLog
                                      info.BeginTime.ToString("yyyy-MM-dd HH:mm:ss") +
                                     "," + info.EndTime.ToString("yyyy-MM-dd HH:mm:ss") +
                                     "," + (info.EndTime - info.BeginTime).ToString() +
-                                    "," + (info.EndOdometers - info.BeginOdometers).ToString() +
+                                    "," + (((float)(info.EndOdometers - info.BeginOdometers)) / 1000).ToString() +
                                     "," + info.AverageSpeed.ToString("0.0")));
                                 // The same every-10-rows flush is used for trip rows.
                                 if (i % 10 == 0) sw.Flush();

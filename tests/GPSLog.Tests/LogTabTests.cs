@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DataStructure;
@@ -52,9 +51,10 @@ namespace GPSLog.Tests
         [Fact]
         public void Search_PagesOf10000Rows_TripsOfTheDevice_TripOnMap()
         {
-            // A stop every 100 minutes ends a trip; 10001 records of 111 make two pages.
+            // A stop every 100 minutes ends a trip; 10001 records of 111 make two pages, the
+            // second one record at 30 km/h.
             for (int m = 0; m <= 10000; m++)
-                save("111", m, m % 100 == 0 ? 0 : 30);
+                save("111", m, m % 100 == 0 && m > 0 ? 0 : 30);
             save("222", 5, 30);
             using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
             {
@@ -64,7 +64,6 @@ namespace GPSLog.Tests
                 imei.SelectedItem = imei.Items.Cast<FrmCommon.ComboBoxItem>().Single(i => (string)i.Value == "111");
                 field<DateTimePicker>(frm, "dtpAfter").Value = T0;
                 field<DateTimePicker>(frm, "dtpBefore").Value = T0.AddDays(7);
-                typeof(FrmCommon).GetField("CurrentPageIndex", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 1);
                 DataGridView rows = field<DataGridView>(frm, "grvDataInfo");
 
                 click(frm, "butSearch_Click");
@@ -74,6 +73,11 @@ namespace GPSLog.Tests
                 click(frm, "btnNextPage_Click");
                 Assert.Equal(new[] { T0.ToString("yyyy-MM-dd HH:mm:ss") }, shown(rows));
                 Assert.Equal("2", field<Label>(frm, "lblCurrentPageIndex").Text);
+                Assert.Equal("30.0", field<TextBox>(frm, "txtAverageSpeed").Text);   // of the page's rows
+                click(frm, "butSearch_Click");   // a new search starts at page 1
+                Assert.Equal("1", field<Label>(frm, "lblCurrentPageIndex").Text);
+                Assert.Equal(10000, shown(rows).Length);
+                click(frm, "btnNextPage_Click");
                 click(frm, "btnLastPage_Click");
                 Assert.Equal(T0.AddMinutes(10000).ToString("yyyy-MM-dd HH:mm:ss"), shown(rows)[0]);
 
@@ -108,12 +112,14 @@ namespace GPSLog.Tests
                     export(frm, "butExportToCSV_Click", Path.Combine(dir, "log.csv"));
                     field<ToolStripComboBox>(frm, "cmbSearchType").SelectedIndex = 1;
                     export(frm, "butExportToKML_Click", Path.Combine(dir, "trip.kml"));
+                    export(frm, "butExportToCSV_Click", Path.Combine(dir, "trip.csv"));
                 }
 
                 XNamespace kml = "http://earth.google.com/kml/2.1";
                 string[] points = XDocument.Load(Path.Combine(dir, "log.kml")).Descendants(kml + "coordinates").Single().Value.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.Equal(new[] { "113.9000000000,22.5010000000,10", "113.9000000000,22.5000000000,10" }, points);
                 Assert.Single(XDocument.Load(Path.Combine(dir, "trip.kml")).Descendants(kml + "Placemark"));
+                Assert.Equal("29.75", File.ReadAllLines(Path.Combine(dir, "trip.csv"))[1].Split(',')[4]);   // km, as in the Excel export
 
                 ISheet sheet;
                 using (FileStream fs = File.OpenRead(Path.Combine(dir, "log.xls")))
@@ -192,7 +198,10 @@ namespace GPSLog.Tests
                 Assert.Contains("P0301,Count: 1 Engine RPM: 1726 rpm", File.ReadAllLines(Path.Combine(dir, "fault.csv"), System.Text.Encoding.Default)[5]);
                 using (FileStream fs = File.OpenRead(Path.Combine(dir, "fault.xls")))
                     Assert.Equal("P0420", new HSSFWorkbook(fs).GetSheet("history0").GetRow(4).GetCell(4).StringCellValue);
-                Assert.Contains("13.4050000000,52.5200000000,10", File.ReadAllText(Path.Combine(dir, "fault.kml")));
+                XNamespace kml = "http://earth.google.com/kml/2.1";
+                string[] faults = XDocument.Load(Path.Combine(dir, "fault.kml")).Descendants(kml + "Placemark").Select(p => p.Element(kml + "Point").Element(kml + "coordinates").Value).ToArray();
+                Assert.Equal(5, faults.Length);
+                Assert.Contains("13.4050000000,52.5200000000,10", faults);
             }
         }
 
@@ -224,6 +233,7 @@ namespace GPSLog.Tests
             info.GpsInfo.Latitude = 22.5 + minute / 1000.0;
             info.GpsInfo.Longitude = 113.9;
             info.GpsInfo.Speed = speed;
+            info.Odometers = (uint)(29750 * minute);
             info.OBDInfo.Fuel_Consumption = 45;
             info.OBDInfo.Fuel_Pressure = 123;
             Program.g_DataBase.saveLocationInfo(info);

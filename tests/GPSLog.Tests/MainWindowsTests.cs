@@ -64,6 +64,9 @@ namespace GPSLog.Tests
             field<DateTimePicker>(frm, "dtpBefore").Value = T0.AddMinutes(5);
             using (new Dialogs(file))
                 field<Button>(frm, "butExportToCSV").PerformClick();
+            field<ComboBox>(frm, "cmbSearchType").SelectedIndex = 1;
+            using (new Dialogs(Path.Combine(dir, "trip.csv")))
+                field<Button>(frm, "butExportToCSV").PerformClick();
 
             string[] lines = File.ReadAllLines(file, System.Text.Encoding.Default);
             string[] head = lines[0].Split(',');
@@ -72,6 +75,7 @@ namespace GPSLog.Tests
             Assert.Equal(3, lines.Length);
             Assert.Equal("-", lines[1].Split(',')[rpm]);      // newest first; 0xFFFF is "not available"
             Assert.Equal("2500", lines[2].Split(',')[rpm]);
+            Assert.Equal("29.75", File.ReadAllLines(Path.Combine(dir, "trip.csv"))[1].Split(',')[4]);   // the trip's km
         }
 
         [Fact]
@@ -117,6 +121,7 @@ namespace GPSLog.Tests
             info.GpsInfo.GPSTime = T0.AddMinutes(minute);
             info.GpsInfo.GPSValid = true;
             info.GpsInfo.Speed = speed;
+            info.Odometers = (uint)(29750 * minute);
             info.OBDInfo.Engine_RPM = rpm;
             Program.g_DataBase.saveLocationInfo(info);
         }
