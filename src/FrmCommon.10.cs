@@ -2629,6 +2629,8 @@ namespace GPSLog
                             break;
                         case EnumCommandType.EEP2_SYS_OUT_SET:
                             {
+                                // Kept, so that a write changes only the outputs shown here.
+                                gboxSysOutput.Tag = data;
                                 //OP1 控制
                                 for (int i = 0; i < Program.sys_output_number; i++)
                                 {

@@ -1086,8 +1086,10 @@ namespace GPSLog
 
         /// <summary>
         /// Writes the system outputs in the EEP2_SYS_OUT_SET layout the read decodes: a leading 1
-        /// (write), then 14 bytes per output (output time Int32, mode, duty ratio, period Int32,
-        /// 4 zero bytes), at the length the device listed for the id.
+        /// (write), then 14 bytes per output the device reported (output time Int32, mode, duty
+        /// ratio, period Int32, 4 zero bytes), at the length the device listed for the id; the
+        /// rest keeps the bytes the device sent. Then the input configuration, when the device
+        /// reported it.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -1095,12 +1097,22 @@ namespace GPSLog
             {
                 List<byte> b = new List<byte>();
                 b.Add(1);
-                b.AddRange(outputSetBytes(numOp1TrigTime, cmbOp1TrigMode, numOp1DutyRt, numOp1Period));
-                b.AddRange(outputSetBytes(numOp2TrigTime, cmbOp2TrigMode, numOp2DutyRt, numOp2Period));
-                b.AddRange(outputSetBytes(numOp3TrigTime, cmbOp3TrigMode, numOp3DutyRt, numOp3Period));
-                byte[] buffer = b.ToArray();
-                Array.Resize(ref buffer, Convert.ToInt32(IdDictionary[(ushort)EnumCommandType.EEP2_SYS_OUT_SET]));
+                if (Program.sys_output_number > 0) b.AddRange(outputSetBytes(numOp1TrigTime, cmbOp1TrigMode, numOp1DutyRt, numOp1Period));
+                if (Program.sys_output_number > 1) b.AddRange(outputSetBytes(numOp2TrigTime, cmbOp2TrigMode, numOp2DutyRt, numOp2Period));
+                if (Program.sys_output_number > 2) b.AddRange(outputSetBytes(numOp3TrigTime, cmbOp3TrigMode, numOp3DutyRt, numOp3Period));
+                byte[] buffer = new byte[Convert.ToInt32(IdDictionary[(ushort)EnumCommandType.EEP2_SYS_OUT_SET])];
+                if (gboxSysOutput.Tag != null) Array.Copy((byte[])gboxSysOutput.Tag, buffer, Math.Min(buffer.Length, ((byte[])gboxSysOutput.Tag).Length));
+                Array.Copy(b.ToArray(), buffer, Math.Min(b.Count, buffer.Length));
                 checkAndSendCommand(0xFFFF, (uint)EnumCommandType.EEP2_SYS_OUT_SET, buffer, (ushort)buffer.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (IdDictionary.ContainsKey((ushort)EnumCommandType.EEP2_SYS_INPUT_CONFIG))
+                {
+                    List<byte> input = new List<byte>();
+                    input.AddRange(BitConverter.GetBytes(InputCfg.ROM_Option));
+                    input.AddRange(BitConverter.GetBytes(InputCfg.PC_Option));
+                    input.AddRange(BitConverter.GetBytes(InputCfg.Input_Mode));
+                    input.AddRange(BitConverter.GetBytes(InputCfg.Reserved));
+                    checkAndSendCommand(0xFFFF, (uint)EnumCommandType.EEP2_SYS_INPUT_CONFIG, input.ToArray(), (ushort)input.Count, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                }
                 Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }

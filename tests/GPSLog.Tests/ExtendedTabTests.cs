@@ -134,8 +134,8 @@ namespace GPSLog.Tests
         [Fact]
         public void SystemOutputsAndInputs_OutputIsWrittenAndEachInputShowsItsTrigger()
         {
-            // One output in the IO configuration; inputs 1 and 2, input 2 positive and locked.
-            using (TrackerLine line = new TrackerLine("--ids " + table("303C 210 0 01 01 00 02", "3045 8 0 03 00 01 00 02 00")))
+            // IO 0 is output 1, IO 1 an input; inputs 1 and 2, input 2 positive and locked.
+            using (TrackerLine line = new TrackerLine("--ids " + table("303C 210 0 01 02 00 02 " + zeros(24) + " 00 01", "3045 8 0 03 00 01 00 02 00")))
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
                 ComboBox input = field<ComboBox>(frm, "cmbInputSelect"), trigger = field<ComboBox>(frm, "cmbInputTriggerMode");
@@ -144,13 +144,20 @@ namespace GPSLog.Tests
                 input.SelectedIndex = 1;
                 Assert.Equal(1, trigger.SelectedIndex);
                 Assert.False(trigger.Enabled);
+                input.SelectedIndex = 0;
+                trigger.SelectedIndex = 1;
                 field<NumericUpDown>(frm, "numOp1TrigTime").Value = 25;
                 field<ComboBox>(frm, "cmbOp1TrigMode").SelectedIndex = 2;
                 write(frm, "button1_Click");
                 field<ComboBox>(frm, "cmbOp1TrigMode").SelectedIndex = 0;
+                // IO 1 becomes output 2, which shows what the device held for it.
+                ((IO_V1)field<Panel>(frm, "pnlIOConfig").Controls["IO1"]).cmbIOType.SelectedIndex = 2;
+                write(frm, "btnIOConfig_Click");
                 reread(frm);
                 Assert.Equal(25m, field<NumericUpDown>(frm, "numOp1TrigTime").Value);
                 Assert.Equal(2, field<ComboBox>(frm, "cmbOp1TrigMode").SelectedIndex);
+                Assert.Equal(1000m, field<NumericUpDown>(frm, "numOp2Period").Value);
+                Assert.Equal(1, trigger.SelectedIndex);   // input 1
             }
         }
 
