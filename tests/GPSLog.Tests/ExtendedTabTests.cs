@@ -47,6 +47,12 @@ namespace GPSLog.Tests
             using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
+                // The table lists these groups' ids, not the GPS filter's or the system output's.
+                field<TabControl>(frm, "tabMain").SelectedTab = field<TabPage>(frm, "PagExtended");
+                foreach (string group in new[] { "grpParTable", "grpPeriSet", "grpPeriA78", "grpOilSensor", "grpAccDecAlarm", "groupBox1" })
+                    Assert.True(find(frm, group).Visible, group);
+                Assert.False(find(frm, "grpGpsFilter").Visible);
+                Assert.False(find(frm, "gboxSysOutput").Visible);
                 ComboBox tables = field<ComboBox>(frm, "cmbParTable");
                 CheckBox enabled = field<CheckBox>(frm, "chkParTableEn");
                 Assert.Equal(5, tables.Items.Count);
