@@ -701,6 +701,17 @@ namespace GPSLog
                 if (chkGPRSButton.Visible) sendWriteGPRSButton(false);
                 if (chkGPSLogButton.Visible) sendWriteGPSLogButton(false);
                 if (chk3DWakeUp.Visible) sendWrite3DWakeUp(false);
+                // These boxes are shown only by the read of their id, so each is written back to
+                // that id in the layout that read takes.
+                if (chkAutoArmed.Visible) checkAndSendCommand(0xFFFF, 0x3013, new byte[] { Convert.ToByte(chkAutoArmed.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (numChargingLed.Visible) checkAndSendCommand(0xFFFF, 0x3014, BitConverter.GetBytes(Convert.ToUInt16(numChargingLed.Value)), 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (chkPowerKeyEnable.Visible) checkAndSendCommand(0xFFFF, 0x3015, new byte[] { Convert.ToByte(chkPowerKeyEnable.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (panAuthorizationCtl.Visible) checkAndSendCommand(0xFFFF, 0x3047, new byte[] { Convert.ToByte(radAuthorizationControl.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (chkGPSOff.Visible) checkAndSendCommand(0xFFFF, 0x304A, new byte[] { Convert.ToByte(chkGPSOff.Checked), Convert.ToByte(chkWIFIOff.Checked) }, 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (chkAutoSleep.Visible) checkAndSendCommand(0xFFFF, 0x3060, new byte[] { Convert.ToByte(chkAutoSleep.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (numAutoSleepVoltage.Visible) checkAndSendCommand(0xFFFF, 0x3061, BitConverter.GetBytes(Convert.ToUInt16(numAutoSleepVoltage.Value * 10)), 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (chkEnRFIDAuth.Visible) checkAndSendCommand(0xFFFF, 0x8106, new byte[] { Convert.ToByte(chkEnRFIDAuth.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                if (chkBuzzerClose.Visible) checkAndSendCommand(0xFFFF, 0x8107, new byte[] { Convert.ToByte(chkBuzzerClose.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }

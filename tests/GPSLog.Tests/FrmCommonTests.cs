@@ -13,17 +13,30 @@ namespace GPSLog.Tests
     public class FrmCommonTests : FrmTestBase
     {
         [Fact]
-        public void QuickSettings_LedOffIsWrittenToTheDevice()
+        public void QuickSettings_EveryBoxShownIsWrittenToTheDevice()
         {
+            string[] boxes = { "chkLEDOff", "chkAutoArmed", "chkPowerKeyEnable", "chkGPSOff", "chkWIFIOff", "chkAutoSleep", "chkEnRFIDAuth", "chkBuzzerClose" };
             using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
             {
                 FrmCommon frm = open(line, BelvaTor.T1);
-                Assert.False(field<CheckBox>(frm, "chkLEDOff").Checked);
-                field<CheckBox>(frm, "chkLEDOff").Checked = true;
+                foreach (string box in boxes)
+                {
+                    Assert.False(field<CheckBox>(frm, box).Checked, box);
+                    field<CheckBox>(frm, box).Checked = true;
+                }
+                field<RadioButton>(frm, "radAuthorizationControl").Checked = true;
+                field<NumericUpDown>(frm, "numChargingLed").Value = 30;
+                field<NumericUpDown>(frm, "numAutoSleepVoltage").Value = 11.5m;
                 write(frm, "btnWriteQuick_Click");
-                field<CheckBox>(frm, "chkLEDOff").Checked = false;
+                foreach (string box in boxes)
+                    field<CheckBox>(frm, box).Checked = false;
+                field<RadioButton>(frm, "radUnauthorizationControl").Checked = true;
+                field<NumericUpDown>(frm, "numChargingLed").Value = field<NumericUpDown>(frm, "numAutoSleepVoltage").Value = 0;
                 reread(frm);
-                Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
+                Assert.All(boxes, box => Assert.True(field<CheckBox>(frm, box).Checked, box));
+                Assert.True(field<RadioButton>(frm, "radAuthorizationControl").Checked);
+                Assert.Equal(30m, field<NumericUpDown>(frm, "numChargingLed").Value);
+                Assert.Equal(11.5m, field<NumericUpDown>(frm, "numAutoSleepVoltage").Value);
             }
         }
 
