@@ -79,7 +79,7 @@ namespace GPSLog
         internal static bool g_bolShowUserLogoInMainTab = false;
         internal static System.Drawing.Image g_UserLogoInMain_CN;
         internal static System.Drawing.Image g_UserLogoInMain_EN;
-        internal static bool g_UserCfg = true;
+        internal static bool g_UserCfg = false;
         internal static bool g_bolcutomerdev_T333_Y12 = false;
         internal static bool g_bolcutomerdev_T32 = false;
         internal static bool g_bolcutomerdev_MVT800_Y2 = false;

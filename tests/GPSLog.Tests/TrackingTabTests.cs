@@ -122,40 +122,32 @@ namespace GPSLog.Tests
         [Fact]
         public void SettingsFile_SavedAndLoadedBack_IsWrittenToTheDevice()
         {
-            Program.g_UserCfg = false;   // true saves the device's id table as .cfg, which nothing loads
-            try
+            using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
             {
-                using (TrackerLine line = new TrackerLine("--ids " + ids(dir)))
+                FrmCommon frm = open(line, BelvaTor.T1);
+                string mmj = Path.Combine(dir, "t1.mmj"), mms = Path.Combine(dir, "t1.mms");
+                field<TextBox>(frm, "txtAPN").Text = "saved.apn";
+                field<CheckBox>(frm, "chkLEDOff").Checked = true;
+                using (new Dialogs(mmj))
+                    click(frm, "btnSaveSettings_Click");
+                field<TextBox>(frm, "txtAPN").Text = "changed";
+                field<CheckBox>(frm, "chkLEDOff").Checked = false;
+                using (Dialogs dialogs = new Dialogs(mmj, DialogResult.Yes))
                 {
-                    FrmCommon frm = open(line, BelvaTor.T1);
-                    string mmj = Path.Combine(dir, "t1.mmj"), mms = Path.Combine(dir, "t1.mms");
-                    field<TextBox>(frm, "txtAPN").Text = "saved.apn";
-                    field<CheckBox>(frm, "chkLEDOff").Checked = true;
-                    using (new Dialogs(mmj))
-                        click(frm, "btnSaveSettings_Click");
-                    field<TextBox>(frm, "txtAPN").Text = "changed";
-                    field<CheckBox>(frm, "chkLEDOff").Checked = false;
-                    using (Dialogs dialogs = new Dialogs(mmj, DialogResult.Yes))
-                    {
-                        click(frm, "btnLoadSettings_Click");
-                        Assert.Empty(dialogs.Next);
-                    }
-                    waitIdle(frm);
-                    field<TextBox>(frm, "txtAPN").Text = "";
-                    reread(frm);
-                    Assert.Equal("saved.apn", field<TextBox>(frm, "txtAPN").Text);
-                    Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
-
-                    File.WriteAllLines(mms, new[] { "SMSPassword=2468", "SMSTrackerNO=9" });
-                    using (new Dialogs(mms, DialogResult.No))
-                        click(frm, "btnLoadSettings_Click");
-                    Assert.Equal("2468", field<TextBox>(frm, "txtSMSPassword").Text);
-                    Assert.Equal("9", field<TextBox>(frm, "txtSMSTrackNO").Text);
+                    click(frm, "btnLoadSettings_Click");
+                    Assert.Empty(dialogs.Next);
                 }
-            }
-            finally
-            {
-                Program.g_UserCfg = true;
+                waitIdle(frm);
+                field<TextBox>(frm, "txtAPN").Text = "";
+                reread(frm);
+                Assert.Equal("saved.apn", field<TextBox>(frm, "txtAPN").Text);
+                Assert.True(field<CheckBox>(frm, "chkLEDOff").Checked);
+
+                File.WriteAllLines(mms, new[] { "SMSPassword=2468", "SMSTrackerNO=9" });
+                using (new Dialogs(mms, DialogResult.No))
+                    click(frm, "btnLoadSettings_Click");
+                Assert.Equal("2468", field<TextBox>(frm, "txtSMSPassword").Text);
+                Assert.Equal("9", field<TextBox>(frm, "txtSMSTrackNO").Text);
             }
         }
 
