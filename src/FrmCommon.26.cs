@@ -544,8 +544,7 @@ namespace GPSLog
                 reader.Close();
                 decstr = AES.AESDecrypt(encstr);
                 // The file is only overwritten when the result is not null, so a failed result
-                // leaves it as it was. This handler decrypts and the other one encrypts, despite
-                // what their names suggest.
+                // leaves it as it was.
                 if(decstr!=null)    File.WriteAllText(fileFullPath, decstr);
             
             }
