@@ -355,7 +355,7 @@ namespace GPSLog
                     // The restart launches DeviceManager.exe from the startup folder and then
                     // kills this process. Kill skips normal shutdown, which is why the skin choice
                     // is saved first.
-                    ProcessStartInfo st = new ProcessStartInfo(Application.StartupPath + "\\DeviceManager.exe");
+                    ProcessStartInfo st = new ProcessStartInfo(Path.Combine(Application.StartupPath, "DeviceManager.exe"));
 
                     st.UseShellExecute = true;
                     bootp.StartInfo = st;

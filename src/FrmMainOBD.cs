@@ -592,7 +592,7 @@ namespace GPSLog
                     Process proc = new Process();
                     // On Yes, the application relaunches itself from the startup folder, and the
                     // current process is then killed without a normal shutdown.
-                    ProcessStartInfo info = new ProcessStartInfo(Application.StartupPath + @"\DeviceManager.exe");
+                    ProcessStartInfo info = new ProcessStartInfo(Path.Combine(Application.StartupPath, "DeviceManager.exe"));
                     info.UseShellExecute = true;
                     proc.StartInfo = info;
                     proc.Start();
