@@ -204,10 +204,12 @@ namespace GPSLog
                 notifyIcon1.Visible = false;
                 Program.BeforeExitProgram();
                 // The process is killed once cleanup is done, so nothing after BeforeExitProgram
-                // runs. If the user answers No, the close still proceeds, because e.Cancel is
-                // never set.
+                // runs.
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
             }
+            // No keeps the window. The close button calls this without event args.
+            else if (e != null)
+                e.Cancel = true;
         }
         #endregion
 

@@ -103,7 +103,7 @@ namespace GPSLog.Tests
         public void WindowButtons_MaximizeToggles_CloseAnsweredNoKeepsTheProgram()
         {
             using (FrmCommon frm = new FrmCommon(BelvaTor.MT90EN))
-            using (Dialogs boxes = new Dialogs(DialogResult.No))
+            using (Dialogs boxes = new Dialogs { Answer = DialogResult.No })
             {
                 click(frm, "pctMax_Click");
                 Assert.Equal(FormWindowState.Maximized, frm.WindowState);
@@ -111,6 +111,12 @@ namespace GPSLog.Tests
                 Assert.Equal(FormWindowState.Normal, frm.WindowState);
                 click(frm, "pctClose_Click");
                 Assert.Equal(new[] { GPSLog.Resources.Message.SureToQuit }, boxes.Shown);
+                // The tray's Exit closes the window, once made, as the window manager does; No
+                // keeps it.
+                Assert.NotEqual(System.IntPtr.Zero, frm.Handle);
+                click(frm, "mnuExit_Click");
+                Assert.Equal(2, boxes.Shown.Count);
+                Assert.False(frm.IsDisposed);
             }
         }
     }
