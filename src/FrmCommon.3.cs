@@ -872,13 +872,18 @@ namespace GPSLog
         private void panTop_MouseDown(object sender, MouseEventArgs e)
         {
             m_isMouseDown = true;
+            m_mousePos = e.Location;
         }
 
         private void panTop_MouseMove(object sender, MouseEventArgs e)
         {
             if (m_isMouseDown)
             {
-                if (e.Button == MouseButtons.Left)
+                // Mono has no user32, so there the window follows the mouse from where it was
+                // pressed.
+                if (e.Button == MouseButtons.Left && Type.GetType("Mono.Runtime") != null)
+                    Location = new Point(Location.X + e.X - m_mousePos.X, Location.Y + e.Y - m_mousePos.Y);
+                else if (e.Button == MouseButtons.Left)
                 {
                     // The panel holds the mouse capture after MouseDown. Capture has to be
                     // released before a caption click is sent, so that Windows can take over the
