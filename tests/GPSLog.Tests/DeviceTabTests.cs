@@ -154,6 +154,8 @@ namespace GPSLog.Tests
                 click(frm, "btnRestoreBackup_Click");
                 until(() => interval.Value == 30);
                 Assert.Equal(30m, interval.Value);
+                // The reset is refused while the read after the restore goes on.
+                waitIdle(frm);
 
                 boxes.Answer = DialogResult.OK;
                 click(frm, "btnFactory_Click");

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DataStructure;
+using GPSLog.SerialPort;
 using Xunit;
 
 namespace GPSLog.Tests
@@ -28,9 +29,12 @@ namespace GPSLog.Tests
 
         public virtual void Dispose()
         {
-            // The port goes before the windows, so that no reply reaches a disposed window.
+            // The port goes before the windows, so that no reply reaches a disposed window; a
+            // reply its reader is handing to a window still gets there first.
+            ClsGPSLogCOM com = Program.g_ClsGPSLogCOM;
             stopPortScan();
-            Application.DoEvents();
+            Thread reader = com == null ? null : (Thread)typeof(ClsGPSLogCOM).GetField("_reader", FrmDriver.Priv).GetValue(com);
+            FrmDriver.until(() => reader == null || !reader.IsAlive);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             Program.g_frmCommon = null;
