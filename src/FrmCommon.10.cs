@@ -71,6 +71,9 @@ namespace GPSLog
                                     this.TopMost = false;
                                     SetSMSAndCallIsVisible(true);
                                     this.isFirstLoad = false;
+                                    // The layout is redone now that the family is known, as the
+                                    // EEP branch does.
+                                    hideControlByDeviceType();
                                     // EEP2 devices rebuild the authorisation table from the ID
                                     // list they report, so the fixed layout is cleared on first
                                     // load.

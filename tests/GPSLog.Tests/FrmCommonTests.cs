@@ -65,9 +65,12 @@ namespace GPSLog.Tests
         [Fact]
         public void Maintenance_MileagesFromTheIntervalsAreWrittenToTheDevice()
         {
-            using (TrackerLine line = new TrackerLine("--model TC68SCN --ids " + ids(dir)))
+            using (TrackerLine line = new TrackerLine("--model TC68EN --ids " + ids(dir)))
             {
-                FrmCommon frm = open(line, BelvaTor.TC68SCN);
+                FrmCommon frm = open(line, BelvaTor.TC68EN);
+                // An id-based TC68 shows the group as soon as it is read, before any Sync.
+                field<TabControl>(frm, "tabMain").SelectedTab = field<TabPage>(frm, "pagTracking");
+                Assert.True(field<GroupBox>(frm, "gbxMainTian").Visible);
                 field<TextBox>(frm, "txtLastMaintiamStone").Text = "2000";
                 field<TextBox>(frm, "txtFirtInterval").Text = "5000";
                 field<TextBox>(frm, "txtSecondInterval").Text = "10000";
