@@ -65,6 +65,18 @@ namespace GPSLog.CustControl
             this.newSerialPortSetInfo.Add(6, WinFormResource.NumberRangePer);
         }
 
+        private int getSetKey(string name)
+        {
+            foreach (KeyValuePair<int, string> pair in this.newSerialPortSetInfo)
+            {
+                if (pair.Value == name)
+                {
+                    return pair.Key;
+                }
+            }
+            return -1;
+        }
+
         /// <summary>
         /// Counts how many of the other ports show the same device text as the port at index. The
         /// check fails when that count goes above portset.Number_Range. It also fails on the first
@@ -454,7 +466,7 @@ namespace GPSLog.CustControl
                     break;
 
                 case 7:
-                    box.SelectedIndex = box.FindString(WinFormResource.Reserve);
+                    box.SelectedIndex = (box == this.cmb1SerialPortType) ? box.FindString(WinFormResource.Customized) : box.FindString(WinFormResource.Reserve);
                     break;
 
                 case 8:
@@ -526,7 +538,7 @@ namespace GPSLog.CustControl
             {
                 list.Add(6);
             }
-            else if (cmb.Text == WinFormResource.Reserve)
+            else if ((cmb.Text == WinFormResource.Reserve) || (cmb.Text == WinFormResource.Customized))
             {
                 list.Add(7);
             }
@@ -743,7 +755,7 @@ namespace GPSLog.CustControl
 
         /// <summary>
         /// Writes the chosen value back into the record for the current extension port. The case
-        /// number is the settings combo's position, taken as the key of newSerialPortSetInfo.
+        /// number is the key of newSerialPortSetInfo whose name the settings combo shows.
         /// </summary>
         private void cmbSetValue(Panel pnl, object sender, List<UsartPropertyST_NEW> portset)
         {
@@ -768,7 +780,7 @@ namespace GPSLog.CustControl
                     box2 = pnl.Controls[box.Name.Replace("SetValue", "Type")] as ComboBox;
                 }
                 ComboBox box3 = pnl.Controls[box.Name.Replace("SetValue", "set")] as ComboBox;
-                switch (box3.SelectedIndex)
+                switch (this.getSetKey(box3.Text))
                 {
                     case 0:
                         // The text must parse as an integer. Every list item is one.
@@ -1028,7 +1040,7 @@ namespace GPSLog.CustControl
             {
                 ComboBox box2 = this.cmb1SerialPortType;
                 ComboBox box3 = this.pnlA78Extend1.Controls[box.Name.Replace("SetValue", "set")] as ComboBox;
-                switch (box3.SelectedIndex)
+                switch (this.getSetKey(box3.Text))
                 {
                     case 0:
                         this.newPortSet1[box2.SelectedIndex].Baud = int.Parse(box.Text);

@@ -105,6 +105,22 @@ namespace GPSLog.Tests
                 a78 = (A78_V1)pages.TabPages[0].Controls[0];
                 Assert.Equal(Resources.WinFormResource.HANDSET, a78.cmb1SerialPortType.Text);
             }
+            // The main port's Customized device (bit and code 7), whose baud rate is hidden: its
+            // only setting shown is the stop bits.
+            using (TrackerLine line = new TrackerLine("--ids " + table("6102 32 0 01 81 00 00 00 07 00 01 01 80 25 00 00 0A 00 08 00 00 00 07 02 02 80 25 00 00 0A 00 08 00 00 00")))
+            {
+                FrmCommon frm = open(line, BelvaTor.T1);
+                TabControl pages = field<TabControl>(frm, "tabA78Extend");
+                A78_V1 a78 = (A78_V1)pages.TabPages[0].Controls[0];
+                Assert.Equal(Resources.WinFormResource.Customized, a78.cmb1SerialPortType.Text);
+                Assert.Equal(Resources.WinFormResource.StopBit, a78.cmb1SerialPortset.Text);
+                a78.cmb1SerialPortSetValue.Text = "2";
+                write(frm, "btnExtendA78_Click");
+                reread(frm);
+                a78 = (A78_V1)pages.TabPages[0].Controls[0];
+                Assert.Equal(Resources.WinFormResource.Customized, a78.cmb1SerialPortType.Text);
+                Assert.Equal("2", a78.cmb1SerialPortSetValue.Text);
+            }
         }
 
         [Fact]
