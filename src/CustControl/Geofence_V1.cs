@@ -384,6 +384,7 @@ namespace GPSLog.CustControl
                 }
 
                 point_num = ps.Count();
+                radius = 0;
             }
             else
             {
