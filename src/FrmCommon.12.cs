@@ -34,8 +34,8 @@ namespace GPSLog
 
                 GPSLog.SolviLia.Service1 upgradeService = new GPSLog.SolviLia.Service1();
                 string version2 = upgradeService.GetLastSoftwareVersion();
-                // Versions are compared as strings, not as Version objects.
-                if (version2.CompareTo(version1) > 0)//如果需要更新
+                // Versions are compared as Version objects, not as strings.
+                if (new Version(version2).CompareTo(new Version(version1)) > 0)//如果需要更新
                 {
                     if (Program.MessageBoxShowTopMostYesNo(GPSLog.Resources.MSUpgradeResources.NewVersionComming + "(" + version1 + "---" + version2 + ")" + Program.g_strTitleName + GPSLog.Resources.MSUpgradeResources.ProcessClose, GPSLog.Resources.MSUpgradeResources.ProgramName) == DialogResult.Yes)
                     {
@@ -282,7 +282,7 @@ namespace GPSLog
             {
                 Program.g_ClsGPSLogCOM.addCommandListToBuffer(comList, EnumReadWrite.Write, maxBufferSize);
             }
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
 
@@ -598,7 +598,7 @@ namespace GPSLog
 
             }
             // The buffer is flushed once, after every command has been queued.
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
         #endregion FAS LTA IAS 这三个新增的设置
 
@@ -673,7 +673,7 @@ namespace GPSLog
             }
 
             // The flush runs even when nothing was queued for this device type.
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
 
         }
         #region 短信控制 DIESEL ORD THEFT MONITOR公用写入方法

@@ -542,7 +542,7 @@ namespace GPSLog
 
             // When sendnow is false, the queued commands stay in the buffer so that a caller can
             // send them together with other settings.
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
 
         }
 

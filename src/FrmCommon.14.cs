@@ -402,7 +402,7 @@ namespace GPSLog
             Array.Copy(m2, 16, m1, 0, 16);
             this.checkAndSendCommand(4128u, m1, (ushort)m1.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
 
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
         private void btnWriteGPRSAuth_Click(object sender, EventArgs e)

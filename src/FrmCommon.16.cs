@@ -505,7 +505,7 @@ namespace GPSLog {
                 int autocolumncount = tabpanAuth.RowCount - 1 - _fixSMSTableRowCount;
 
                 //send actual command
-				if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+				if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
 				#endregion
 			} else {
 				#region 新設備類型: 授權設定, 參數設定

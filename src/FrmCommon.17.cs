@@ -169,7 +169,7 @@ namespace GPSLog
 
             // Each section above only queues its command. When sendnow is false, the caller must
             // flush the buffer itself so that several groups can go out in one batch.
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
         private void btnWriteLog_Click(object sender, EventArgs e)
@@ -656,7 +656,7 @@ namespace GPSLog
                 }
             }
             #endregion
-            if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+            if (sendnow && Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
         private void btnWriteName_Click(object sender, EventArgs e)

@@ -712,7 +712,7 @@ namespace GPSLog
                 if (numAutoSleepVoltage.Visible) checkAndSendCommand(0xFFFF, 0x3061, BitConverter.GetBytes(Convert.ToUInt16(numAutoSleepVoltage.Value * 10)), 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 if (chkEnRFIDAuth.Visible) checkAndSendCommand(0xFFFF, 0x8106, new byte[] { Convert.ToByte(chkEnRFIDAuth.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 if (chkBuzzerClose.Visible) checkAndSendCommand(0xFFFF, 0x8107, new byte[] { Convert.ToByte(chkBuzzerClose.Checked) }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+                if (Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }
         #region "Check server IP Domain"
