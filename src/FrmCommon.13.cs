@@ -233,8 +233,8 @@ namespace GPSLog
                 //增加MLG平台的
                 if (Program.isMLGServer(cmbIPDomain.Text))
                 {
-                    // For an MLG server a zero is queued for 10251. When 12344 is absent, a second
-                    // 10251 entry holding the time-zone value is added later in the same list.
+                    // For an MLG server a zero is queued for 10251. The time-zone value for 10251
+                    // further down is then not added.
                     if (IdDictionary.ContainsKey((ushort)10251))
                     {
                         data = System.BitConverter.GetBytes(0);
@@ -255,7 +255,7 @@ namespace GPSLog
                 else
                 {
                     //GMT时区（新增）
-                    if (IdDictionary.ContainsKey((ushort)10251))
+                    if (IdDictionary.ContainsKey((ushort)10251) && !Program.isMLGServer(cmbIPDomain.Text))
                     {
                         // The time zone is stored as a 4-byte Int32, so -5 becomes FB FF FF FF in
                         // little-endian order.
@@ -528,7 +528,7 @@ namespace GPSLog
 
                 if ((this.cmbProtocol != null))
                 {
-                    if (Program.g_devicetype != BelvaTor.T322)
+                    if (Program.g_devicetype != BelvaTor.T322 && cmbProtocol.SelectedIndex >= 0)
                     {
                         data = new byte[1] { Convert.ToByte(cmbProtocol.SelectedIndex.ToString()) };
                         {
