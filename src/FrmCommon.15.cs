@@ -83,8 +83,8 @@ namespace GPSLog
                 if (_chkRFID[i] != null) Program.g_SMSAuth[i].RFID_Enable = _chkRFID[i].Checked;
                 if (_chkTimeInterval[i] != null) Program.g_SMSAuth[i].Time_Interval_Report_Enable = _chkTimeInterval[i].Checked;
                 if (_chkTowAlarm[i] != null) Program.g_SMSAuth[i].Tow_Alarm_Enable = _chkTowAlarm[i].Checked;
-                if (_chkTotalDrive10H[i] != null) Program.g_CallAuth[i].TotalDrive10H = _chkTotalDrive10H[i].Checked;
-                if (_chkSpeeding30S[i] != null) Program.g_CallAuth[i].SpeedingOver30S = _chkSpeeding30S[i].Checked;
+                if (_chkTotalDrive10H[i] != null) Program.g_SMSAuth[i].TotalDrive10H = _chkTotalDrive10H[i].Checked;
+                if (_chkSpeeding30S[i] != null) Program.g_SMSAuth[i].SpeedingOver30S = _chkSpeeding30S[i].Checked;
                 if (_chkHighTemperature[i] != null) Program.g_SMSAuth[i].HighTemperature = _chkHighTemperature[i].Checked;
                 if (_chkLowTemperature[i] != null) Program.g_SMSAuth[i].LowTemperature = _chkLowTemperature[i].Checked;
                 if (_chkHighFuel[i] != null) Program.g_SMSAuth[i].HighFuel = _chkHighFuel[i].Checked;
