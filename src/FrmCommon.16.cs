@@ -478,12 +478,6 @@ namespace GPSLog {
 					d = System.Text.Encoding.ASCII.GetBytes(_txtHighFuel.Text);
 					checkAndSendCommand(4832, d, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 				}
-				// The low-fuel text is sent a second time, to 4832. Because commands are queued in
-				// order, this later write lands after the high-fuel write to the same address.
-				if (_txtLowFuel != null && _txtLowFuel.ReadOnly == false) {
-					d = System.Text.Encoding.ASCII.GetBytes(_txtLowFuel.Text);
-					checkAndSendCommand(4832, d, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-				}
 				if (_txtIgnitionOn != null && _txtIgnitionOn.ReadOnly == false) {
 					d = System.Text.Encoding.ASCII.GetBytes(_txtIgnitionOn.Text);
 					checkAndSendCommand(4848, d, 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
