@@ -652,6 +652,7 @@ namespace GPSLog
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow,
                                         Resources.Common.ProgramName, MessageBoxButtons.OK, 
                                         MessageBoxIcon.Exclamation);
+                                    Program.resumeComCheck();
                                     return;
                                 }
                             }
@@ -706,6 +707,7 @@ namespace GPSLog
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow, 
                                         Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    Program.resumeComCheck();
                                     return;
                                 }
                             }

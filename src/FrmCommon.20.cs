@@ -278,6 +278,7 @@ namespace GPSLog
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    Program.resumeComCheck();
                                     return;
                                 }
                             }
@@ -426,6 +427,7 @@ namespace GPSLog
                                 {
                                     System.Diagnostics.Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(WinFormResource.FileUsingNow, Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    Program.resumeComCheck();
                                     return;
                                 }
                             }

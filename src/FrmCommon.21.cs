@@ -71,6 +71,7 @@ namespace GPSLog
                                     Debug.WriteLine(e1.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow,
                                         GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    Program.resumeComCheck();
                                     return;
                                 }
                             }
@@ -220,6 +221,7 @@ namespace GPSLog
                                     Debug.WriteLine(e1.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow,
                                         GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    Program.resumeComCheck();
                                     return;
                                 }
                             }

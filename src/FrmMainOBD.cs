@@ -186,8 +186,7 @@ namespace GPSLog
                             Program.g_bolHasModalForm = false;
                             // An existing target is deleted first, so the export always starts
                             // from a new file. If the delete fails (for example, the file is open
-                            // elsewhere), the handler returns early. That return happens before
-                            // ChangeComCheck(true) at the end of the method.
+                            // elsewhere), the handler resumes COM checking and returns early.
                             if (File.Exists(dia.FileName))
                             {
                                 try
@@ -198,6 +197,7 @@ namespace GPSLog
                                 {
                                     Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow, GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -320,6 +320,7 @@ namespace GPSLog
                                 {
                                     Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow, GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -366,7 +367,7 @@ namespace GPSLog
                 }
             }
             // COM checking was paused at the start of the export and is resumed here. The early
-            // returns taken after a failed delete skip this line.
+            // returns taken after a failed delete resume it themselves.
             Program.ChangeComCheck(true);
         }
 
@@ -410,6 +411,7 @@ namespace GPSLog
                                 {
                                     Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow, GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }
@@ -517,6 +519,7 @@ namespace GPSLog
                                 {
                                     Debug.WriteLine(ex.Message);
                                     Program.MessageBoxShow(GPSLog.Resources.WinFormResource.FileUsingNow, GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Program.ChangeComCheck(true);
                                     return;
                                 }
                             }

@@ -235,6 +235,17 @@ namespace GPSLog
             g_bolComCheck = enable;
         }
 
+        /// <summary>Resumes the port check and the device polling that an export paused.</summary>
+        internal static void resumeComCheck()
+        {
+            ChangeComCheck(true);
+            if (g_ClsGPSLogCOM != null)
+            {
+                g_ClsGPSLogCOM.StartNoCommand();
+                g_ClsGPSLogCOM.startCheck();
+            }
+        }
+
         /// <summary>
         /// Starts a full read: device info first (it sets the model), then the version, whose reply
         /// leads to sendReadAllEEP or the EEP2 id list.
