@@ -31,6 +31,8 @@ namespace GPSLog
                 // This stays true while controls are filled and is cleared just before the write
                 // prompt.
                 _readingdata = true;
+                try
+                {
                 Program.g_bolHasModalForm = false;
                 System.IO.FileInfo m_FileInfo = new System.IO.FileInfo(open.FileName);
                 // The extension is compared in upper case, so ".mmj" and ".MMJ" both match. A file
@@ -547,8 +549,12 @@ namespace GPSLog
                     GetSMSHeaderFromConfig(savefile, "HeadingChangeHeader", _txtHeadingChange);
                     GetSMSHeaderFromConfig(savefile, "PowerOffHeader", _txtPowerOff);
                 }
+                }
+                finally
+                {
                 Program.g_bolHasModalForm = false;
                 _readingdata = false;
+                }
                 // The prompt appears for any chosen file, whichever branch ran above.
                 if (Program.MessageBoxShow(Resources.Message.WriteDataToDevice, Common.ProgramName,
                         MessageBoxButtons.YesNo,

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -168,6 +169,16 @@ namespace GPSLog.Tests
                     click(frm, "btnLoadSettings_Click");
                 Assert.Equal("2468", field<TextBox>(frm, "txtSMSPassword").Text);
                 Assert.Equal("9", field<TextBox>(frm, "txtSMSTrackNO").Text);
+
+                // A value that is no number stops the load; the settings can still be written.
+                File.WriteAllLines(mms, new[] { "LogInterval=x" });
+                using (new Dialogs(mms))
+                    Assert.Throws<TargetInvocationException>(() => click(frm, "btnLoadSettings_Click"));
+                field<TextBox>(frm, "txtSMSTrackNO").Text = "7";
+                write(frm, "btnWriteMonitor_Click");
+                field<TextBox>(frm, "txtSMSTrackNO").Text = "";
+                reread(frm);
+                Assert.Equal("7", field<TextBox>(frm, "txtSMSTrackNO").Text);
             }
         }
 
