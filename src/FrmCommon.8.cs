@@ -172,7 +172,7 @@ namespace GPSLog
 
                     gprsmax = BitConverter.ToUInt32(Program.reverseBytes(data, 15, 4), 0);
 
-                    obdfaultbuffer = BitConverter.ToUInt32(Program.reverseBytes(data, 11, 4), 0);
+                    obdfaultbuffer = BitConverter.ToUInt32(Program.reverseBytes(data, 3, 4), 0);
                     obdfaultmax = BitConverter.ToUInt32(Program.reverseBytes(data, 7, 4), 0);
 
                     lblBuffer.Text = gprsbuffer.ToString() + "/" + gprsmax.ToString();
