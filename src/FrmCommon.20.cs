@@ -442,7 +442,7 @@ namespace GPSLog
                                 myTable.Columns.Add(WinFormResource.TimeSpan);
                                 myTable.Columns.Add(WinFormResource.Odometers);
                                 myTable.Columns.Add(WinFormResource.AverageSpeed);
-                                for (int j = i * 65534; j < tripAList.Count; j++)
+                                for (int j = i * 65534; j < ((i + 1) * 65534 > tripAList.Count ? tripAList.Count : (i + 1) * 65534); j++)
                                 {
                                     ClsTripInfo ti = tripAList[j];
                                     myTable.Rows.Add(ti.IMEI,

@@ -64,14 +64,19 @@ namespace GPSLog
             writer.WriteEndElement();
             writer.WriteEndElement();
             writer.WriteEndElement();
-            // The coordinates are written as text straight after the Style, not inside a
-            // Placemark/LineString. The two closing calls after the loop then end Document and
-            // kml.
+            // Each point is written as its own Placemark with a Point geometry. The two closing
+            // calls after the loop then end Document and kml.
             foreach (ClsOBDProblemInfo pro in proal)
             {
+                writer.WriteStartElement("Placemark");
+                writer.WriteStartElement("Point");
+                writer.WriteStartElement("coordinates");
                 // Each point is written as lon,lat,alt with a fixed altitude of 10 and a CRLF
                 // separator. KML expects longitude first.
                 writer.WriteString(pro.Longitude.ToString("0.0000000000") + "," + pro.Latitude.ToString("0.0000000000") + ",10\r\n");
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteEndElement();
             }
             writer.WriteEndElement();
             writer.WriteEndElement();
@@ -339,10 +344,9 @@ namespace GPSLog
                                 _tempTable.Columns.Add(GPSLog.Resources.WinFormResource.Odometers);
                                 _tempTable.Columns.Add(GPSLog.Resources.WinFormResource.AverageSpeed);
 
-                                // This loop has no upper cap per chunk: each chunk starts at
-                                // tableIndex*65534 and runs to the end of the list. A later chunk
-                                // therefore repeats every row after its start.
-                                for (int i = tableIndex * 65534; i < _tripinfoal.Count; i++)
+                                // The upper bound is capped at Count, so each chunk holds at most
+                                // 65534 rows and the last chunk holds only what is left.
+                                for (int i = tableIndex * 65534; i < ((tableIndex + 1) * 65534 > _tripinfoal.Count ? _tripinfoal.Count : (tableIndex + 1) * 65534); i++)
                                 {
                                     ClsTripInfo info = _tripinfoal[i];
                                     _tempTable.Rows.Add(
