@@ -61,8 +61,8 @@ namespace GPSLog.Map
 		}
 
 		/// <summary>
-		/// DocumentCompleted can fire again after refreshMap reloads the page, and each time a new
-		/// timer is created while the previous one keeps running.
+		/// DocumentCompleted can fire again after refreshMap reloads the page, and each time the
+		/// previous timer is disposed before a new one is created.
 		/// </summary>
 		private void m_webBrowser_DocumentCompleted (object obj, WebBrowserDocumentCompletedEventArgs e)
 		{
@@ -71,6 +71,8 @@ namespace GPSLog.Map
 
 			if (_showLatLng)
 			{
+				if (m_TimerShowXY != null)
+					m_TimerShowXY.Dispose();
 				m_TimerShowXY = new Timer();
 				m_TimerShowXY.Interval = 1000;
 				m_TimerShowXY.Tick += m_TimerShowXY_Tick;
@@ -345,10 +347,10 @@ namespace GPSLog.Map
 			string alarms = "";
 			if (trackinfoal != null)
 			{
-				// Walks from newest index down to 1, so element 0 is never sent. The first item
+				// Walks from newest index down to 0, so every element is sent. The first item
 				// sent is the last element, which is why the i == Count-1 branch starts the
 				// strings.
-				for (int i = trackinfoal.Count - 1; i > 0; i--)
+				for (int i = trackinfoal.Count - 1; i >= 0; i--)
 				{
 					if (i == trackinfoal.Count - 1)
 					{
