@@ -117,8 +117,6 @@ namespace GPSLog.Map
             switch (tooltype)
             {
                 case EnumToolType.GeoFence_OutAlarm:
-                    m_webBrowser.ExecuteJavascript("drawGraphical('Circle')");
-                    break;
                 case EnumToolType.GeoFence_InAlarm:
                     // A null points value throws here, and fewer than three comma parts throws
                     // IndexOutOfRange.
