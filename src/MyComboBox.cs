@@ -24,6 +24,7 @@ namespace GPSLog
         {
             container.Add(this);
             InitializeComponent();
+            this.MaxLength = 5;
         }
 
         protected override void OnLeave(System.EventArgs e)
