@@ -67,9 +67,9 @@ namespace GPSLog
             #endregion
             // 画实体进度条
             #region
-            int level = (int)((value - minValue) / (maxValue - minValue) * 40);
+            int level = (int)((value - minValue) / (maxValue - minValue) * 34);
 
-            // level is the truncated share of 40; min 0, max 4 and value 2 give 20. maxValue must
+            // level is the truncated share of 34; min 0, max 4 and value 2 give 17. maxValue must
             // differ from minValue.
             using (Pen grayPen = new Pen(Color.FromArgb(228, 228, 228), barWidth - 4.0f))
             {
