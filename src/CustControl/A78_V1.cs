@@ -790,7 +790,7 @@ namespace GPSLog.CustControl
                     case 1:
                         // Converts the shown stop bits back to tenths. For example, 1.5 becomes
                         // 15.
-                        portset[box2.SelectedIndex].StopBit = Convert.ToByte((decimal) (Convert.ToDecimal(box.Text) * 10M));
+                        portset[box2.SelectedIndex].StopBit = Convert.ToByte(Convert.ToDecimal(box.Text) * 10M);
                         break;
 
                     case 2:
@@ -1047,7 +1047,7 @@ namespace GPSLog.CustControl
                         break;
 
                     case 1:
-                        this.newPortSet1[box2.SelectedIndex].StopBit = Convert.ToByte((decimal) (Convert.ToDecimal(box.Text) * 10M));
+                        this.newPortSet1[box2.SelectedIndex].StopBit = Convert.ToByte(Convert.ToDecimal(box.Text) * 10M);
                         break;
 
                     case 2:
