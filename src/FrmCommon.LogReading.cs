@@ -184,7 +184,7 @@ namespace GPSLog
                 // Clear commands carry no payload and are queued, then flushed immediately. They
                 // are only sent after the user confirms.
                 checkAndSendCommand(0xC6, new byte[] { }, (ushort)0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+                if (Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }
 
@@ -193,7 +193,7 @@ namespace GPSLog
             if (Program.MessageBoxShow(Message.SureClearData, Common.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xC5, new byte[] { }, (ushort)0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+                if (Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }
 
@@ -218,7 +218,7 @@ namespace GPSLog
             if (Program.MessageBoxShow(Message.SureClearData, Common.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xC4, new byte[] { }, (ushort)0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsGPSLogCOM.sendCommandInBuffer(); ;
+                if (Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }
 
@@ -227,7 +227,7 @@ namespace GPSLog
             if (Program.MessageBoxShow(Message.SureClearData, Common.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 checkAndSendCommand(0xC7, new byte[] { }, (ushort)0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsGPSLogCOM.sendCommandInBuffer(); ;
+                if (Program.g_ClsGPSLogCOM != null) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }
 

@@ -374,7 +374,7 @@ namespace GPSLog
                     }
                     // All settings are re-read after the reset command is queued so the form
                     // reflects the device.
-                    Program.readAllSettings();
+                    if (Program.g_ClsGPSLogCOM != null) Program.readAllSettings();
                     isSysByUser = true;
                     if (Program.g_devicetype == BelvaTor.T355 || Program.g_devicetype == BelvaTor.T355G || Program.g_devicetype == BelvaTor.T355V2)
                     {
