@@ -254,12 +254,7 @@ namespace GPSLog
                     Program.MessageBoxShow(GPSLog.Resources.Message.MustSelectOne,
                         GPSLog.Resources.Common.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            Program.ChangeComCheck(true);
-            if (Program.g_ClsGPSLogCOM != null)
-            {
-                Program.g_ClsGPSLogCOM.StartNoCommand();
-                Program.g_ClsGPSLogCOM.startCheck();
-            }
+            Program.resumeComCheck();
         }
         /// <summary>
         /// Double-clicking a trip row shows that trip on the map.

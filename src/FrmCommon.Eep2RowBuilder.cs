@@ -726,12 +726,7 @@ namespace GPSLog
             }
             // Polling is resumed once the export has finished, undoing the pause made at the
             // start.
-            Program.ChangeComCheck(true);
-            if (Program.g_ClsGPSLogCOM != null)
-            {
-                Program.g_ClsGPSLogCOM.StartNoCommand();
-                Program.g_ClsGPSLogCOM.startCheck();
-            }
+            Program.resumeComCheck();
         }
 
         /// <summary>

@@ -468,12 +468,7 @@ namespace GPSLog
             // Polling is restarted here, mirroring the stop at the start of the handler. The port
             // check is re-enabled before the polling object restarts, the reverse of the shutdown
             // order.
-            Program.ChangeComCheck(true);
-            if (Program.g_ClsGPSLogCOM != null)
-            {
-                Program.g_ClsGPSLogCOM.StartNoCommand();
-                Program.g_ClsGPSLogCOM.startCheck();
-            }
+            Program.resumeComCheck();
         }
     }
 }
