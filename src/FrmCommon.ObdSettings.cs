@@ -318,7 +318,7 @@ namespace GPSLog
 
                 data = new byte[1] { Convert.ToByte(chkDiagnostic.Checked) };
 
-                ClsEEP2WriteStruct ees = new ClsEEP2WriteStruct((ushort)EnumEEPSource.ENUM_OBDIDENTIFICATIONSLOW, (ushort)(data.Length), data);
+                ClsEEP2WriteStruct ees = new ClsEEP2WriteStruct((ushort)EnumEEPSource.ENUM_OBDENABLE, (ushort)(data.Length), data);
                 commandList.Add(ees);
                 data = new byte[1] { (byte)this.numIdentificationsLow.Value};
                 ees = new ClsEEP2WriteStruct((ushort)EnumEEPSource.ENUM_OBDIDENTIFICATIONSLOW, (ushort)(data.Length), data);

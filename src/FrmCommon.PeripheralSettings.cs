@@ -805,14 +805,11 @@ namespace GPSLog
             {
                 if ((control as TextBox).Text.Trim().Length > 0)
                 {
-                    // This box has no address yet, so a zero here has nothing to free. Tag is null
-                    // at this point, which makes the push below depend on how Convert handles
-                    // null.
+                    // This box has no address yet, so a zero here has nothing to free and
+                    // nothing to write.
                     if (int.Parse((control as TextBox).Text, System.Globalization.NumberStyles.AllowHexSpecifier) == 0)
                     {
-                        write_data = new byte[5];
-                        TPMSCmdList.Push((EnumCommandType)Convert.ToUInt16(control.Tag));//压回栈
-                        control.Tag = null;
+                        return;
                     }
                     else
                     {

@@ -214,6 +214,8 @@ namespace GPSLog.Tests
                 FrmCommon frm = open(line, BelvaTor.T1);
                 Assert.Equal(3.5m, field<NumericUpDown>(frm, "numA1High").Value);
                 field<NumericUpDown>(frm, "numA1High").Value = 4.2m;
+                // A zero in a box with no address frees nothing, so txtT_33 still gets a real one.
+                find(frm, "txtT_1").Text = "0";
                 find(frm, "txtT_33").Text = "1A2B3C4D";
                 write(frm, "btnTPMS_Click");
                 field<NumericUpDown>(frm, "numA1High").Value = 3m;
